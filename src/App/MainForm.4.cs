@@ -1,0 +1,136 @@
+using System;
+using System.Text;
+using Lv;
+using Super.LabelFilter;
+using HtmlAgilityPack;
+using Lv.UI;
+
+namespace App
+{
+	public partial class MainForm : System.Windows.Forms.Form
+	{
+		// 全局定时器
+		private static System.Threading.Timer refreshTimer = null;
+
+        void SaveFilter( object sender, EventArgs e )
+        {
+            App.Filters.FindReplaceFilter tz;
+            if ( currentFilter != null )
+            {
+                tz = currentFilter as App.Filters.FindReplaceFilter;
+                tz.src_reg = ReportsHighlight.Text;
+                tz.dest_reg = ReportsAccentHighlight.Text;
+            }
+            else
+            {
+                tz = new App.Filters.FindReplaceFilter();
+                tz.src_reg = ReportsHighlight.Text;
+                tz.dest_reg = ReportsAccentHighlight.Text;
+                SaveConfig.SpiderRule.Filters.Add( tz );
+                LogListBox.Items.Add( tz );
+            }
+            ReturnToFilterList( );
+        }
+
+
+
+		void OpenHelpDialog(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+		{
+			HelpDialog helpForm = new HelpDialog();
+			helpForm.ShowDialog();
+		}
+
+		void ShowParameterHelp(object sender, EventArgs e)
+		{
+			Lv.UI.HelpView helpView = new Lv.UI.HelpView("关于运行C#代码的参数说明", "函数参数说明：\r\ntxt：上级处理过的文本数据\r\npageurl：当前页面的地址\r\ncookie：当前页面的Cookie\r\nheaderStr：当前页面返回的http头信息\r\nurlRefer：当前页面的来源页地址\r\nuserAgent：当前页面提交的浏览器信息\r\n返回值：返回处理过的文本数据。", "", "");
+			helpView.Width += 40;
+			helpView.Show();
+		}
+
+		void CompileCode(object sender, EventArgs e)
+		{
+			string className = "csTest";
+			System.CodeDom.Compiler.CompilerParameters cp = new System.CodeDom.Compiler.CompilerParameters();
+			cp.GenerateExecutable = false;
+			cp.GenerateInMemory = true;
+			cp.ReferencedAssemblies.Add("System.dll");
+			cp.ReferencedAssemblies.Add("System.Windows.Forms.dll");
+			cp.ReferencedAssemblies.Add("System.Xml.dll");
+			cp.ReferencedAssemblies.Add("System.Data.dll");
+			cp.ReferencedAssemblies.Add("System.Configuration.Install.dll");
+			cp.ReferencedAssemblies.Add("System.Drawing.dll");
+			cp.ReferencedAssemblies.Add("System.Web.dll");
+			cp.ReferencedAssemblies.Add("System.Deployment.dll");
+
+			string source =
+@"using System;
+using System.Windows.Forms;
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using System.Text;
+using System.IO;
+using System.Data;
+using System.Threading;
+using System.Net;
+using System.Timers;
+using System.Web;
+using System.Collections;
+public class {classname} 
+{
+    public string Exec(string txt,string pageurl,System.Net.CookieCollection cookie,string headerStr,string urlRefer,string userAgent)
+    {
+{methodbody}
+    }
+}";
+			string src = source.Replace("{classname}", className).Replace("{methodbody}", MiscInputBox.Text);
+			System.CodeDom.Compiler.CompilerResults cr = System.CodeDom.Compiler.CodeDomProvider.CreateProvider("CSharp").CompileAssemblyFromSource(cp, src);
+			if (cr.Errors.Count > 0)
+			{
+				System.Text.StringBuilder errBuilder = new System.Text.StringBuilder();
+				int line = 0;
+				int column = 0;
+				foreach (System.CodeDom.Compiler.CompilerError err in cr.Errors)
+				{
+					line = err.Line;
+					if (line >= 17)
+					{
+						line -= 17;
+					}
+					column = err.Column;
+					errBuilder.AppendFormat("位置：在第 {1} 行，第 {2} 列，错误信息：{0}" + Environment.NewLine, err.ErrorText, line.ToString(), column.ToString());
+					break;
+				}
+				System.Windows.Forms.MessageBox.Show(errBuilder.ToString(), "编译失败", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+
+				int loc = column;
+				string[] codeLines = MiscInputBox.Lines;
+				for (int i = 0; i < line && i < codeLines.Length; i++)
+				{
+					loc += codeLines[i].Length + Environment.NewLine.Length;
+				}
+				MiscInputBox.Focus();
+				MiscInputBox.Select(loc, 0);
+				MiscInputBox.ScrollToCaret();
+			}
+			else
+			{
+				System.Windows.Forms.MessageBox.Show("编译通过");
+			}
+		}
+
+		static string ToLowerCase(string str)
+		{
+			return str.ToLower();
+		}
+
+		public static bool EnableOption1 = false;
+		public static bool EnableOption2 = false;
+		public static bool EnableOption3 = false;
+		public static bool EnableOption4 = false;
+		public static bool EnableOption5 = false;
+		public static bool EnableOption6 = false;
+		public static bool EnableOption7 = false;
+		public static bool EnableOption8 = false;
+		public static bool EnableOption9 = false;
+	}
+}

@@ -1,0 +1,91 @@
+using System;
+
+namespace Super.DatabaseUI
+{
+    #region SCM
+    /// <summary>
+    /// Flags combine with bitwise OR. AllAccess is 0xF0000 | 0x3F = 0xF003F.
+    /// </summary>
+    [Flags]
+    public enum ScmAccessRights
+    {
+        Connect = 0x0001,
+        CreateService = 0x0002,
+        EnumerateService = 0x0004,
+        Lock = 0x0008,
+        QueryLockStatus = 0x0010,
+        ModifyBootConfig = 0x0020,
+        StandardRightsRequired = 0xF0000,
+        AllAccess = (StandardRightsRequired | Connect | CreateService | EnumerateService | Lock | QueryLockStatus | ModifyBootConfig)
+    }
+    #endregion
+    #region SERVICE
+    /// <summary>
+    /// Values are explicit. Renumbering would change what a stored or passed number means.
+    /// </summary>
+    public enum ServiceBootFlag
+    {
+        Start = 0x00000000,
+        SystemStart = 0x00000001,
+        AutoStart = 0x00000002,
+        DemandStart = 0x00000003,
+        Disabled = 0x00000004
+    }
+    public enum ServiceState
+    {
+        Unknown = -1, // The state cannot be (has not been) retrieved.
+        NotFound = 0, // The service is not known on the host server.
+        Stopped = 1,
+        StartPending = 2,
+        StopPending = 3,
+        Running = 4,
+        ContinuePending = 5,
+        PausePending = 6,
+        Paused = 7
+    }
+    public enum ServiceError
+    {
+        Ignore = 0x00000000,
+        Normal = 0x00000001,
+        Severe = 0x00000002,
+        Critical = 0x00000003
+    }
+    [Flags]
+    public enum ServiceAccessRights
+    {
+        QueryConfig = 0x00000001,
+        ChangeConfig = 0x00000002,
+        QueryStatus = 0x00000004,
+        EnumerateDependants = 0x00000008,
+        Start = 0x00000010,
+        Stop = 0x00000020,
+        PauseContinue = 0x00000040,
+        Interrogate = 0x00000080,
+        UserDefinedControl = 0x00000100,
+        Delete = 0x00010000,
+        StandardRightsRequired = 0xF0000,
+        /// <summary>
+        /// AllAccess is 0xF0000 | 0x1FF = 0xF01FF. Delete (0x10000) is not listed, but it is
+        /// already a bit of StandardRightsRequired.
+        /// </summary>
+        AllAccess = (StandardRightsRequired | QueryConfig | ChangeConfig | QueryStatus | EnumerateDependants | Start | Stop | PauseContinue | Interrogate | UserDefinedControl)
+    }
+    /// <summary>
+    /// Control codes run from 1 to 0x0A. There is no zero member, so default(ServiceControl)
+    /// matches no name.
+    /// </summary>
+    public enum ServiceControl
+    {
+        Stop = 0x00000001,
+        Pause = 0x00000002,
+        Continue = 0x00000003,
+        Interrogate = 0x00000004,
+        Shutdown = 0x00000005,
+        ParamChange = 0x00000006,
+        NetBindAdd = 0x00000007,
+        NetBindRemove = 0x00000008,
+        NetBindEnable = 0x00000009,
+        NetBindDisable = 0x0000000A
+    }
+    #endregion
+}
