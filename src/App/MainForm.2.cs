@@ -28,7 +28,6 @@ namespace App
             LicenseDeclineRadio.Visible = false;
             ModeGroup.Enabled = false;
         }
-        IContainer Components = null;
         IFilter currentFilter = null;
         string tagTextCache = "";
         string lastXml = "";
@@ -638,7 +637,7 @@ namespace App
                     }
                 case "HttpHeader":
                     {
-                        SubTabs.SelectedTab = HeaderTab;
+                        SubTabs.SelectedTab = HttpHeaderTab;
                         if (iFilterSet != null)
                         {
                             var seForm = iFilterSet as HttpHeaderFilter;
@@ -700,7 +699,7 @@ namespace App
                                     ScheduleDailyRadio.Checked = true;
                                     break;
                             }
-                            CharsetBox.Text = seForm.CharsetName;
+                            EncodingCombo.Text = seForm.CharsetName;
                         }
                         else
                         {

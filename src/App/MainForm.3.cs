@@ -28,7 +28,7 @@ namespace App
                 LogListBox.Items.RemoveAt(selectedIndex - 1);
                 LogListBox.Items.Insert(selectedIndex, selectedItem);
                 LogListBox.SetSelected(selectedIndex, true);
-                SaveConfig.blo.tg.Reverse(selectedIndex - 1, 2);
+                SaveConfig.Filter.Items.Reverse(selectedIndex - 1, 2);
             }
             catch (Exception ex)
             {
@@ -42,7 +42,7 @@ namespace App
                 DetailTabs.SelectedTab = HistoryTab;
             else
                 if (LogErrorsRadio.Checked)
-                    DetailTabs.SelectedTab = all;
+                    DetailTabs.SelectedTab = RegexTab;
                 else
                     if (LogNoneRadio.Checked)
                         DetailTabs.SelectedTab = AboutTab;
@@ -261,7 +261,7 @@ namespace App
             if (wb.ShowDialog() == DialogResult.OK)
             {
                 AboutNoteBox.Text = wb.XPath;
-                SaveConfig.bln = wb.XPathAttribue;
+                SaveConfig.UseXpathArGuments = wb.XPathAttribue;
                 switch (wb.XPathAttribue)
                 {
                     case Lv.WebBrowser.EXPathAttribue.forHtml:
@@ -315,9 +315,9 @@ namespace App
             SubTabs.SelectedTab = MonitorTab;
             foreach (string n in Lv.Http.Static.EncodingsArr)
             {
-                arr.Items.Add(n);
+                EncodingCombo.Items.Add(n);
             }
-            arr.SelectedIndex = 0;
+            EncodingCombo.SelectedIndex = 0;
             List<string> fns = Static.GetExstantColFileNames();
             foreach (string f in fns)
             {
@@ -413,14 +413,14 @@ namespace App
             {
                 fa = currentFilter as TextEncodeFilter;
                 fa.CodeType = bt;
-                fa.CharsetName = arr.Text;
+                fa.CharsetName = EncodingCombo.Text;
             }
             else
             {
                 fa = new TextEncodeFilter();
                 fa.CodeType = bt;
-                fa.CharsetName = arr.Text;
-                SaveConfig.blo.tg.Add(fa);
+                fa.CharsetName = EncodingCombo.Text;
+                SaveConfig.Filter.Items.Add(fa);
                 LogListBox.Items.Add(fa);
             }
             ReturnToFilterList();
@@ -444,7 +444,7 @@ namespace App
             {
                 fa = new HttpHeaderFilter();
                 fa.SelectedField = ehd;
-                SaveConfig.blo.tg.Add(fa);
+                SaveConfig.Filter.Items.Add(fa);
                 LogListBox.Items.Add(fa);
             }
             ReturnToFilterList();
@@ -461,11 +461,11 @@ namespace App
             if (currentFilter != null)
             {
                 fa = currentFilter as ItemSelectFilter;
-                fa.agd.Clear();
+                fa._np.Clear();
                 for (int i = 0; i < ExtrasCheckList.Items.Count; i++)
                 {
                     if (ExtrasCheckList.GetItemChecked(i))
-                        fa.agd.Add(i);
+                        fa._np.Add(i);
                 }
             }
             else
@@ -474,9 +474,9 @@ namespace App
                 for (int i = 0; i < ExtrasCheckList.Items.Count; i++)
                 {
                     if (ExtrasCheckList.GetItemChecked(i))
-                        fa.agd.Add(i);
+                        fa._np.Add(i);
                 }
-                SaveConfig.blo.tg.Add(fa);
+                SaveConfig.Filter.Items.Add(fa);
                 LogListBox.Items.Add(fa);
             }
             ReturnToFilterList();
@@ -528,7 +528,7 @@ namespace App
                 {
                     fa.UpperLowerType = 2;
                 }
-                SaveConfig.blo.tg.Add(fa);
+                SaveConfig.Filter.Items.Add(fa);
                 LogListBox.Items.Add(fa);
             }
             ReturnToFilterList();
@@ -553,7 +553,7 @@ namespace App
             {
                 fa = new SummaryFilter();
                 fa.MaxLength = num;
-                SaveConfig.blo.tg.Add(fa);
+                SaveConfig.Filter.Items.Add(fa);
                 LogListBox.Items.Add(fa);
             }
             ReturnToFilterList();
@@ -579,15 +579,15 @@ namespace App
             if (currentFilter != null)
             {
                 fa = currentFilter as DisplayCharsFilter;
-                fa.bjh = num;
-                fa.bjg = chars;
+                fa.MaxNum = num;
+                fa.Separator = chars;
             }
             else
             {
                 fa = new DisplayCharsFilter();
-                fa.bjh = num;
-                fa.bjg = chars;
-                SaveConfig.blo.tg.Add(fa);
+                fa.MaxNum = num;
+                fa.Separator = chars;
+                SaveConfig.Filter.Items.Add(fa);
                 LogListBox.Items.Add(fa);
             }
             ReturnToFilterList();
@@ -612,7 +612,7 @@ namespace App
                 fa = new ReplaceFilter2();
                 fa.NewText = FilterAccentHighlight.Text;
                 fa.OldText = FilterHighlight.Text;
-                SaveConfig.blo.tg.Add(fa);
+                SaveConfig.Filter.Items.Add(fa);
                 LogListBox.Items.Add(fa);
             }
             ReturnToFilterList();
@@ -637,7 +637,7 @@ namespace App
                 fa = new RegexReplaceFilter();
                 fa.OldPattern = NetworkPortBox.Text;
                 fa.NewValue = NetworkHostBox.Text;
-                SaveConfig.blo.tg.Add(fa);
+                SaveConfig.Filter.Items.Add(fa);
                 LogListBox.Items.Add(fa);
             }
             ReturnToFilterList();
@@ -698,15 +698,15 @@ namespace App
             if (currentFilter != null)
             {
                 fa = currentFilter as OcrFilter;
-                fa.bch = DisplayScaleBox.Text;
-                fa.bcg = OCRProject.LoadXml(lastXml);
+                fa.Content = DisplayScaleBox.Text;
+                fa.HxData = OCRProject.LoadXml(lastXml);
             }
             else
             {
                 fa = new OcrFilter();
-                fa.bch = DisplayScaleBox.Text;
-                fa.bcg = OCRProject.LoadXml(lastXml);
-                SaveConfig.blo.tg.Add(fa);
+                fa.Content = DisplayScaleBox.Text;
+                fa.HxData = OCRProject.LoadXml(lastXml);
+                SaveConfig.Filter.Items.Add(fa);
                 LogListBox.Items.Add(fa);
             }
             ReturnToFilterList();
@@ -730,15 +730,15 @@ namespace App
             if (currentFilter != null)
             {
                 fa = currentFilter as ReplaceFilter;
-                fa.biy = NotifyHighlight.Text;
-                fa.biz = NotifyAccentHighlight.Text;
+                fa.TextSubstring = NotifyHighlight.Text;
+                fa.TextLength = NotifyAccentHighlight.Text;
             }
             else
             {
                 fa = new ReplaceFilter();
-                fa.biy = NotifyHighlight.Text;
-                fa.biz = NotifyAccentHighlight.Text;
-                SaveConfig.blo.tg.Add(fa);
+                fa.TextSubstring = NotifyHighlight.Text;
+                fa.TextLength = NotifyAccentHighlight.Text;
+                SaveConfig.Filter.Items.Add(fa);
                 LogListBox.Items.Add(fa);
             }
             ReturnToFilterList();
@@ -763,7 +763,7 @@ namespace App
                 fa = new SynonymReplaceFilter();
                 fa.OnlyReplaceFirst = !PluginsEnabledCheck.Checked;
                 fa.SynonymKey = PluginsCombo.Text;
-                SaveConfig.blo.tg.Add(fa);
+                SaveConfig.Filter.Items.Add(fa);
                 LogListBox.Items.Add(fa);
             }
             ReturnToFilterList();
@@ -786,12 +786,12 @@ namespace App
             if (sf.ShowDialog() == DialogResult.OK)
             {
                 var os = lastXml;
-                foreach (var f in SaveConfig.blo.tg)
+                foreach (var f in SaveConfig.Filter.Items)
                 {
                     if (f.Name.Equals("OcrFilter", StringComparison.OrdinalIgnoreCase))
                     {
                         var fa = (OcrFilter)f;
-                        os = fa.bcg.ToXmlString();
+                        os = fa.HxData.ToXmlString();
                     }
                 }
                 IO.SaveFile(sf.FileName, os, Encoding.UTF8);
@@ -854,13 +854,13 @@ namespace App
             if (currentFilter != null)
             {
                 fa = currentFilter as UrlFilter;
-                fa.aii = CacheLocationBox.Text;
+                fa._sets = CacheLocationBox.Text;
             }
             else
             {
                 fa = new UrlFilter();
-                fa.aii = CacheLocationBox.Text;
-                SaveConfig.blo.tg.Add(fa);
+                fa._sets = CacheLocationBox.Text;
+                SaveConfig.Filter.Items.Add(fa);
                 LogListBox.Items.Add(fa);
             }
             ReturnToFilterList();
@@ -888,7 +888,7 @@ namespace App
                 fa.Prefix = PrivacyEmailBox.Text;
                 fa.Suffix = PrivacyNameBox.Text;
                 fa.SkipEmpty = PrivacyTrackingCheck.Checked;
-                SaveConfig.blo.tg.Add(fa);
+                SaveConfig.Filter.Items.Add(fa);
                 LogListBox.Items.Add(fa);
             }
             ReturnToFilterList();
@@ -920,22 +920,22 @@ namespace App
             if (currentFilter != null)
             {
                 fa = currentFilter as FileLineFilter;
-                fa.ta = LimitsValueBox.Text;
-                fa.tc = (int)LimitsMaxSpin.Value;
-                fa.sz = LimitsEnforceCheck.Checked;
-                fa.tb = LimitsNoteBox.Text;
-                fa.td = LimitsNotifyCheck.Checked;
+                fa._sets = LimitsValueBox.Text;
+                fa._numberSet = (int)LimitsMaxSpin.Value;
+                fa._oneEveryTime = LimitsEnforceCheck.Checked;
+                fa._wordSets = LimitsNoteBox.Text;
+                fa._rbRemove = LimitsNotifyCheck.Checked;
             }
             else
             {
                 //储存
                 fa = new FileLineFilter();
-                fa.ta = LimitsValueBox.Text;
-                fa.tc = (int)LimitsMaxSpin.Value;
-                fa.sz = LimitsEnforceCheck.Checked;
-                fa.tb = LimitsNoteBox.Text;
-                fa.td = LimitsNotifyCheck.Checked;
-                SaveConfig.blo.tg.Add(fa);
+                fa._sets = LimitsValueBox.Text;
+                fa._numberSet = (int)LimitsMaxSpin.Value;
+                fa._oneEveryTime = LimitsEnforceCheck.Checked;
+                fa._wordSets = LimitsNoteBox.Text;
+                fa._rbRemove = LimitsNotifyCheck.Checked;
+                SaveConfig.Filter.Items.Add(fa);
                 LogListBox.Items.Add(fa);
             }
             ReturnToFilterList();
@@ -974,13 +974,13 @@ namespace App
             if (currentFilter != null)
             {
                 fa = currentFilter as ContentFilter;
-                fa.aih = MiscInputBox.Text;
+                fa._functionBodys = MiscInputBox.Text;
             }
             else
             {
                 fa = new ContentFilter();
-                fa.aih = MiscInputBox.Text;
-                SaveConfig.blo.tg.Add(fa);
+                fa._functionBodys = MiscInputBox.Text;
+                SaveConfig.Filter.Items.Add(fa);
                 LogListBox.Items.Add(fa);
             }
             ReturnToFilterList();

@@ -18,15 +18,15 @@ namespace App
             if ( currentFilter != null )
             {
                 tz = currentFilter as App.Filters.FindReplaceFilter;
-                tz.src_reg = ReportsHighlight.Text;
-                tz.dest_reg = ReportsAccentHighlight.Text;
+                tz._correspondingContents = ReportsHighlight.Text;
+                tz._executionContent = ReportsAccentHighlight.Text;
             }
             else
             {
                 tz = new App.Filters.FindReplaceFilter();
-                tz.src_reg = ReportsHighlight.Text;
-                tz.dest_reg = ReportsAccentHighlight.Text;
-                SaveConfig.SpiderRule.Filters.Add( tz );
+                tz._correspondingContents = ReportsHighlight.Text;
+                tz._executionContent = ReportsAccentHighlight.Text;
+                SaveConfig.Filter.Items.Add( tz );
                 LogListBox.Items.Add( tz );
             }
             ReturnToFilterList( );

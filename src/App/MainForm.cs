@@ -116,7 +116,7 @@ namespace App
         private Label HistoryCountLabel;
         private LinkLabel HistoryClearLink;
         private Label HistoryHintLabel;
-        private TabPage LinksTab;
+        private TabPage RegexTab;
         private Panel LinksPanel;
         private LinkLabel HelpLink;
         private PictureBox LinksIcon;
@@ -180,7 +180,7 @@ namespace App
         private ToolStripMenuItem ProfileRenameItem;
         private ToolStripMenuItem ProfileDeleteItem;
         private ToolStripSeparator ProfileSeparator;
-        private ToolStripMenuItem ProfileExtraItem;
+        private ToolStripMenuItem SynonymMenuItem;
         private Label ProfileNameLabel;
         private ListBox ProfileListBox;
         private TabControl SubTabs;
@@ -216,14 +216,14 @@ namespace App
         private RadioButton BackupWeeklyRadio;
         private RadioButton BackupMonthlyRadio;
         private Label BackupIntervalLabel;
-        private Label BackupNameLabel;
+        private Label PinyinJoinLabel;
         private Button BackupBrowseButton;
         private TextBox BackupNameBox;
         private TabPage RestoreTab;
         private GroupBox RestoreGroup;
         private TextBox RestoreSourceBox;
         private Button RestoreBrowseButton;
-        private Label RestoreSourceLabel;
+        private Label SummaryPrefixLabel;
         private Label RestoreHintLabel;
         private TabPage ImportTab;
         private GroupBox ImportGroup;
@@ -266,7 +266,7 @@ namespace App
         private Label NetworkPortLabel;
         private TextBox NetworkHostBox;
         private TextBox NetworkPortBox;
-        private TabPage SecurityTab;
+        private TabPage HttpHeaderTab;
         private GroupBox SecurityGroup;
         private Button SecurityApplyButton;
         private RadioButton SecurityLowRadio;
@@ -277,7 +277,7 @@ namespace App
         private GroupBox UpdatesGroup;
         private Button UpdatesCheckButton;
         private Label UpdatesLabel;
-        private ComboBox UpdatesChannelCombo;
+        private ComboBox EncodingCombo;
         private RadioButton UpdatesStableRadio;
         private RadioButton UpdatesBetaRadio;
         private GroupBox UpdatesScheduleGroup;

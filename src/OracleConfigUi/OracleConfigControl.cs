@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.OleDb;
+using __n0348a9872e92c874d71d4993;
 using System.Windows.Forms;
 using System.Xml;
 namespace OracleConfigUi

@@ -211,7 +211,7 @@ namespace App.Collecting
             element.SetAttribute("Referer", referer);
 
             foreach (CrawlRule rule in rules) {
-                element.AppendChild(doc.ImportNode(rule.ben(), true));
+                element.AppendChild(doc.ImportNode(rule.Serialize(), true));
             }
             XmlElement child;
             // Sub-jobs serialize recursively, so a sub-job that contains itself somewhere down its
@@ -502,7 +502,7 @@ namespace App.Collecting
         /// 将属性应用于HTMLPROC父类
         /// </summary>
         /// <param name="proc"></param>
-        public void ApplyToHttpProc(Cylatra.Http.HttpProc proc) {
+        public void ApplyToHttpProc(Lv.Http.HttpProc proc) {
             proc.UserAgent = userAgent;
             proc.TimeOut = timeOut;
             proc.KeepAlive = keepAlive;
@@ -591,7 +591,7 @@ namespace App.Collecting
                 foreach (CrawlRule rule in job.rules) {
                     // Rule names must be unique across the whole tree, because Dictionary.Add
                     // throws on a repeated bkz.
-                    result.Add(rule.bkz, job.ignoreCase);
+                    result.Add(rule.Name, job.ignoreCase);
                 }
             }
             return result;
@@ -608,7 +608,7 @@ namespace App.Collecting
                     // The break leaves the loop right after Remove, which avoids changing the key
                     // collection while it is still being enumerated. Only the first match in each
                     // job is removed.
-                    if (key.bja == name) {
+                    if (key.Name == name) {
                         job.multPages.Remove(key);
                         break;
                     }
@@ -636,11 +636,11 @@ namespace App.Collecting
             CrawlJob subJob;
             foreach (CrawlJob job in jobs) {
                 foreach (MultPagesKey key in job.multPages.Keys) {
-                    if (key.bja == name) {
+                    if (key.Name == name) {
                         subJob = job.multPages[key];
                         // The sub-job's pageName follows the key's bja, which keeps the page-name
                         // lookups consistent with the keys.
-                        subJob.pageName = newKey.bja;
+                        subJob.pageName = newKey.Name;
                         // Remove and Add happen inside the foreach over Keys, and the break that
                         // follows is what prevents an enumeration exception.
                         job.multPages.Remove(key);
@@ -659,7 +659,7 @@ namespace App.Collecting
             jobs.Add(this);
             foreach (CrawlJob job in jobs) {
                 foreach (MultPagesKey key in job.multPages.Keys) {
-                    if (key.bja == name) {
+                    if (key.Name == name) {
                         return key;
                     }
                 }
@@ -676,7 +676,7 @@ namespace App.Collecting
             jobs.Add(this);
             foreach (CrawlJob job in jobs) {
                 foreach (CrawlRule rule in job.rules) {
-                    result.Add(rule.bkz);
+                    result.Add(rule.Name);
                 }
             }
             return result;

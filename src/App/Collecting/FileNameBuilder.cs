@@ -53,7 +53,7 @@ namespace App.Collecting
 		/// <returns></returns>
 		public string BuildFilePath(string url, FileDetect fileDetect, CrawlRule dir, ref string replacedText, ImageWater imageWater)
 		{
-			string _dir = dir.path;
+			string _dir = dir.MonitorAccentText;
 			//先处理文件目录
 			if (_dir != "")
 			{
@@ -78,7 +78,7 @@ namespace App.Collecting
 				_dir = sb.ToString();
 			}
 			//然后文件名也判断一下
-			string fileName = dir.name;
+			string fileName = dir.MonitorBarText;
 			if (fileName == "")
 				fileName = "[原文件名]";
 			fileName = downdir(fileName, fileDetect);

@@ -310,7 +310,7 @@ namespace App.Collecting
 							if (multJob.Rule.FromContent) {
 								if (!string.IsNullOrEmpty(state.Content)){																		
 									object obj;
-									TimedWorker worker = new TimedWorker(multJob.ResolveUrl);
+									ProgressCallback worker = new ProgressCallback(multJob.ResolveUrl);
 									// The start/end extraction runs under a 10-second limit so a
 									// bad pattern cannot hang the crawl.
 									if(!PageAnalyser.RunWithTimeout(worker, null, 10000, out obj))

@@ -1,7 +1,7 @@
 using System;
 using Super.LabelFilter;
 using System.Xml;
-using Cylatra;
+using Lv;
 using App.Collecting;
 
 namespace App.Filters
@@ -21,14 +21,14 @@ namespace App.Filters
             if (!CheckInput.IsUrl(url))
                 return "网址格式不正确";
             try {
-                Cylatra.Http.HttpProc proc;
+                Lv.Http.HttpProc proc;
                 // When the context has a proc, a clone of it is used so its headers carry over
                 // without changing the shared instance.
                 if (context.bhp != null) {
                     proc = context.bhp.Clone();
                     proc.Address = url;
                 } else {
-                    proc = new Cylatra.Http.HttpProc(url);
+                    proc = new Lv.Http.HttpProc(url);
                 }
                 // Redirects are always followed here, no matter what the job's AutoDirect setting
                 // is.

@@ -1,6 +1,6 @@
 using System;
 using System.Xml;
-using Cylatra;
+using Lv;
 using App.Collecting;
 
 namespace App.Filters

@@ -1,6 +1,6 @@
 using System.Xml;
 using Super.LabelFilter;
-using Cylatra;
+using Lv;
 using App.Collecting;
 
 namespace App.Filters

@@ -1,0 +1,34 @@
+using Lv.Http;
+
+namespace App.Collecting
+{
+    /// <summary>
+    /// 过滤器运行时得到的当前页面信息
+    /// </summary>
+    public class CrawlContext
+    {
+        /// <summary>
+        /// 页面源代码
+        /// </summary>
+        public string bhm;
+        /// <summary>
+        /// 页面地址
+        /// </summary>
+        public string bhn;
+        /// <summary>
+        /// 返回的http头信息
+        /// </summary>
+        public string bho;
+        /// <summary>
+        /// 请求此页面的HttpProc
+        /// </summary>
+        public HttpProc bhp;
+
+        public CrawlContext(string html, string url, string headerText, HttpProc proc) {
+            bhm = html;
+            bhn = url;
+            bho = headerText;
+            bhp = proc;
+        }
+    }
+}
