@@ -20,14 +20,16 @@ namespace App
     {
         [STAThread]
         static void Main(string[] args) {
-            Application.EnableVisualStyles();
             string command = args.Length > 0 ? args[0] : "";
+            if (command == "crawl" && args.Length > 1) {
+                Crawl(LoadTask(args[1]), Path.GetDirectoryName(Path.GetFullPath(args[1])), args, 2);
+                return;
+            }
+            Application.EnableVisualStyles();
             if (command == "addresses")
                 EditAddresses(args.Length > 1 ? args[1] : null);
             else if (command == "database" && args.Length > 1)
                 EditDatabase(args[1], args.Length > 2 ? args[2] : null);
-            else if (command == "crawl" && args.Length > 1)
-                Crawl(LoadTask(args[1]), Path.GetDirectoryName(Path.GetFullPath(args[1])), args, 2);
             else
                 EditLabel(args.Length > 0 ? LoadTask(args[0]) : new CrawlJob(0), args.Length > 1 ? args[1] : null);
         }
@@ -158,8 +160,8 @@ namespace App
                 fields.Add(article.Key.Name, row < article.Value.Count ? article.Value[row].Key : "");
             UrlAnalyser filler = new UrlAnalyser(page.bhn, page.bhp == null ? "" : page.bhp.GetBaseHref());
             List<string> files = new List<string>();
-            string pattern = value.IndexOf('<') < 0 ? @"^\s*(\S+)\s*$" : rule.MonitorAlert && !rule.MonitorEnabled && !rule.MonitorSound
-                ? @"<img\b[^>]*?\bsrc\s*=\s*[""']?([^""'\s>]+)" : @"\b(?:src|href)\s*=\s*[""']?([^""'\s>]+)";
+            string pattern = value.IndexOf('<') < 0 ? @"^\s*(\S+)\s*$" : rule.MonitorEnabled || rule.MonitorSound
+                ? @"\b(?:src|href)\s*=\s*[""']?([^""'\s>]+)" : @"<img\b[^>]*?\bsrc\s*=\s*[""']?([^""'\s>]+)";
             foreach (Match m in Regex.Matches(value, pattern, RegexOptions.IgnoreCase)) {
                 string address = m.Groups[1].Value;
                 bool wanted = rule.MonitorText == "";

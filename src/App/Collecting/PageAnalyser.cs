@@ -81,12 +81,10 @@ namespace App.Collecting
                 if (rule.GetLabelAsSpecialString && rule.GetAXpath == CrawlRule.EGetDataType.Merge)
                     merges.Add(rule);
                 else
-                    articles.Add(rule, Extract(rule, pages));
+                    articles.Add(rule, Finish(rule, Extract(rule, pages)));
             }
             foreach (CrawlRule rule in merges)
-                articles.Add(rule, Merge(rule, pages[0]));
-            foreach (CrawlRule rule in job.Rules)
-                articles[rule] = Finish(rule, articles[rule]);
+                articles.Add(rule, Finish(rule, Merge(rule, pages[0])));
         }
 
         List<KeyValuePair<string, ParseHtml>> Extract(CrawlRule rule, List<CrawlContext> pages) {

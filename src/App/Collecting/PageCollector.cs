@@ -342,10 +342,10 @@ namespace App.Collecting
 							if (n > 0 && url.IndexOf('/', 9) == n && multJob.ResolvedUrl.Substring(0, n).Equals(url.Substring(0, n), StringComparison.OrdinalIgnoreCase)) {
 								multPage.Value.UserAgent = rule.UserAgent;
 								if(multPage.Value.PageEncoding=="自动识别" || multPage.Value.PageEncoding==""){
-									this.Proc(multPage.Value, multJob.ResolvedUrl, null, url);
+									this.Proc(multPage.Value, multJob.ResolvedUrl, hpc.Encoding, url);
 								}else
 								{
-									this.Proc(multPage.Value, multJob.ResolvedUrl, hpc.Encoding, url);
+									this.Proc(multPage.Value, multJob.ResolvedUrl, null, url);
 								}
 							} else {
 								this.Proc(multPage.Value, multJob.ResolvedUrl, null, url);
