@@ -50,14 +50,14 @@ namespace Lv {
             tree = new TreeView { Dock = DockStyle.Fill, HideSelection = false };
             tree.AfterSelect += OnNodeSelected;
 
-            var bottom = new Panel { Dock = DockStyle.Bottom, Height = 150 };
+            var bottom = new Panel { Dock = DockStyle.Bottom, Size = new Size(760, 150) };
             var xpathLabel = new Label { Text = "XPath:", Location = new Point(8, 11), AutoSize = true };
             xpathBox = new TextBox {
                 Location = new Point(60, 8),
                 Width = 690,
                 Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right
             };
-            hrefRadio = new RadioButton { Text = "Href", Location = new Point(60, 36), AutoSize = true };
+            hrefRadio = new RadioButton { Text = "Href", Location = new Point(60, 36), Width = 80 };
             outerHtmlRadio = new RadioButton { Text = "OuterHtml", Location = new Point(140, 36), AutoSize = true };
             innerTextRadio = new RadioButton { Text = "InnerText", Location = new Point(240, 36), AutoSize = true };
             innerHtmlRadio = new RadioButton { Text = "InnerHtml", Location = new Point(340, 36), AutoSize = true, Checked = true };
@@ -197,7 +197,11 @@ namespace Lv {
             if (node == null) {
                 return;
             }
-            xpathBox.Text = node.XPath;
+            // Mono raises AfterSelect for the pre-selected node only when the window shows: keep the
+            // caller's xpath while it still points at the node.
+            HtmlNode current = null;
+            try { current = document.DocumentNode.SelectSingleNode(xpathBox.Text); } catch (Exception) { }
+            if (current != node) xpathBox.Text = node.XPath;
             ShowPreview();
         }
 

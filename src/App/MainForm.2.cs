@@ -544,9 +544,9 @@ namespace App
                         if (iFilterSet != null)
                         {
                             var seForm = iFilterSet as ItemSelectFilter;
-                            foreach (var removeIndex in seForm._np)
+                            for (int removeIndex = 0; removeIndex < ExtrasCheckList.Items.Count; removeIndex++)
                             {
-                                ExtrasCheckList.SetItemChecked(removeIndex, true);
+                                ExtrasCheckList.SetItemChecked(removeIndex, seForm._np.Contains(removeIndex));
                             }
                         }
                         else

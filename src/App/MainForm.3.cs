@@ -243,7 +243,7 @@ namespace App
                     TimeoutBox.Text = "yyyy-MM-dd HH:mm";
                     break;
                 case "tsmi3":
-                    TimeoutBox.Text = "yyyy-MM";
+                    TimeoutBox.Text = "MM-dd";
                     break;
                 case "tsmi4":
                     TimeoutBox.Text = "yyyy年MM月dd日";
@@ -358,7 +358,7 @@ namespace App
 
         private void UpdateRadioStates(object sender, EventArgs e)
         {
-            LogNoneRadio.Enabled = ShortcutOnRadio.Enabled = DefaultThemeRadio.Checked = !AutoUpdateCheck.Checked;
+            LogNoneRadio.Enabled = ShortcutOnRadio.Enabled = DefaultThemeRadio.Enabled = !AutoUpdateCheck.Checked;
         }
 
         private void ShowMenuAtSourcePanel(object sender, EventArgs e)
@@ -786,14 +786,6 @@ namespace App
             if (sf.ShowDialog() == DialogResult.OK)
             {
                 var os = lastXml;
-                foreach (var f in SaveConfig.Filter.Items)
-                {
-                    if (f.Name.Equals("OcrFilter", StringComparison.OrdinalIgnoreCase))
-                    {
-                        var fa = (OcrFilter)f;
-                        os = fa.HxData.ToXmlString();
-                    }
-                }
                 IO.SaveFile(sf.FileName, os, Encoding.UTF8);
                 MessageBox.Show("导出成功", "信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }

@@ -97,7 +97,7 @@ public class {classname}
 						line -= 17;
 					}
 					column = err.Column;
-					errBuilder.AppendFormat("位置：在第 {1} 行，第 {2} 列，错误信息：{0}" + Environment.NewLine, err.ErrorText, line.ToString(), column.ToString());
+					errBuilder.AppendFormat("位置：在第 {1} 行，第 {2} 列，错误信息：{0}" + Environment.NewLine, err.ErrorText, (line + 1).ToString(), column.ToString());
 					break;
 				}
 				System.Windows.Forms.MessageBox.Show(errBuilder.ToString(), "编译失败", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);

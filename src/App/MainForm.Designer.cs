@@ -1659,6 +1659,7 @@ namespace App
             MonitorEnableCheck.TabIndex = 2;
             MonitorEnableCheck.Text = "探测文件并下载";
             MonitorEnableCheck.UseVisualStyleBackColor = true;
+            MonitorEnableCheck.CheckedChanged += new System.EventHandler(ToggleOptionAEnablesInput);
             // 
             // llFileNameOr
             // 
@@ -1746,6 +1747,7 @@ namespace App
             MonitorSoundCheck.TabIndex = 3;
             MonitorSoundCheck.Text = "探测文件真实地址但不下载";
             MonitorSoundCheck.UseVisualStyleBackColor = true;
+            MonitorSoundCheck.CheckedChanged += new System.EventHandler(ToggleOptionBEnablesInput);
             // 
             // label24
             // 
