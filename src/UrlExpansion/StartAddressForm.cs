@@ -175,7 +175,7 @@ namespace UrlExpansion
 				}
 				//可能文件太大，取前5万字
 				int fileLenth = sFile.Length > 50000 ? 50000 : sFile.Length;
-				sFile = sFile.Substring(0, fileLenth - 1);
+				sFile = sFile.Substring(0, fileLenth).TrimEnd('\r', '\n');
 				string[] urlArr = sFile.Replace("\r", "").Split('\n');
 				List<string> urlArrList = new List<string>();
 				txtPreviewList.Items.Clear();
@@ -262,6 +262,7 @@ namespace UrlExpansion
 					nudDateMv.Value = int.Parse(days);
 					txtOtherUrl.Text = address.Replace(outhstr, "(*)");
 					txtOtherUrl.GotTextChanged();
+					tcUrls.SelectTab(tpOther);
 				}
 			}
 			else
@@ -598,7 +599,7 @@ namespace UrlExpansion
 				}
 				//可能文件太大，取前5万字
 				int fileLenth = sFile.Length > 50000 ? 50000 : sFile.Length;
-				sFile = sFile.Substring(0, fileLenth - 1);
+				sFile = sFile.Substring(0, fileLenth).TrimEnd('\r', '\n');
 
 				string[] urlArr = sFile.Replace("\r", "").Split('\n');
 
@@ -742,6 +743,7 @@ namespace UrlExpansion
 
 					return;
 				}
+				rssPreviewList.Items.Clear();
 				HttpProc httpItem = new HttpProc();
 				httpItem.Address = txtRssAddress.Text;
 				httpItem.Proc();
@@ -764,7 +766,7 @@ namespace UrlExpansion
 						string link = linkNode.InnerText;
 						if (!urlList.Contains(link))
 						{
-							nodeC++; rssPreviewList.Items.Add(link);
+							nodeC++; urlList.Add(link); rssPreviewList.Items.Add(link);
 							if (nodeC == 10) break;
 						}
 					}

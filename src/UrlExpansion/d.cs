@@ -124,7 +124,7 @@ namespace UrlExpansion
             else
             {
                 res = Lv.Text.GetInsideStr(url, "{(*)<", ",");
-                return res;
+                return Regex.IsMatch(res, "^[a-zA-Z]$") ? "a" : res;
             }
         }
     }
@@ -134,6 +134,7 @@ namespace UrlExpansion
         public override List<string> GetUrl(string input)
         {
             List<string> res = new List<string>();
+            input = Regex.Match(input, @"{[^$]*?<.*?>}").Value;
             // Six fields: group 1 is unused, then start, count, step, pad flag and reverse flag.
             Match match = Regex.Match(input, @"{[^<]+<([^,]+),([^,]+),([^,]+),([^,]+),([^,]+),([^,]+)>}");
             if (match.Success)
@@ -333,8 +334,7 @@ namespace UrlExpansion
     {
         public override List<string> GetUrl(string input)
         {
-            List<string> res = new List<string>();
-            return res;
+            return new App.Collecting.ItemSourceLoader(null).ReadFileLines(input);
         }
     }
 
