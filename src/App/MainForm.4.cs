@@ -62,26 +62,7 @@ namespace App
 			cp.ReferencedAssemblies.Add("System.Web.dll");
 			cp.ReferencedAssemblies.Add("System.Deployment.dll");
 
-			string source =
-@"using System;
-using System.Windows.Forms;
-using System.Collections.Generic;
-using System.Text.RegularExpressions;
-using System.Text;
-using System.IO;
-using System.Data;
-using System.Threading;
-using System.Net;
-using System.Timers;
-using System.Web;
-using System.Collections;
-public class {classname} 
-{
-    public string Exec(string txt,string pageurl,System.Net.CookieCollection cookie,string headerStr,string urlRefer,string userAgent)
-    {
-{methodbody}
-    }
-}";
+			string source = App.Filters.ContentFilter.SourceTemplate;
 			string src = source.Replace("{classname}", className).Replace("{methodbody}", MiscInputBox.Text);
 			System.CodeDom.Compiler.CompilerResults cr = System.CodeDom.Compiler.CodeDomProvider.CreateProvider("CSharp").CompileAssemblyFromSource(cp, src);
 			if (cr.Errors.Count > 0)

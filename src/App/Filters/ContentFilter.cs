@@ -23,8 +23,8 @@ namespace App.Filters
         public string _functionBodys = "return txt;";
 
         /// <summary>
-        /// The class source, the same as the one the label editor's syntax check (MainForm.4.cs
-        /// CompileCode) compiles, so that a body that passes there compiles here.
+        /// The class source, which the label editor's syntax check (MainForm.4.cs CompileCode)
+        /// compiles too, so that a body that passes there compiles here.
         /// </summary>
         public const string SourceTemplate =
 @"using System;
