@@ -590,7 +590,7 @@ namespace App.Collecting
             foreach (CrawlJob job in jobs) {
                 foreach (CrawlRule rule in job.rules) {
                     // Rule names must be unique across the whole tree, because Dictionary.Add
-                    // throws on a repeated bkz.
+                    // throws on a repeated Name.
                     result.Add(rule.Name, job.ignoreCase);
                 }
             }
@@ -638,7 +638,7 @@ namespace App.Collecting
                 foreach (MultPagesKey key in job.multPages.Keys) {
                     if (key.Name == name) {
                         subJob = job.multPages[key];
-                        // The sub-job's pageName follows the key's bja, which keeps the page-name
+                        // The sub-job's pageName follows the key's Name, which keeps the page-name
                         // lookups consistent with the keys.
                         subJob.pageName = newKey.Name;
                         // Remove and Add happen inside the foreach over Keys, and the break that
