@@ -166,7 +166,7 @@ namespace App
                 string address = m.Groups[1].Value;
                 bool wanted = rule.MonitorText == "";
                 foreach (string part in rule.MonitorText.Split('|'))
-                    wanted |= part != "" && Regex.IsMatch(address, Regex.Escape(part).Replace(@"\(\*\)", ".*?"));
+                    wanted |= part != "" && Regex.IsMatch(address, PageAnalyser.Wildcard(part));
                 if (wanted && !files.Contains(address))
                     files.Add(address);
             }

@@ -119,7 +119,7 @@ namespace App.Collecting
                     break;
                 case CrawlRule.EGetDataType.Regex:
                     bool named = rule.Filter_Regex.Contains("(?<content>");
-                    string pattern = named ? rule.Filter_Regex : rule.Filter_Regex.Replace("(*)", AnyText).Replace("[参数]", "(" + AnyText + ")");
+                    string pattern = named ? rule.Filter_Regex : FindReplaceFilter.ToRegex(rule.Filter_Regex);
                     foreach (Match m in Regex.Matches(text, pattern, options)) {
                         string value = named ? m.Groups["content"].Value : rule.RegexResult;
                         if (!named) {
@@ -291,7 +291,7 @@ namespace App.Collecting
             return result;
         }
 
-        static string Wildcard(string s) {
+        internal static string Wildcard(string s) {
             return Regex.Escape(s).Replace(@"\(\*\)", AnyText);
         }
 
