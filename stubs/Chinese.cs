@@ -71,7 +71,8 @@ namespace Lv {
             return maxLen > 0 && result.Length > maxLen ? result.Substring(0, maxLen) : result;
         }
 
-        private static string Map(string text, Dictionary<char, char> table) {
+        /// <summary>text with each character found in table replaced by its value.</summary>
+        public static string Map(string text, Dictionary<char, char> table) {
             if (string.IsNullOrEmpty(text)) {
                 return text;
             }

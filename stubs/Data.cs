@@ -166,8 +166,6 @@ namespace Lv {
 
     public static class Log {
         public enum MessageType {
-            INFO,
-            WARN,
             ERROR,
             Exception
         }
@@ -228,11 +226,7 @@ namespace Lv.FileEncoding.EncodingIdentity {
 
 namespace Lv.ImageWater {
     public enum MyImageFormat {
-        Default,
-        Jpg,
-        Png,
-        Gif,
-        Bmp
+        Default
     }
 
     /// <summary>Watermark settings; only the format images are saved in is used.</summary>

@@ -2,7 +2,6 @@
 // __n0348a9872e92c874d71d4993), written from its callers in src/OracleConfigUi/MySqlConfigPanel.cs
 // and OracleConfigControl.cs. The MySQL side hands on to MySqlConnector.
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 
@@ -21,27 +20,14 @@ namespace __n0348a9872e92c874d71d4993 {
     }
 
     public static class MySql {
-        // MySQL character set names accepted as given (compared in lower case).
-        private static readonly HashSet<string> Charsets = new HashSet<string>(StringComparer.OrdinalIgnoreCase) {
-            "armscii8", "ascii", "big5", "binary", "cp1250", "cp1251", "cp1256", "cp1257", "cp850",
-            "cp852", "cp866", "cp932", "dec8", "eucjpms", "euckr", "gb18030", "gb2312", "gbk",
-            "geostd8", "greek", "hebrew", "hp8", "keybcs2", "koi8r", "koi8u", "latin1", "latin2",
-            "latin5", "latin7", "macce", "macroman", "sjis", "swe7", "tis620", "ucs2", "ujis",
-            "utf16", "utf16le", "utf32", "utf8", "utf8mb3", "utf8mb4"
-        };
-
         /// <summary>
-        /// Builds a MySqlConnector connection string. "unicode" becomes utf8mb4; "default", an
-        /// empty value or any other non-MySQL name leaves the character set out. A port that is
-        /// not a number leaves the default (3306).
+        /// Builds a MySqlConnector connection string. "unicode" becomes utf8mb4; "default" or an
+        /// empty value leaves the character set out. The port is handed on as written; an empty
+        /// one leaves the default (3306).
         /// </summary>
         public static string LinkStr(string host, string user, string password, string database, string charset, string port) {
             var builder = new global::MySqlConnector.MySqlConnectionStringBuilder();
             builder.Server = (host ?? "").Trim();
-            uint portNumber;
-            if (uint.TryParse((port ?? "").Trim(), out portNumber)) {
-                builder.Port = portNumber;
-            }
             builder.UserID = user ?? "";
             builder.Password = password ?? "";
             if (!string.IsNullOrEmpty(database)) {
@@ -51,10 +37,11 @@ namespace __n0348a9872e92c874d71d4993 {
             if (name == "unicode") {
                 name = "utf8mb4";
             }
-            if (Charsets.Contains(name)) {
+            if (name != "" && name != "default") {
                 builder.CharacterSet = name;
             }
-            return builder.ConnectionString;
+            port = (port ?? "").Trim();
+            return builder.ConnectionString + (port == "" ? "" : ";Port=" + port);
         }
     }
 
@@ -86,19 +73,8 @@ namespace __n0348a9872e92c874d71d4993 {
         }
 
         public int ExeSql(string sql) {
-            bool opened = false;
-            if (connection.State != ConnectionState.Open) {
-                connection.Open();
-                opened = true;
-            }
-            try {
-                using (var command = new global::MySqlConnector.MySqlCommand(sql, connection)) {
-                    return command.ExecuteNonQuery();
-                }
-            } finally {
-                if (opened) {
-                    connection.Close();
-                }
+            using (var command = new global::MySqlConnector.MySqlCommand(sql, connection)) {
+                return command.ExecuteNonQuery();
             }
         }
     }

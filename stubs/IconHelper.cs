@@ -1,7 +1,7 @@
 // Stand-in for the Windows shell icon reader (IconHelper, originally SHGetFileInfo from shell32),
-// written from its caller in src/FolderIcons/FolderIconCache.cs. It draws generic icons instead:
-// a page with the extension's first letters in a colour derived from the extension, and a
-// closed or open folder.
+// written from its caller in src/FolderIcons/FolderIconCache.cs. It draws generic small icons
+// instead: a page with the extension's first letters in a colour derived from the extension, and
+// a closed or open folder.
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -11,7 +11,6 @@ using System.Drawing.Text;
 namespace FolderIcons {
     public static class IconHelper {
         public enum EnumIconSize {
-            Large,
             Small
         }
 
@@ -20,49 +19,37 @@ namespace FolderIcons {
             Closed
         }
 
-        /// <summary>Icon for a file extension such as ".txt"; linkOverlay adds a shortcut arrow.</summary>
+        /// <summary>16x16 icon for a file extension such as ".txt", without a shortcut arrow.</summary>
         public static Icon cv(string ext, EnumIconSize size, bool linkOverlay) {
-            int n = size == EnumIconSize.Small ? 16 : 32;
             string name = (ext ?? "").TrimStart('.').ToUpperInvariant();
-            using (var bmp = new Bitmap(n, n, PixelFormat.Format32bppArgb))
+            using (var bmp = new Bitmap(16, 16, PixelFormat.Format32bppArgb))
             using (Graphics g = Graphics.FromImage(bmp)) {
                 g.Clear(Color.Transparent);
-                float u = n / 16f;
                 // Page with a folded top-right corner.
-                PointF[] page = {
-                    new PointF(2 * u, 0), new PointF(10 * u, 0), new PointF(14 * u - 1, 4 * u),
-                    new PointF(14 * u - 1, n - 1), new PointF(2 * u, n - 1)
-                };
+                PointF[] page = { new PointF(2, 0), new PointF(10, 0), new PointF(13, 4), new PointF(13, 15), new PointF(2, 15) };
                 g.FillPolygon(Brushes.White, page);
                 g.DrawPolygon(Pens.Gray, page);
-                g.DrawLines(Pens.Gray, new[] {
-                    new PointF(10 * u, 0), new PointF(10 * u, 4 * u), new PointF(14 * u - 1, 4 * u)
-                });
+                g.DrawLines(Pens.Gray, new[] { new PointF(10, 0), new PointF(10, 4), new PointF(13, 4) });
                 // Coloured band with the extension's first letters.
-                var band = new RectangleF(2 * u, 7 * u, 12 * u - 1, 6 * u);
+                var band = new RectangleF(2, 7, 11, 6);
                 using (var brush = new SolidBrush(ColourFor(name))) {
                     g.FillRectangle(brush, band);
                 }
-                string letters = name.Length > (n == 16 ? 2 : 3) ? name.Substring(0, n == 16 ? 2 : 3) : name;
+                string letters = name.Length > 2 ? name.Substring(0, 2) : name;
                 if (letters.Length > 0) {
                     g.TextRenderingHint = TextRenderingHint.AntiAliasGridFit;
-                    using (var font = new Font(FontFamily.GenericSansSerif, n == 16 ? 5.5f : 9f, FontStyle.Bold, GraphicsUnit.Pixel))
+                    using (var font = new Font(FontFamily.GenericSansSerif, 5.5f, FontStyle.Bold, GraphicsUnit.Pixel))
                     using (var format = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center }) {
                         g.DrawString(letters, font, Brushes.White, band, format);
                     }
-                }
-                if (linkOverlay) {
-                    DrawLinkArrow(g, n);
                 }
                 return Icon.FromHandle(bmp.GetHicon());
             }
         }
 
-        /// <summary>Folder icon; the open folder shows a tilted front flap.</summary>
+        /// <summary>16x16 folder icon; the open folder shows a tilted front flap.</summary>
         public static Icon cw(EnumIconSize size, EnumFolderType type) {
-            int n = size == EnumIconSize.Small ? 16 : 32;
-            float u = n / 16f;
-            using (var bmp = new Bitmap(n, n, PixelFormat.Format32bppArgb))
+            using (var bmp = new Bitmap(16, 16, PixelFormat.Format32bppArgb))
             using (Graphics g = Graphics.FromImage(bmp))
             using (var back = new SolidBrush(Color.FromArgb(222, 170, 50)))
             using (var front = new SolidBrush(Color.FromArgb(250, 210, 90)))
@@ -70,25 +57,18 @@ namespace FolderIcons {
                 g.Clear(Color.Transparent);
                 g.SmoothingMode = SmoothingMode.AntiAlias;
                 // Tab and back wall.
-                PointF[] rear = {
-                    new PointF(u, 2 * u), new PointF(6 * u, 2 * u), new PointF(7 * u, 4 * u),
-                    new PointF(15 * u - 1, 4 * u), new PointF(15 * u - 1, 14 * u), new PointF(u, 14 * u)
-                };
+                PointF[] rear = { new PointF(1, 2), new PointF(6, 2), new PointF(7, 4), new PointF(14, 4), new PointF(14, 14), new PointF(1, 14) };
                 g.FillPolygon(back, rear);
                 g.DrawPolygon(edge, rear);
                 if (type == EnumFolderType.Open) {
                     // A sheet of paper inside and the front flap tilted open.
-                    g.FillRectangle(Brushes.White, 3 * u, 5 * u, 10 * u, 5 * u);
-                    PointF[] flap = {
-                        new PointF(4 * u, 8 * u), new PointF(16 * u - 1, 8 * u),
-                        new PointF(13 * u, 14 * u), new PointF(u, 14 * u)
-                    };
+                    g.FillRectangle(Brushes.White, 3, 5, 10, 5);
+                    PointF[] flap = { new PointF(4, 8), new PointF(15, 8), new PointF(13, 14), new PointF(1, 14) };
                     g.FillPolygon(front, flap);
                     g.DrawPolygon(edge, flap);
                 } else {
-                    var flap = new RectangleF(u, 6 * u, 14 * u - 1, 8 * u);
-                    g.FillRectangle(front, flap);
-                    g.DrawRectangle(edge, flap.X, flap.Y, flap.Width, flap.Height);
+                    g.FillRectangle(front, 1, 6, 13, 8);
+                    g.DrawRectangle(edge, 1, 6, 13, 8);
                 }
                 return Icon.FromHandle(bmp.GetHicon());
             }
@@ -114,17 +94,6 @@ namespace FolderIcons {
             };
             double[] rgb = sectors[(int)(hue / 60) % 6];
             return Color.FromArgb((int)((rgb[0] + m) * 255), (int)((rgb[1] + m) * 255), (int)((rgb[2] + m) * 255));
-        }
-
-        private static void DrawLinkArrow(Graphics g, int n) {
-            int s = n / 2;
-            var box = new Rectangle(0, n - s, s - 1, s - 1);
-            g.FillRectangle(Brushes.White, box);
-            g.DrawRectangle(Pens.Black, box);
-            using (var pen = new Pen(Color.Black, Math.Max(1f, n / 16f))) {
-                pen.EndCap = LineCap.ArrowAnchor;
-                g.DrawLine(pen, box.Left + 2, box.Bottom - 2, box.Right - 2, box.Top + 2);
-            }
         }
     }
 }

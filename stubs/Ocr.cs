@@ -4,7 +4,6 @@
 using System;
 using System.Diagnostics;
 using System.Text;
-using System.Text.RegularExpressions;
 using System.Xml;
 
 namespace Lv.OCR {
@@ -25,7 +24,6 @@ namespace Lv.OCR {
                 string lang = doc.DocumentElement.GetAttribute("Language");
                 return lang == "" ? "eng" : lang;
             }
-            set { doc.DocumentElement.SetAttribute("Language", value); }
         }
 
         /// <summary>Reads an .ocr file's text; an empty text gives the default settings.</summary>
@@ -44,9 +42,6 @@ namespace Lv.OCR {
 
         /// <summary>The text tesseract reads in an image file, trimmed.</summary>
         public string Recognize(string imagePath) {
-            if (!Regex.IsMatch(Language, "^[A-Za-z0-9_+]+$")) {
-                throw new ArgumentException("Bad OCR language: " + Language);
-            }
             ProcessStartInfo info = new ProcessStartInfo("tesseract", "\"" + imagePath + "\" stdout -l " + Language);
             info.UseShellExecute = false;
             info.RedirectStandardOutput = true;

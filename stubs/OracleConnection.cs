@@ -10,12 +10,12 @@ using System.Text.RegularExpressions;
 
 namespace __n0348a9872e92c874d71d4993 {
     public class DatabaseConnection : IDatabaseConnection {
-        private const int DefaultPort = 1521;
+        private const string DefaultPort = "1521";
         private const int ConnectTimeoutMs = 3000;
 
         private readonly TcpStateConnection connection;
         private readonly string host;
-        private readonly int port;
+        private readonly string port;
         private TcpClient client;
 
         public DatabaseConnection(string connStr) {
@@ -32,7 +32,7 @@ namespace __n0348a9872e92c874d71d4993 {
             Close();
             var tcp = new TcpClient();
             try {
-                bool connected = tcp.ConnectAsync(host, port).Wait(ConnectTimeoutMs) && tcp.Connected;
+                bool connected = tcp.ConnectAsync(host, int.Parse(port)).Wait(ConnectTimeoutMs) && tcp.Connected;
                 if (!connected) {
                     throw new TimeoutException("连接 Oracle 服务器 " + host + ":" + port + " 超时");
                 }
@@ -70,17 +70,17 @@ namespace __n0348a9872e92c874d71d4993 {
 
         // Accepts (DESCRIPTION=...(HOST=h)(PORT=p)...), [//]host[:port][/service], or a bare
         // alias (taken as localhost:1521).
-        private static void ParseDataSource(string source, out string host, out int port) {
+        private static void ParseDataSource(string source, out string host, out string port) {
             host = "localhost";
             port = DefaultPort;
             if (source.Contains("(")) {
                 Match h = Regex.Match(source, @"\(\s*HOST\s*=\s*([^)\s]+)\s*\)", RegexOptions.IgnoreCase);
-                Match p = Regex.Match(source, @"\(\s*PORT\s*=\s*(\d+)\s*\)", RegexOptions.IgnoreCase);
+                Match p = Regex.Match(source, @"\(\s*PORT\s*=\s*([^)\s]+)\s*\)", RegexOptions.IgnoreCase);
                 if (h.Success) {
                     host = h.Groups[1].Value;
                 }
                 if (p.Success) {
-                    port = int.Parse(p.Groups[1].Value);
+                    port = p.Groups[1].Value;
                 }
                 return;
             }
@@ -90,12 +90,12 @@ namespace __n0348a9872e92c874d71d4993 {
             if (source.IndexOf('/') < 0 && source.IndexOf(':') < 0) {
                 return;
             }
-            Match ez = Regex.Match(source, @"^([^:/]*)(?::(\d+))?");
+            Match ez = Regex.Match(source, @"^([^:/]*)(?::([^/]*))?");
             if (ez.Groups[1].Value.Length > 0) {
                 host = ez.Groups[1].Value;
             }
             if (ez.Groups[2].Success) {
-                port = int.Parse(ez.Groups[2].Value);
+                port = ez.Groups[2].Value;
             }
         }
 

@@ -12,9 +12,10 @@ namespace Lv {
         private static readonly Random random = new Random();
 
         /// <summary>
-        /// Formats a time with a .NET custom date format (a "\" escapes a format letter), leaving
-        /// [bracketed] placeholders as they are. date is a time text, "" for now. When timestamp is
-        /// set, the result is the Unix time in seconds instead and pattern is not used.
+        /// Formats each run of date letters in pattern (yyyy, MM, dd, HH, mm, ss...) as a .NET
+        /// custom date format, leaving other words and [bracketed] placeholders as they are. date
+        /// is a time text, "" for now. When timestamp is set, the result is the Unix time in
+        /// seconds instead and pattern is not used.
         /// </summary>
         public static string ConvertTimeStyle(string date, string pattern, bool timestamp) {
             DateTime time = string.IsNullOrEmpty(date) ? DateTime.Now : DateTime.Parse(date);
@@ -24,16 +25,9 @@ namespace Lv {
             if (string.IsNullOrEmpty(pattern)) {
                 return "";
             }
-            StringBuilder sb = new StringBuilder();
-            foreach (string part in Regex.Split(pattern, @"(\[[^\[\]]*\])")) {
-                if (part == "" || (part.StartsWith("[") && part.EndsWith("]"))) {
-                    sb.Append(part);
-                } else {
-                    // A lone letter would be read as a standard format: "%" makes it a custom one.
-                    sb.Append(time.ToString(part.Length == 1 ? "%" + part : part, CultureInfo.InvariantCulture));
-                }
-            }
-            return sb.ToString();
+            // A lone letter would be read as a standard format: "%" makes it a custom one.
+            return Regex.Replace(pattern, @"\[[^\[\]]*\]|[A-Za-z]+", m => !Regex.IsMatch(m.Value, "^[yMdHhmsf]+$") ? m.Value
+                : time.ToString(m.Length == 1 ? "%" + m.Value : m.Value, CultureInfo.InvariantCulture));
         }
 
         /// <summary>URL-encodes text in the given encoding: a space becomes "+", other bytes %XX.</summary>
@@ -165,8 +159,7 @@ namespace Lv {
 
         /// <summary>
         /// Replaces each match of oldText, where "(*)" matches any text and "[参数]" captures it.
-        /// In newText "[参数1]", "[参数2]"… take the captures by number, and each bare "[参数]"
-        /// takes the next capture in turn.
+        /// newText is filled from each match's captures as FillParams does.
         /// </summary>
         public static string VarReplace(string text, string oldText, string newText) {
             if (string.IsNullOrEmpty(text) || string.IsNullOrEmpty(oldText)) {
@@ -182,12 +175,23 @@ namespace Lv {
                     pattern.Append(Regex.Escape(part));
                 }
             }
-            return Regex.Replace(text, pattern.ToString(), m => {
-                int next = 0;
-                return Regex.Replace(newText ?? "", @"\[参数(\d*)\]", t => {
-                    int n = t.Groups[1].Value == "" ? ++next : int.Parse(t.Groups[1].Value);
-                    return n > 0 && n < m.Groups.Count ? m.Groups[n].Value : t.Value;
-                });
+            return Regex.Replace(text, pattern.ToString(), m => FillParams(newText, m));
+        }
+
+        /// <summary>
+        /// template with "[参数1]", "[参数2]"… replaced by m's captures by number and each bare
+        /// "[参数]" by the next capture in turn; a number without such a capture gives "".
+        /// </summary>
+        public static string FillParams(string template, Match m) {
+            int next = 0;
+            return Regex.Replace(template ?? "", @"\[参数(\d*)\]", t => {
+                int n;
+                if (t.Groups[1].Value == "") {
+                    n = ++next;
+                } else if (!int.TryParse(t.Groups[1].Value, out n)) {
+                    n = -1;
+                }
+                return n > 0 && n < m.Groups.Count ? m.Groups[n].Value : "";
             });
         }
 

@@ -113,25 +113,23 @@ namespace Lv.UI {
         }
     }
 
-    /// <summary>
-    /// Small clickable menu button (a down arrow unless a BackgroundImage is set). The callers'
-    /// Click handlers show their menus themselves; if none did and a ContextMenuStrip is set,
-    /// a click shows that strip below the button.
-    /// </summary>
-    public class Select : Control {
-        public Select() {
+    /// <summary>Small clickable icon that paints itself; callers attach Click.</summary>
+    public abstract class IconControl : Control {
+        protected IconControl(Size size) {
             SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.UserPaint
                 | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer
                 | ControlStyles.ResizeRedraw, true);
             Cursor = Cursors.Hand;
-            Size = new Size(10, 11);
+            Size = size;
         }
+    }
 
-        protected override void OnClick(EventArgs e) {
-            base.OnClick(e);
-            if (ContextMenuStrip != null && !ContextMenuStrip.Visible) {
-                ContextMenuStrip.Show(this, new Point(0, Height));
-            }
+    /// <summary>
+    /// Small menu button (a down arrow unless a BackgroundImage is set); the callers' Click
+    /// handlers show their menus.
+    /// </summary>
+    public class Select : IconControl {
+        public Select() : base(new Size(10, 11)) {
         }
 
         protected override void OnPaint(PaintEventArgs e) {
@@ -150,16 +148,9 @@ namespace Lv.UI {
         }
     }
 
-    /// <summary>
-    /// Small clickable help icon (a "?" unless a BackgroundImage is set); callers attach Click.
-    /// </summary>
-    public class Help : Control {
-        public Help() {
-            SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.UserPaint
-                | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer
-                | ControlStyles.ResizeRedraw, true);
-            Cursor = Cursors.Hand;
-            Size = new Size(16, 16);
+    /// <summary>Small help icon (a "?" unless a BackgroundImage is set).</summary>
+    public class Help : IconControl {
+        public Help() : base(new Size(16, 16)) {
         }
 
         protected override void OnPaint(PaintEventArgs e) {

@@ -18,7 +18,6 @@ namespace App
         readonly TextBox newNameBox = new TextBox();
         readonly Button addButton = new Button();
         readonly Button saveButton = new Button();
-        readonly Button deleteButton = new Button();
         readonly Button closeButton = new Button();
         readonly Label hintLabel = new Label();
 
@@ -64,27 +63,13 @@ namespace App
             saveButton.Size = new Size(75, 23);
             saveButton.Enabled = false;
             saveButton.Click += OnSave;
-            deleteButton.Text = "删除分组";
-            deleteButton.Location = new Point(255, 311);
-            deleteButton.Size = new Size(75, 23);
-            deleteButton.Enabled = false;
-            deleteButton.Click += OnDelete;
             closeButton.Text = "关闭";
             closeButton.Location = new Point(475, 345);
             closeButton.Size = new Size(75, 23);
             closeButton.DialogResult = DialogResult.Cancel;
 
-            Controls.AddRange(new Control[] { groupsLabel, groupList, newNameBox, addButton, hintLabel, wordsBox, saveButton, deleteButton, closeButton });
-            newNameBox.KeyDown += delegate (object sender, KeyEventArgs e)
-            {
-                if (e.KeyCode == Keys.Enter)
-                {
-                    e.SuppressKeyPress = true;
-                    OnAdd(sender, e);
-                }
-            };
+            Controls.AddRange(new Control[] { groupsLabel, groupList, newNameBox, addButton, hintLabel, wordsBox, saveButton, closeButton });
             CancelButton = closeButton;
-            FormClosing += OnClosing;
 
             LoadGroups(null);
         }
@@ -112,55 +97,12 @@ namespace App
             shownGroup = group;
             bool has = group != null;
             wordsBox.Text = has && File.Exists(GroupFile(group)) ? File.ReadAllText(GroupFile(group), Encoding.UTF8) : "";
-            wordsBox.Modified = false;
-            wordsBox.Enabled = saveButton.Enabled = deleteButton.Enabled = has;
+            wordsBox.Enabled = saveButton.Enabled = has;
         }
-
-        /// <summary>Asks whether to save unsaved changes; false when the user cancels.</summary>
-        bool ConfirmLeave()
-        {
-            if (shownGroup == null || !wordsBox.Modified)
-                return true;
-            DialogResult r = MessageBox.Show(this, "分组 " + shownGroup + " 已修改，是否保存？", "提示", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
-            if (r == DialogResult.Cancel)
-                return false;
-            if (r == DialogResult.Yes)
-                return Save();
-            return true;
-        }
-
-        bool Save()
-        {
-            try
-            {
-                File.WriteAllText(GroupFile(shownGroup), wordsBox.Text, new UTF8Encoding(false));
-                wordsBox.Modified = false;
-                return true;
-            }
-            catch (Exception e)
-            {
-                MessageBox.Show(this, "保存失败：" + e.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return false;
-            }
-        }
-
-        bool changingSelection;
 
         void OnGroupSelected(object sender, EventArgs e)
         {
-            if (changingSelection)
-                return;
-            string group = groupList.SelectedItem as string;
-            if (group == shownGroup)
-                return;
-            if (!ConfirmLeave())
-            {
-                changingSelection = true;
-                groupList.SelectedItem = shownGroup;
-                changingSelection = false;
-                return;
-            }
-            ShowGroup(group);
+            ShowGroup(groupList.SelectedItem as string);
         }
 
         void OnAdd(object sender, EventArgs e)
@@ -181,8 +123,6 @@ namespace App
                     return;
                 }
             }
-            if (!ConfirmLeave())
-                return;
             try
             {
                 File.WriteAllText(GroupFile(name), "", new UTF8Encoding(false));
@@ -193,41 +133,20 @@ namespace App
                 return;
             }
             newNameBox.Text = "";
-            shownGroup = null;
             LoadGroups(name);
             wordsBox.Focus();
         }
 
         void OnSave(object sender, EventArgs e)
         {
-            if (shownGroup != null)
-                Save();
-        }
-
-        void OnDelete(object sender, EventArgs e)
-        {
-            if (shownGroup == null)
-                return;
-            if (MessageBox.Show(this, "确定删除分组 " + shownGroup + " 吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
-                return;
             try
             {
-                File.Delete(GroupFile(shownGroup));
+                File.WriteAllText(GroupFile(shownGroup), wordsBox.Text, new UTF8Encoding(false));
             }
             catch (Exception ex)
             {
-                MessageBox.Show(this, "删除失败：" + ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
+                MessageBox.Show(this, "保存失败：" + ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            wordsBox.Modified = false;
-            shownGroup = null;
-            LoadGroups(null);
-        }
-
-        void OnClosing(object sender, FormClosingEventArgs e)
-        {
-            if (!ConfirmLeave())
-                e.Cancel = true;
         }
     }
 }

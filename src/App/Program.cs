@@ -158,7 +158,7 @@ namespace App
             KeyedList fields = new KeyedList();
             foreach (KeyValuePair<CrawlRule, List<KeyValuePair<string, ParseHtml>>> article in articles)
                 fields.Add(article.Key.Name, row < article.Value.Count ? article.Value[row].Key : "");
-            UrlAnalyser filler = new UrlAnalyser(page.bhn, page.bhp == null ? "" : page.bhp.GetBaseHref());
+            UrlAnalyser filler = PageAnalyser.UrlFiller(page);
             List<string> files = new List<string>();
             string pattern = value.IndexOf('<') < 0 ? @"^\s*(\S+)\s*$" : rule.MonitorEnabled || rule.MonitorSound
                 ? @"\b(?:src|href)\s*=\s*[""']?([^""'\s>]+)" : @"<img\b[^>]*?\bsrc\s*=\s*[""']?([^""'\s>]+)";
@@ -177,10 +177,12 @@ namespace App
                         value = value.Replace(address, file.Url);
                         continue;
                     }
-                    string path = new FileNameBuilder((row + 1).ToString(), "", task.PageName, "0", fields).BuildFilePath(address, file, rule, ref value, null);
+                    string saved = value;
+                    string path = new FileNameBuilder((row + 1).ToString(), "", task.PageName, "0", fields).BuildFilePath(address, file, rule, ref saved, null);
                     if (Path.GetDirectoryName(path) != "")
                         Directory.CreateDirectory(Path.GetDirectoryName(path));
                     file.Save(path);
+                    value = saved;
                 } catch (Exception e) {
                     Console.Error.WriteLine(address + ": " + e.Message);
                 }

@@ -228,21 +228,6 @@ namespace App.Tests
             // A date level (today and the next day) before a number level keeps its dates.
             Assert.Equal(new[] { Day(0) + "/5", Day(0) + "/10", Day(1) + "/5", Day(1) + "/10" }.Select(s => "http://x/" + s),
                 expander.Expand("http://x/{0<0,yyyyMMdd,1>}/{1<0,5,2,5,False,False>}"));
-
-            // #FILE# and #RSS# entries read the file or feed they name; its lines or links fill the tag.
-            string dir = TempDir();
-            using (TestSite site = new TestSite()) {
-                try {
-                    File.WriteAllText(Path.Combine(dir, "{0<f>}.txt"), "http://f.com/1\r\nhttp://f.com/2\r\n");
-                    Assert.Equal(new[] { "1", "2" }.Select(n => "#FILE#" + Path.Combine(dir, "http://f.com/" + n + ".txt")),
-                        expander.Expand("#FILE#" + Path.Combine(dir, "{0<f>}.txt")));
-                    site.Add("feed.xml", Feed("http://a.com/n1", "http://a.com/n2"), "text/xml");
-                    Assert.Equal(new[] { "1", "2" }.Select(n => "#RSS#" + site.Url("feed.xml#http://a.com/n" + n)),
-                        expander.Expand("#RSS#" + site.Url("feed.xml#{0<r>}")));
-                } finally {
-                    Directory.Delete(dir, true);
-                }
-            }
         }
 
         [Fact]

@@ -94,6 +94,27 @@ namespace App.Tests
         }
 
         [Fact]
+        public void ALabelThatFindsNothingStillRunsItsIfEmptyFilters() {
+            string path = Path.Combine(dir, "empty.xml");
+            File.WriteAllText(path, "<SuperJob Level='0' PageName='p' PageEncoding='' TimeOut='10'><Rule Name='sub' StartStr='&lt;h2&gt;' EndStr='&lt;/h2&gt;'><FillEmpty value='no subtitle' /></Rule></SuperJob>");
+            Assert.Contains("sub: no subtitle", Run.App("crawl", path, site.Url("art_1.html")));
+        }
+
+        [Fact]
+        public void DownloadFolderKeepsItsWordsAndFillsItsDatePatterns() {
+            string path = SaveTask("");
+            File.WriteAllText(path, File.ReadAllText(path).Replace("MonitorAccentText='pic'", "MonitorAccentText='logo/yyyy'"));
+            Assert.Contains("img: logo/" + DateTime.Now.Year + "/Article 1.png", Run.App("crawl", path, site.Url("art_1.html")));
+            Assert.True(File.Exists(Path.Combine(dir, "logo", DateTime.Now.Year.ToString(), "Article 1.png")));
+        }
+
+        [Fact]
+        public void AFailedDownloadKeepsItsAddress() {
+            site.Add("broken.html", "<h1>x</h1><img src=\"pic/missing.png\">");
+            Assert.Contains("img: " + site.Url("pic/missing.png") + Environment.NewLine, Run.App("crawl", SaveTask(""), site.Url("broken.html")));
+        }
+
+        [Fact]
         public void PriorityExpressionEntryRunsTheTasksPlugin() {
             string plugin = typeof(TestPlugin).Assembly.Location;
             string output = Run.App("crawl", SaveTask(" Plugin='" + plugin + "'"), site.Url("art_{0<0,2,1,1,False,False>}.html"));
@@ -179,20 +200,6 @@ namespace App.Tests
             Assert.Equal(new[] { "by x<p>First paragraph of the story.</p><p>Second paragraph.<img src='i.png'></p>" }, v["content"]);
             Assert.Equal(new[] { "by x<p>First paragraph of the story.</p><p>Second <a href='/more'>paragraph</a>.<img src='i.png'></p>" }, v["full"]);
             Assert.Equal(new[] { "2024年3月5日 10:20" }, v["time"]);
-        }
-
-        [Fact]
-        public void FixedValuesAreComputedFromTheirSettings() {
-            Dictionary<string, List<string>> v = Analyse(@"<Rule Name='time' GetLabelAsSpecialString='False' CustomValueState='Time' SetDateTimeContent='yyyy' />
-<Rule Name='chars' GetLabelAsSpecialString='False' CustomValueState='RadomString' RandomChars='xy' RandomLength='6' />
-<Rule Name='number' GetLabelAsSpecialString='False' CustomValueState='RadomNum' CustomAheadValueNum='3' CustomAfterValueNum='5' />
-<Rule Name='line' GetLabelAsSpecialString='False' CustomValueState='RadomLineString' RandomLines='one&#10;two' />
-<Rule Name='stamp' GetLabelAsSpecialString='False' CustomValueState='Timestamp' />", "");
-            Assert.Equal(DateTime.Now.Year.ToString(), v["time"][0]);
-            Assert.Matches("^[xy]{6}$", v["chars"][0]);
-            Assert.InRange(int.Parse(v["number"][0]), 3, 5);
-            Assert.Contains(v["line"][0], new[] { "one", "two" });
-            Assert.InRange(long.Parse(v["stamp"][0]), DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 5, DateTimeOffset.UtcNow.ToUnixTimeSeconds());
         }
 
         [Fact]

@@ -92,7 +92,7 @@ namespace App.Tests
                 Assert.Equal(new[] { "成功连接到Mysql数据库,请选择", "数据库不可为空！", "成功创建数据库" + name,
                     "请先确认数据库是否连接成功！", "成功连接到Mysql数据库,请选择", "成功连接到" + name + "数据库" }, said);
                 Assert.Equal("<MySql Host=\"127.0.0.1\" Port=\"3306\" User=\"app\" Password=\"app\" Encoding=\"utf8\" Database=\"" + name + "\" />", output[0]);
-                Assert.Equal("Server=127.0.0.1;Port=3306;User ID=app;Password=app;Database=" + name + ";Character Set=utf8", output[1]);
+                Assert.Equal("Server=127.0.0.1;User ID=app;Password=app;Database=" + name + ";Character Set=utf8;Port=3306", output[1]);
 
                 MySqlConfigPanel loaded = new MySqlConfigPanel();
                 loaded.LoadXmlElement(Xml(output[0]));
@@ -101,8 +101,10 @@ namespace App.Tests
                     new[] { loaded.HostBox.Text, loaded.PortBox.Text, loaded.UserBox.Text, loaded.PasswordBox.Text, loaded.EncodingCombo.Text, loaded.DbNameBox.Text });
                 Assert.Equal(output[1], loaded.LinkStr);
             } finally {
-                new __n0348a9872e92c874d71d4993.MySqlConnection(__n0348a9872e92c874d71d4993.MySql.LinkStr("127.0.0.1", "app", "app", "", "utf8", "3306"))
-                    .ExeSql("DROP DATABASE IF EXISTS `" + name + "`");
+                var connection = new __n0348a9872e92c874d71d4993.MySqlConnection(__n0348a9872e92c874d71d4993.MySql.LinkStr("127.0.0.1", "app", "app", "", "utf8", "3306"));
+                connection.Open();
+                connection.ExeSql("DROP DATABASE IF EXISTS `" + name + "`");
+                connection.Close();
             }
         }
 

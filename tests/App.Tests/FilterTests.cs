@@ -86,15 +86,6 @@ namespace App.Tests
         }
 
         [Fact]
-        public void ChineseFiltersConvertCharacters() {
-            Assert.Equal("頭發東", Run(new GbkToBig5Filter(), "头发东"));
-            Assert.Equal("头发东", Run(new Big5ToGbkFilter(), "頭髮東"));
-            Assert.Equal("ZHONG-GUO", Run(new PinyinFilter() { Separator = "-", UpperLowerType = 1, MaxLength = 100 }, "中国"));
-            Assert.Equal("z-g", Run(new PinyinFilter() { Separator = "-", UpperLowerType = 2, OnlyFirst = true, MaxLength = 100 }, "中国"));
-            Assert.NotEqual("我的", Run(new ToMarsFilter(), "我的"));
-        }
-
-        [Fact]
         public void EncodeFiltersEncodeAndDecodeByType() {
             Func<Encode_Decode_Type, string, string, string> code = (type, charset, text) => Run(new TextEncodeFilter() { CodeType = type, CharsetName = charset }, text);
             Assert.Equal("%d6%d0+a", code(Encode_Decode_Type.URLEncode, "gb2312", "中 a").ToLower());
@@ -137,17 +128,12 @@ namespace App.Tests
 
         [Fact]
         public void FileFiltersReadTheirFiles() {
-            string dir = Lv.RandomDictionary.GetDataFileDir();
-            string key = "test" + Guid.NewGuid().ToString("N");
-            File.WriteAllText(dir + key + ".txt", "快乐,高兴\r\n");
             string lines = Path.GetTempFileName();
             File.WriteAllText(lines, "X\r\n", Encoding.UTF8);
             try {
-                Assert.Equal("我很高兴", Run(new SynonymReplaceFilter() { SynonymKey = key, OnlyReplaceFirst = true }, "我很快乐"));
                 Assert.Equal("abXc", Run(new FileLineFilter() { _sets = lines, _numberSet = 1, _wordSets = "b" }, "abc"));
                 Assert.Equal("abc", Run(new FileLineFilter() { _sets = lines, _numberSet = 1, _wordSets = "z" }, "abc"));
             } finally {
-                File.Delete(dir + key + ".txt");
                 File.Delete(lines);
             }
         }

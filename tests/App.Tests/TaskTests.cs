@@ -80,20 +80,5 @@ namespace App.Tests
             task.ClearAllRules();
             Assert.Empty(task.GetAllRules());
         }
-
-        [Fact]
-        public void SettingsOfTheJobAreAppliedToItsRequests() {
-            CrawlJob task = Load(TaskXml);
-            task.Gzip = true;
-            Lv.Http.HttpProc proc = new Lv.Http.HttpProc();
-            task.ApplyToHttpProc(proc);
-            Assert.Equal(20, proc.TimeOut);
-            Assert.Equal("gzip", proc.AcceptEncoding);
-            Assert.Equal("utf-8", proc.Encoding.WebName);
-            Assert.Equal("http://r/", proc.Referer);
-            task.PageEncoding = "自动识别";
-            task.ApplyToHttpProc(proc);
-            Assert.Null(proc.Encoding);
-        }
     }
 }

@@ -180,9 +180,5 @@ namespace App.Collecting
                     yield return p;
             }
         }
-
-        public override string ToString() {
-            return Name;
-        }
     }
 }

@@ -102,6 +102,8 @@ namespace App.Collecting
                 foreach (string value in Values(rule, text ?? ""))
                     result.Add(new KeyValuePair<string, ParseHtml>(value, new ParseHtml(pages[i])));
             }
+            if (result.Count == 0)
+                result.Add(new KeyValuePair<string, ParseHtml>("", new ParseHtml(pages[0])));
             return result;
         }
 
@@ -121,12 +123,7 @@ namespace App.Collecting
                     bool named = rule.Filter_Regex.Contains("(?<content>");
                     string pattern = named ? rule.Filter_Regex : FindReplaceFilter.ToRegex(rule.Filter_Regex);
                     foreach (Match m in Regex.Matches(text, pattern, options)) {
-                        string value = named ? m.Groups["content"].Value : rule.RegexResult;
-                        if (!named) {
-                            for (int g = m.Groups.Count - 1; g > 0; g--)
-                                value = value.Replace("[参数" + g + "]", m.Groups[g].Value);
-                        }
-                        values.Add(value);
+                        values.Add(named ? m.Groups["content"].Value : Spider.FillParams(rule.RegexResult, m));
                         if (!rule.Show) break;
                     }
                     break;
@@ -174,7 +171,7 @@ namespace App.Collecting
                 HtmlNode title = doc.DocumentNode.SelectSingleNode("//h1") ?? doc.DocumentNode.SelectSingleNode("//title");
                 if (title != null) values.Add(HttpUtility.HtmlDecode(title.InnerText).Trim());
             } else if (rule.TextRecognitionReadTextType == CrawlRule.ETextRecognitionType.Time) {
-                Match m = Regex.Match(Lv.Text.NoHTML(html), @"\d{4}[-/年.]\d{1,2}[-/月.]\d{1,2}日?(\s*\d{1,2}:\d{1,2}(:\d{1,2})?)?");
+                Match m = GetTimeFilter.TimeRegex.Match(Lv.Text.NoHTML(html));
                 if (m.Success) values.Add(m.Value);
             } else {
                 HtmlNodeCollection blocks = doc.DocumentNode.SelectNodes("//div|//td|//article|//section");
@@ -271,8 +268,15 @@ namespace App.Collecting
             return false;
         }
 
+        /// <summary>
+        /// 补全页面上相对地址的工具：以页面地址与其 base 标签为基准
+        /// </summary>
+        internal static UrlAnalyser UrlFiller(CrawlContext page) {
+            return new UrlAnalyser(page.bhn, page.bhp == null ? "" : page.bhp.GetBaseHref());
+        }
+
         static string FillUrls(string value, CrawlContext page) {
-            UrlAnalyser filler = new UrlAnalyser(page.bhn, page.bhp == null ? "" : page.bhp.GetBaseHref());
+            UrlAnalyser filler = UrlFiller(page);
             if (value.IndexOf('<') < 0)
                 return value == "" ? value : filler.FillUrl(value);
             return Regex.Replace(value, @"\b(src|href)\s*=\s*([""']?)([^""'\s>]+)", m => m.Groups[1].Value + "=" + m.Groups[2].Value + filler.FillUrl(m.Groups[3].Value), RegexOptions.IgnoreCase);

@@ -126,6 +126,19 @@ namespace App.Filters
                     }
                     stringlist.Add(teststr2);
                 }
+                return Join(stringlist);
+            }
+            catch (Exception E)
+            {
+                return "";
+            }
+        }
+
+        /// <summary>
+        /// Each found item followed by "\r\n"; the phone filters join theirs the same way.
+        /// </summary>
+        internal static string Join(List<string> stringlist)
+        {
                 string returnstr = "";
                 StringBuilder SB = new StringBuilder();
                 foreach (string T in stringlist)
@@ -137,11 +150,6 @@ namespace App.Filters
                     returnstr = returnstr + T + "\r\n";
                 }
                 return returnstr;
-            }
-            catch (Exception E)
-            {
-                return "";
-            }
         }
 
         public string Name

@@ -130,9 +130,6 @@ namespace App.Filters
             {
                 for (int i = 0; i <= text.Length; i++)
                 {
-                    // Not between the two characters of a surrogate pair or of "\r\n".
-                    if (i > 0 && i < text.Length && (char.IsHighSurrogate(text[i - 1]) || (text[i - 1] == '\r' && text[i] == '\n')))
-                        continue;
                     if (!inTag[i])
                         places.Add(i);
                 }
@@ -140,25 +137,16 @@ namespace App.Filters
             return places;
         }
 
-        /// <summary>The non-empty lines of a UTF-8 text file; none when it cannot be read.</summary>
+        /// <summary>The non-empty lines of a UTF-8 text file; none when there is no such file.</summary>
         static List<string> ReadLines(string path)
         {
             List<string> lines = new List<string>();
             if (string.IsNullOrEmpty(path) || !File.Exists(path))
                 return lines;
-            try
+            foreach (string line in File.ReadAllLines(path, Encoding.UTF8))
             {
-                foreach (string line in File.ReadAllLines(path, Encoding.UTF8))
-                {
-                    if (line.Trim() != "")
-                        lines.Add(line);
-                }
-            }
-            catch (IOException)
-            {
-            }
-            catch (UnauthorizedAccessException)
-            {
+                if (line.Trim() != "")
+                    lines.Add(line);
             }
             return lines;
         }

@@ -19,13 +19,10 @@ namespace App.Filters
         public string _correspondingContents = "";
         /// <summary>
         /// 组合结果："[参数1]", "[参数2]" ... stand for the captured parts by number, a bare "[参数]"
-        /// for the next one in turn; a number without such a part gives "". When it is
-        /// empty the content group, or else the first captured part, or else the whole match is
+        /// for the next one in turn (see Lv.Spider.FillParams). When it is empty the content group, or else the first captured part, or else the whole match is
         /// the result.
         /// </summary>
         public string _executionContent = "";
-
-        static readonly Regex paramRef = new Regex(@"\[参数(\d*)\]", RegexOptions.Compiled);
 
         public string Name
         {
@@ -75,16 +72,7 @@ namespace App.Filters
                     return content.Value;
                 return m.Groups.Count > 1 ? m.Groups[1].Value : m.Value;
             }
-            int next = 0;
-            return paramRef.Replace(result, delegate (Match p)
-            {
-                int n;
-                if (p.Groups[1].Value == "")
-                    n = ++next;
-                else if (!int.TryParse(p.Groups[1].Value, out n))
-                    n = -1;
-                return n >= 1 && n < m.Groups.Count ? m.Groups[n].Value : "";
-            });
+            return Lv.Spider.FillParams(result, m);
         }
 
         public IFilter Load(XmlElement element)

@@ -30,24 +30,6 @@ namespace App.Filters
             XmlDocument doc = new XmlDocument();
             return doc.CreateElement(Name);
         }
-
-        /// <summary>
-        /// Joins found items the way EmailExtractFilter does: each distinct item, in the order first
-        /// seen, followed by "\r\n".
-        /// </summary>
-        internal static string JoinDistinct(IEnumerable<string> items)
-        {
-            List<string> seen = new List<string>();
-            StringBuilder sb = new StringBuilder();
-            foreach (string item in items)
-            {
-                if (string.IsNullOrEmpty(item) || seen.Contains(item))
-                    continue;
-                seen.Add(item);
-                sb.Append(item).Append("\r\n");
-            }
-            return sb.ToString();
-        }
     }
 
     /// <summary>
@@ -99,15 +81,7 @@ namespace App.Filters
 
         public override string Process(string text, CrawlContext vars)
         {
-            if (string.IsNullOrEmpty(text)) return text;
-            char[] chars = text.ToCharArray();
-            for (int i = 0; i < chars.Length; i++)
-            {
-                char c;
-                if (table.TryGetValue(chars[i], out c))
-                    chars[i] = c;
-            }
-            return new string(chars);
+            return Dic.Map(text, table);
         }
 
         public override string ToString()
@@ -171,8 +145,6 @@ namespace App.Filters
             foreach (Match img in imgRegex.Matches(text))
             {
                 string src = GetAttribute(img.Value, "src");
-                if (string.IsNullOrEmpty(src)) src = GetAttribute(img.Value, "data-src");
-                if (string.IsNullOrEmpty(src)) src = GetAttribute(img.Value, "data-original");
                 if (!string.IsNullOrEmpty(src))
                     return System.Web.HttpUtility.HtmlDecode(src);
             }
@@ -196,7 +168,7 @@ namespace App.Filters
     /// </summary>
     public class GetTimeFilter : ParameterlessFilter
     {
-        static readonly Regex timeRegex = new Regex(
+        internal static readonly Regex TimeRegex = new Regex(
             @"(?<!\d)(?<y>\d{4})\s*(?:[-/.]|年)\s*(?<M>\d{1,2})\s*(?:[-/.]|月)\s*(?<d>\d{1,2})(?!\d)\s*日?" +
             @"(?:(?:\s*|T)(?<H>\d{1,2})\s*[:：时]\s*(?<m>\d{1,2})(?:\s*[:：分]\s*(?<s>\d{1,2}))?)?",
             RegexOptions.Compiled);
@@ -217,7 +189,7 @@ namespace App.Filters
         /// </summary>
         internal static string FindFirst(string text)
         {
-            foreach (Match m in timeRegex.Matches(text))
+            foreach (Match m in TimeRegex.Matches(text))
             {
                 string r = Format(m);
                 if (r != null) return r;
@@ -397,8 +369,8 @@ namespace App.Filters
             if (string.IsNullOrEmpty(text)) return "";
             List<string> found = new List<string>();
             foreach (Match m in phoneRegex.Matches(text))
-                found.Add(m.Value);
-            return JoinDistinct(found);
+                if (!found.Contains(m.Value)) found.Add(m.Value);
+            return EmailExtractFilter.Join(found);
         }
 
         public override string ToString()
@@ -426,8 +398,8 @@ namespace App.Filters
             if (string.IsNullOrEmpty(text)) return "";
             List<string> found = new List<string>();
             foreach (Match m in telRegex.Matches(text))
-                found.Add(m.Value);
-            return JoinDistinct(found);
+                if (!found.Contains(m.Value)) found.Add(m.Value);
+            return EmailExtractFilter.Join(found);
         }
 
         public override string ToString()
