@@ -207,7 +207,7 @@ namespace Lv {
         }
 
         /// <summary>A regex for a marker: the text literally, each "(*)" matching any text.</summary>
-        internal static string WildcardPattern(string marker) {
+        public static string WildcardPattern(string marker) {
             string[] parts = (marker ?? "").Split(new string[] { "(*)" }, StringSplitOptions.None);
             for (int i = 0; i < parts.Length; i++) {
                 parts[i] = Regex.Escape(parts[i]);

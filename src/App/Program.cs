@@ -166,7 +166,7 @@ namespace App
                 string address = m.Groups[1].Value;
                 bool wanted = rule.MonitorText == "";
                 foreach (string part in rule.MonitorText.Split('|'))
-                    wanted |= part != "" && Regex.IsMatch(address, PageAnalyser.Wildcard(part));
+                    wanted |= part != "" && Regex.IsMatch(address, Spider.WildcardPattern(part));
                 if (wanted && !files.Contains(address))
                     files.Add(address);
             }

@@ -287,16 +287,12 @@ namespace App.Collecting
         /// </summary>
         List<string> Between(string text, string start, string end, bool all) {
             List<string> result = new List<string>();
-            string pattern = Wildcard(start) + "(?<content>" + AnyText + ")" + Wildcard(end);
+            string pattern = Spider.WildcardPattern(start) + "(?<content>" + AnyText + ")" + Spider.WildcardPattern(end);
             foreach (Match m in Regex.Matches(text, pattern, options)) {
                 result.Add(m.Groups["content"].Value);
                 if (!all) break;
             }
             return result;
-        }
-
-        internal static string Wildcard(string s) {
-            return Regex.Escape(s).Replace(@"\(\*\)", AnyText);
         }
 
         /// <summary>

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Text;
+using System.Linq;
 using System.Text.RegularExpressions;
 using System.Xml;
 using App.Collecting;
@@ -68,22 +68,8 @@ namespace App.Filters
                     order.Add(w);
                 }
             }
-            // Most frequent first; equal counts keep the order of first appearance.
-            List<KeyValuePair<int, string>> ranked = new List<KeyValuePair<int, string>>();
-            for (int i = 0; i < order.Count; i++)
-                ranked.Add(new KeyValuePair<int, string>(i, order[i]));
-            ranked.Sort(delegate (KeyValuePair<int, string> a, KeyValuePair<int, string> b)
-            {
-                int c = counts[b.Value].CompareTo(counts[a.Value]);
-                return c != 0 ? c : a.Key.CompareTo(b.Key);
-            });
-            StringBuilder sb = new StringBuilder();
-            for (int i = 0; i < ranked.Count && i < MaxNum; i++)
-            {
-                if (i > 0) sb.Append(Separator);
-                sb.Append(ranked[i].Value);
-            }
-            return sb.ToString();
+            // Most frequent first; the sort is stable, so equal counts keep the order of first appearance.
+            return string.Join(Separator, order.OrderByDescending(w => counts[w]).Take(MaxNum));
         }
 
         /// <summary>

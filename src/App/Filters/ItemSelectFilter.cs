@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Text;
 using System.Text.RegularExpressions;
 using System.Xml;
 using App.Collecting;
@@ -86,13 +85,7 @@ namespace App.Filters
         {
             XmlDocument doc = new XmlDocument();
             XmlElement element = doc.CreateElement(Name);
-            StringBuilder sb = new StringBuilder();
-            foreach (int i in _np)
-            {
-                if (sb.Length > 0) sb.Append(',');
-                sb.Append(i);
-            }
-            element.SetAttribute("items", sb.ToString());
+            element.SetAttribute("items", string.Join(",", _np));
             return element;
         }
 

@@ -366,9 +366,18 @@ namespace App.Filters
 
         public override string Process(string text, CrawlContext vars)
         {
+            return JoinMatches(phoneRegex, text);
+        }
+
+        /// <summary>
+        /// Each distinct match of regex in text, in the order first found, joined as
+        /// EmailExtractFilter joins its addresses.
+        /// </summary>
+        internal static string JoinMatches(Regex regex, string text)
+        {
             if (string.IsNullOrEmpty(text)) return "";
             List<string> found = new List<string>();
-            foreach (Match m in phoneRegex.Matches(text))
+            foreach (Match m in regex.Matches(text))
                 if (!found.Contains(m.Value)) found.Add(m.Value);
             return EmailExtractFilter.Join(found);
         }
@@ -395,11 +404,7 @@ namespace App.Filters
 
         public override string Process(string text, CrawlContext vars)
         {
-            if (string.IsNullOrEmpty(text)) return "";
-            List<string> found = new List<string>();
-            foreach (Match m in telRegex.Matches(text))
-                if (!found.Contains(m.Value)) found.Add(m.Value);
-            return EmailExtractFilter.Join(found);
+            return GetPhoneFilter.JoinMatches(telRegex, text);
         }
 
         public override string ToString()
