@@ -200,6 +200,8 @@ namespace App.Tests
             Assert.Equal(new[] { "by x<p>First paragraph of the story.</p><p>Second paragraph.<img src='i.png'></p>" }, v["content"]);
             Assert.Equal(new[] { "by x<p>First paragraph of the story.</p><p>Second <a href='/more'>paragraph</a>.<img src='i.png'></p>" }, v["full"]);
             Assert.Equal(new[] { "2024年3月5日 10:20" }, v["time"]);
+            v = Analyse("<Rule Name='time' GetAXpath='TextRecognition' TextRecognitionReadTextType='Time' />", "<p>发布时间：2024-03-05 <span>Alice</span></p>");
+            Assert.Equal(new[] { "2024-03-05" }, v["time"]);
         }
 
         [Fact]

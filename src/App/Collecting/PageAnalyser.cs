@@ -172,7 +172,7 @@ namespace App.Collecting
                 if (title != null) values.Add(HttpUtility.HtmlDecode(title.InnerText).Trim());
             } else if (rule.TextRecognitionReadTextType == CrawlRule.ETextRecognitionType.Time) {
                 Match m = GetTimeFilter.TimeRegex.Match(Lv.Text.NoHTML(html));
-                if (m.Success) values.Add(m.Value);
+                if (m.Success) values.Add(m.Value.Trim());
             } else {
                 HtmlNodeCollection blocks = doc.DocumentNode.SelectNodes("//div|//td|//article|//section");
                 if (blocks == null) return values;
