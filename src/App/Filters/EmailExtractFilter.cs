@@ -139,17 +139,17 @@ namespace App.Filters
         /// </summary>
         internal static string Join(List<string> stringlist)
         {
-                string returnstr = "";
-                StringBuilder SB = new StringBuilder();
-                foreach (string T in stringlist)
+            string returnstr = "";
+            StringBuilder SB = new StringBuilder();
+            foreach (string T in stringlist)
+            {
+                if (string.IsNullOrEmpty(T))
                 {
-                    if (string.IsNullOrEmpty(T))
-                    {
-                        continue;
-                    }
-                    returnstr = returnstr + T + "\r\n";
+                    continue;
                 }
-                return returnstr;
+                returnstr = returnstr + T + "\r\n";
+            }
+            return returnstr;
         }
 
         public string Name

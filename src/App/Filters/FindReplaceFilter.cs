@@ -19,8 +19,8 @@ namespace App.Filters
         public string _correspondingContents = "";
         /// <summary>
         /// 组合结果："[参数1]", "[参数2]" ... stand for the captured parts by number, a bare "[参数]"
-        /// for the next one in turn (see Lv.Spider.FillParams). When it is empty the content group, or else the first captured part, or else the whole match is
-        /// the result.
+        /// for the next one in turn (see Lv.Spider.FillParams). When it is empty the content group,
+        /// or else the first captured part, or else the whole match is the result.
         /// </summary>
         public string _executionContent = "";
 
