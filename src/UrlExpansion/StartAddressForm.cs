@@ -153,7 +153,7 @@ namespace UrlExpansion
 			// Checked before the bare angle-bracket forms because a priority expression wraps
 			// those same forms inside {n<...>}, and any later branch would also match it and take
 			// only one inner part.
-			if (address.IndexOf("{0<") > -1)
+			if (Regex.IsMatch(address, @"{\d+<"))
 			{
 				//等级的地址形如  {0<<0,1,5,1,true,true>>}==> {优先级<<等比等差字母日期表达式>>} 
 				tbExpAddress.Text = address;
@@ -192,10 +192,10 @@ namespace UrlExpansion
 				}
 				tcUrls.SelectTab(tpTxt);
 			}
-			else if (Regex.IsMatch(address, "<(1|0),\\d+,\\d+,-?\\d+,(True|False),(True|False)>"))
+			else if (Regex.IsMatch(address, "<(1|0),-?\\d+,\\d+,-?\\d+,(True|False),(True|False)>"))
 			{
 				//等差等比地址形如<0,1,1,1,true,ture>
-				string symouth = Regex.Match(address, "<(1|0),\\d+,\\d+,-?\\d+,(True|False),(True|False)>").Value;
+				string symouth = Regex.Match(address, "<(1|0),-?\\d+,\\d+,-?\\d+,(True|False),(True|False)>").Value;
 				string symou = symouth.Substring(1, symouth.Length - 2);
 				string[] resu = symou.Split(',');
 				string dengcha_start = resu[1]; string dengcha_num = resu[2]; string dengcha_tim = resu[3];
@@ -460,12 +460,12 @@ namespace UrlExpansion
 				double curnum;
 				if (rbDengcha.Checked)
 				{
-					// A lone minus sign appears while a negative step is being typed; converting
-					// it would throw on every such keystroke.
-					if (txtDengchaTimes.Text == "-") return;
+					// A lone minus sign appears while a negative start or step is being typed;
+					// converting it would throw on every such keystroke.
+					if (txtDengchaTimes.Text == "-" || txtDengchaStart.Text == "-") return;
 					startInt = Convert.ToInt32(txtDengchaStart.Text); numInt = Convert.ToInt32(txtDengchaNum.Text);
 					timesInt = Convert.ToInt32(txtDengchaTimes.Text);
-					curnum = startInt + (numInt - 1) * timesInt;
+					curnum = startInt + (double)(numInt - 1) * timesInt;
 					if (curnum > 2147483647)
 					{
 						MessageBox.Show("等差数列数值太大，请重新设置首项、项数、公差", "数值过大", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -477,9 +477,10 @@ namespace UrlExpansion
 						MessageBox.Show("等差数列添加的网址过多，建议去掉“检测网址重复”以提高采网址速度！", "提示",
 									MessageBoxButtons.OK, MessageBoxIcon.Information);
 					}
-					// The pad width comes from the text length of the last term. Start 1, count
-					// 100, step 1 gives a last term of 100 and width 3, so term 1 shows as "001".
-					digit = curnum.ToString().Length;
+					// The pad width comes from the longer text of the first and last terms. Start
+					// 1, count 100, step 1 gives a last term of 100 and width 3, so term 1 shows as
+					// "001".
+					digit = Math.Max(startInt.ToString().Length, curnum.ToString().Length);
 					for (int i = 1; i <= numInt; i++)
 					{
 						bijishu++;
@@ -935,12 +936,12 @@ namespace UrlExpansion
 			{
 				expCount++;
 				string key = match.Groups["j"].Value;
-				if (lv.ToString().Contains(key))
+				if (lv.ToString().Contains("," + key + ","))
 				{
 					MessageBox.Show("不能包含相同的优先级", "提示");
 					return;
 				}
-				lv.Append(key);
+				lv.Append("," + key + ",");
 			}
 			if (expCount < 1)
 			{

@@ -71,6 +71,9 @@ namespace UrlExpansion
 
            
             // Indices must run from 0 to count-1 with no gaps, because Final looks them up by n.
+            // With no tags the input is one address, or a feed or file by its marker.
+            if (mapDic.Count == 0)
+                return input.StartsWith("#RSS#") ? new RssUrlGenerator().GetUrl(input) : input.StartsWith("#FILE#") ? new FileUrlGenerator().GetUrl(input) : new List<string> { input };
             res = Final(mapDic, 0, input);
 
             return res;
@@ -146,9 +149,9 @@ namespace UrlExpansion
                 bool reverse = Convert.ToBoolean(match.Result("$6"));
 
                 int n = 0;
-                // Pad width comes from the last value; start 1, count 12, step 1 gives width 2, so
-                // "01" to "12".
-                n = (startn + (tiems - 1) * addn).ToString().Length;//计算需要的最大长度
+                // Pad width comes from the longer of the first and last values; start 1, count 12,
+                // step 1 gives width 2, so "01" to "12".
+                n = Math.Max(startn.ToString().Length, (startn + (tiems - 1) * addn).ToString().Length);//计算需要的最大长度
                 for (int i = 0; i < tiems; i++)
                 {
                     res.Add((startn + addn * i).ToString());

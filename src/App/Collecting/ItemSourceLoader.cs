@@ -37,7 +37,7 @@ namespace App.Collecting
 			{
 				result = ReadFileLines(txt);
 			}
-			else if (Regex.IsMatch(txt, @"<(1|0),\d+,\d+,-?\d+,(True|False),(True|False)>"))
+			else if (Regex.IsMatch(txt, @"<(1|0),-?\d+,\d+,-?\d+,(True|False),(True|False)>"))
 			{
 				result = ExpandNumberRange(txt);
 			}
@@ -161,7 +161,7 @@ namespace App.Collecting
 			List<string> result = new List<string>();
 
 			//<类型(0等差,1等比),起始数字,数据条数,步长,是否补零,是否反转>
-			string reproducePortrait = Regex.Match(txt, @"<(1|0),\d+,\d+,-?\d+,(True|False),(True|False)>").Value;
+			string reproducePortrait = Regex.Match(txt, @"<(1|0),-?\d+,\d+,-?\d+,(True|False),(True|False)>").Value;
 			string reproduceString = reproducePortrait.Substring(1, reproducePortrait.Length - 2);
 			string[] s = reproduceString.Split(new char[] { ',' });
 			int ar1 = Convert.ToInt32(s[1]);
@@ -174,7 +174,7 @@ namespace App.Collecting
 			if (s[0] == "0")
 			{
 				num = ar1 + (ar2 - 1) * ar3;
-				num = num.ToString().Length;
+				num = Math.Max(ar1.ToString().Length, num.ToString().Length);
 				for (int i = 0; i < ar2; i++)
 				{
 					strList.Add((ar1 + ar3 * i).ToString());
