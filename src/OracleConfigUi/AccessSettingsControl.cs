@@ -1,4 +1,5 @@
 using System;
+using System.Data.Common;
 using System.Windows.Forms;
 using System.Xml;
 
@@ -144,6 +145,7 @@ namespace OracleConfigUi
                 // An empty FileName leaves the current path unchanged.
                 if (path != "") this.txtAccessDatabase.Text = path;
             }
+            ofd.Dispose();
         }
         public string LinkStr
         {
@@ -153,8 +155,15 @@ namespace OracleConfigUi
                 // only, so 64-bit runs use the ACE 12.0 provider.
                 string ProviderName=IntPtr.Size==8?"Microsoft.ACE.OLEDB.12.0":"Microsoft.Jet.OLEDB.4.0";
                 // The plain Password is always empty. The file's database password goes under Jet
-                // OLEDB:Database Password. Field text is inserted as typed.
-                return "Provider="+ProviderName+";Password=;User ID=" + this.txtAccessUser.Text + ";Data Source=" + this.txtAccessDatabase.Text + ";Jet OLEDB:Database Password=" + this.txtAccessPassword.Text;
+                // OLEDB:Database Password. The builder quotes field text that holds a semicolon or
+                // a quote, so it stays one value.
+                DbConnectionStringBuilder builder = new DbConnectionStringBuilder();
+                builder["Provider"] = ProviderName;
+                builder["Password"] = "";
+                builder["User ID"] = this.txtAccessUser.Text;
+                builder["Data Source"] = this.txtAccessDatabase.Text;
+                builder["Jet OLEDB:Database Password"] = this.txtAccessPassword.Text;
+                return builder.ConnectionString;
             }
         }
         public System.Xml.XmlElement ToXmlElement()

@@ -49,8 +49,9 @@ namespace OracleConfigUi
         private bool testConnect = false;
 
 		/// <summary>
-		/// Set to true only by button1_Click, after a connection to the chosen database opens.
-		/// ValidateInput refuses to pass until it is true.
+		/// Set to true only by button1_Click, after a connection to the chosen database opens, and
+		/// cleared by an edit of the connection settings. ValidateInput refuses to pass until it
+		/// is true.
 		/// </summary>
 		public bool connectionVerified = false;
 		public MySqlConfigPanel()
@@ -138,6 +139,7 @@ namespace OracleConfigUi
             this.PortBox.Size = new System.Drawing.Size(42, 21);
             this.PortBox.TabIndex = 62;
             this.PortBox.Text = "3306";
+            this.PortBox.TextChanged += new System.EventHandler(this.ConnectionSetting_Changed);
             // 
             // label27
             // 
@@ -168,6 +170,7 @@ namespace OracleConfigUi
             this.DatabaseList.Name = "cbxMysqldatabaseList";
             this.DatabaseList.Size = new System.Drawing.Size(122, 20);
             this.DatabaseList.TabIndex = 56;
+            this.DatabaseList.SelectedIndexChanged += new System.EventHandler(this.ConnectionSetting_Changed);
             // 
             // lblSelectMysqlDatabase
             // 
@@ -189,6 +192,7 @@ namespace OracleConfigUi
             this.DirectInputCheck.Text = "直接填写数据库名";
             this.DirectInputCheck.UseVisualStyleBackColor = true;
             this.DirectInputCheck.CheckedChanged += new System.EventHandler(this.ckMysqlDirectInput_CheckedChanged);
+            this.DirectInputCheck.CheckedChanged += new System.EventHandler(this.ConnectionSetting_Changed);
             // 
             // btnMysqlTestConnect
             // 
@@ -264,6 +268,7 @@ namespace OracleConfigUi
             this.PasswordBox.PasswordChar = '*';
             this.PasswordBox.Size = new System.Drawing.Size(122, 21);
             this.PasswordBox.TabIndex = 53;
+            this.PasswordBox.TextChanged += new System.EventHandler(this.ConnectionSetting_Changed);
             // 
             // mysqlHost
             // 
@@ -272,6 +277,7 @@ namespace OracleConfigUi
             this.HostBox.Size = new System.Drawing.Size(122, 21);
             this.HostBox.TabIndex = 51;
             this.HostBox.Text = "localhost";
+            this.HostBox.TextChanged += new System.EventHandler(this.ConnectionSetting_Changed);
             // 
             // mysqlUser
             // 
@@ -280,6 +286,7 @@ namespace OracleConfigUi
             this.UserBox.Size = new System.Drawing.Size(122, 21);
             this.UserBox.TabIndex = 52;
             this.UserBox.Text = "root";
+            this.UserBox.TextChanged += new System.EventHandler(this.ConnectionSetting_Changed);
             // 
             // panelMysqlDatabaseName
             // 
@@ -308,6 +315,7 @@ namespace OracleConfigUi
             this.DbNameBox.Name = "txtMysqlDatabaseName";
             this.DbNameBox.Size = new System.Drawing.Size(122, 21);
             this.DbNameBox.TabIndex = 29;
+            this.DbNameBox.TextChanged += new System.EventHandler(this.ConnectionSetting_Changed);
             // 
             // MySqlConfigPanel
             // 
@@ -356,9 +364,10 @@ namespace OracleConfigUi
             btnMysqlTestConnect.Enabled = false;
             string encoding = this.EncodingCombo.SelectedItem.ToString();
 			string linkstr = MySql.LinkStr(HostBox.Text,UserBox.Text,PasswordBox.Text,"information_schema",EncodingCombo.Text,PortBox.Text);
+            IDatabaseConnection mysqlcn = null;
             try
             {
-                IDatabaseConnection mysqlcn = new MySqlConnection(linkstr);
+                mysqlcn = new MySqlConnection(linkstr);
                 mysqlcn.Open();
                 if (mysqlcn.Connection.State == ConnectionState.Open)
                 {
@@ -394,6 +403,10 @@ namespace OracleConfigUi
             {
                 MessageBox.Show("连接到数据库服务器发生以下错误: " + ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            finally
+            {
+                if (mysqlcn != null) mysqlcn.Close();
+            }
             // This runs after both success and failure, because exceptions are caught above.
             btnMysqlTestConnect.Cursor = Cursors.Arrow;
             btnMysqlTestConnect.Enabled = true;
@@ -418,6 +431,14 @@ namespace OracleConfigUi
                 lblSelectMysqlDatabase.Visible = true;
                 DatabaseList.Visible = true;
             }
+        }
+
+        /// <summary>
+        /// An edit of host, port, user, password or chosen database voids an earlier test.
+        /// </summary>
+        private void ConnectionSetting_Changed(object sender, EventArgs e)
+        {
+            connectionVerified = false;
         }
 
         /// <summary>
@@ -586,9 +607,10 @@ namespace OracleConfigUi
             if (cmd.ShowDialog() == DialogResult.OK)
             {
                 string newdb = cmd.DatabaseName;
+                IDatabaseConnection mySqlcon = null;
                 try
                 {
-                	IDatabaseConnection mySqlcon = new MySqlConnection(linkStr);
+                	mySqlcon = new MySqlConnection(linkStr);
 					mySqlcon.Open();
                 	if (mySqlcon.Connection.State == ConnectionState.Open)
                     {
@@ -617,7 +639,11 @@ namespace OracleConfigUi
                 catch (System.Exception ex)
                 {
                     MessageBox.Show("连接到数据库服务器发生以下错误: " + ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                }                
+                }
+                finally
+                {
+                    if (mySqlcon != null) mySqlcon.Close();
+                }
             }
             btnMysqlTestConnect.Cursor = Cursors.Arrow;
             btnMysqlTestConnect.Enabled = true;

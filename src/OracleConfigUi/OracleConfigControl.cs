@@ -326,7 +326,8 @@ namespace OracleConfigUi
                 }
                 catch (Exception ex)
                 {
-                    // A thrown error leaves isOpen at whatever a previous test set it to.
+                    // A thrown error voids a previous test's success.
+                    isOpen = false;
                     MessageBox.Show(ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }

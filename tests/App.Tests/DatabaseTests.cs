@@ -69,6 +69,10 @@ namespace App.Tests
         public void MySqlFromTheStartListsCreatesTestsAndSavesSettingsThatLoadBack() {
             string name = "apptest_" + Guid.NewGuid().ToString("N").Substring(0, 8);
             List<string> listed = null, relisted = null;
+            var server = new __n0348a9872e92c874d71d4993.MySqlConnection(__n0348a9872e92c874d71d4993.MySql.LinkStr("127.0.0.1", "app", "app", "", "utf8", "3306"));
+            server.Open();
+            Func<int> sessions = () => Convert.ToInt32(server.GetDataTable("SELECT COUNT(*) FROM information_schema.PROCESSLIST WHERE USER = 'app'").Rows[0][0]);
+            int before = sessions();
             try {
                 string[] output = Start("mysql", "<MySql Host=\"127.0.0.1\" Port=\"3306\" User=\"app\" Password=\"app\" Encoding=\"utf8\" Database=\"\" />", window => {
                     MySqlConfigPanel panel = window.Controls.OfType<MySqlConfigPanel>().Single();
@@ -89,6 +93,9 @@ namespace App.Tests
                 Assert.DoesNotContain("information_schema", listed);
                 Assert.DoesNotContain(name, listed);
                 Assert.Contains(name, relisted);
+                // Listing twice and creating leave at most the pooled session of each connection
+                // string open.
+                Assert.True(sessions() - before <= 2);
                 Assert.Equal(new[] { "成功连接到Mysql数据库,请选择", "数据库不可为空！", "成功创建数据库" + name,
                     "请先确认数据库是否连接成功！", "成功连接到Mysql数据库,请选择", "成功连接到" + name + "数据库" }, said);
                 Assert.Equal("<MySql Host=\"127.0.0.1\" Port=\"3306\" User=\"app\" Password=\"app\" Encoding=\"utf8\" Database=\"" + name + "\" />", output[0]);
@@ -101,10 +108,8 @@ namespace App.Tests
                     new[] { loaded.HostBox.Text, loaded.PortBox.Text, loaded.UserBox.Text, loaded.PasswordBox.Text, loaded.EncodingCombo.Text, loaded.DbNameBox.Text });
                 Assert.Equal(output[1], loaded.LinkStr);
             } finally {
-                var connection = new __n0348a9872e92c874d71d4993.MySqlConnection(__n0348a9872e92c874d71d4993.MySql.LinkStr("127.0.0.1", "app", "app", "", "utf8", "3306"));
-                connection.Open();
-                connection.ExeSql("DROP DATABASE IF EXISTS `" + name + "`");
-                connection.Close();
+                server.ExeSql("DROP DATABASE IF EXISTS `" + name + "`");
+                server.Close();
             }
         }
 
@@ -137,6 +142,11 @@ namespace App.Tests
             Assert.True(passed);
             Assert.Equal(new[] { "成功连接到Mysql数据库,请选择", "成功连接到mysql数据库" }, said.Skip(4));
             Assert.Contains("Database=mysql", panel.LinkStr);
+            // An edit after the test voids it.
+            panel.PasswordBox.Text = "other";
+            Says(() => passed = panel.ValidateInput());
+            Assert.False(passed);
+            Assert.Equal("请先确认数据库是否连接成功！", said.Last());
         }
 
         [Fact]
@@ -229,6 +239,10 @@ namespace App.Tests
             AccessSettingsControl loaded = new AccessSettingsControl();
             loaded.LoadXmlElement(Xml(output[0]));
             Assert.Equal(output[1], loaded.LinkStr);
+            // A password with a semicolon stays one value.
+            loaded.txtAccessPassword.Text = "pa;ss";
+            var parsed = new System.Data.Common.DbConnectionStringBuilder() { ConnectionString = loaded.LinkStr };
+            Assert.Equal("pa;ss", parsed["Jet OLEDB:Database Password"]);
         }
     }
 }
