@@ -65,13 +65,14 @@ namespace App
 			string source = App.Filters.ContentFilter.SourceTemplate;
 			string src = source.Replace("{classname}", className).Replace("{methodbody}", MiscInputBox.Text);
 			System.CodeDom.Compiler.CompilerResults cr = System.CodeDom.Compiler.CodeDomProvider.CreateProvider("CSharp").CompileAssemblyFromSource(cp, src);
-			if (cr.Errors.Count > 0)
+			if (cr.Errors.HasErrors)
 			{
 				System.Text.StringBuilder errBuilder = new System.Text.StringBuilder();
 				int line = 0;
 				int column = 0;
 				foreach (System.CodeDom.Compiler.CompilerError err in cr.Errors)
 				{
+					if (err.IsWarning) continue;
 					line = err.Line;
 					if (line >= 17)
 					{
@@ -83,7 +84,7 @@ namespace App
 				}
 				System.Windows.Forms.MessageBox.Show(errBuilder.ToString(), "编译失败", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 
-				int loc = column;
+				int loc = Math.Max(column - 1, 0);
 				string[] codeLines = MiscInputBox.Lines;
 				for (int i = 0; i < line && i < codeLines.Length; i++)
 				{

@@ -764,6 +764,7 @@ namespace UrlExpansion
 					for (int i = 0; i < cItemNodeList.Count; i++)
 					{
 						XmlNode linkNode = cItemNodeList[i].SelectSingleNode("link");
+						if (linkNode == null) continue;
 						string link = linkNode.InnerText;
 						if (!urlList.Contains(link))
 						{

@@ -322,6 +322,7 @@ namespace UrlExpansion
             for (int i = 0; i < childnoes.Count; i++)
             {
                 System.Xml.XmlNode subnodes = childnoes[i].SelectSingleNode("link");
+                if (subnodes == null) continue;
                 string subUrl = subnodes.InnerText;
 
                 // Duplicate links are kept once, in first-seen order.

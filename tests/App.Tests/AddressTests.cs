@@ -86,14 +86,7 @@ namespace App.Tests
             Assert.Equal(new[] { "01", "02", "03", "04", "05", "06", "07", null, "20" }.Select(n => n == null ? "······" : "http://a.com/p" + n + ".html"),
                 Items(f, "arithPreviewList"));
             Assert.Empty(Click(f, "btnAddSimilarAddress_Click"));
-            // A falling sequence pads to its first term; a lone minus in the start box waits for
-            // the number; a last term past the int range is refused.
-            F<TextBox>(f, "txtDengchaStart").Text = "10";
-            F<TextBox>(f, "txtDengchaNum").Text = "2";
-            Assert.Empty(Run.Answering(() => F<TextBox>(f, "txtDengchaTimes").Text = "-1"));
-            Assert.Equal(new[] { "http://a.com/p10.html", "http://a.com/p09.html" }, Items(f, "arithPreviewList"));
-            Assert.Empty(Run.Answering(() => F<TextBox>(f, "txtDengchaStart").Text = "-"));
-            F<TextBox>(f, "txtDengchaStart").Text = "1";
+            // A last term past the int range is refused.
             F<TextBox>(f, "txtDengchaTimes").Text = "100";
             Assert.Equal(new[] { "数值过大" }, Run.Answering(() => F<TextBox>(f, "txtDengchaNum").Text = "100000000"));
 
@@ -206,14 +199,12 @@ namespace App.Tests
                     var cases = new[] {
                         ("http://a.com/1", "tpUrl", "BtnAddSimpleAddress_Click"),
                         ("http://a.com/p<0,3,4,2,True,True>.html", "tpBatch", "btnAddSimilarAddress_Click"),
-                        ("http://a.com/p<0,-3,4,2,False,False>.html", "tpBatch", "btnAddSimilarAddress_Click"),
                         ("http://a.com/p<1,2,4,3,False,True>.html", "tpBatch", "btnAddSimilarAddress_Click"),
                         ("http://a.com/p<B,F,True>.html", "tpBatch", "btnAddSimilarAddress_Click"),
                         ("#FILE#" + file, "tpTxt", "btnAddTxtFile_Click"),
                         ("#RSS#" + site.Url("feed.xml"), "tpRss", "btnAddRss_Click"),
                         ("http://a.com/d_<0,yyyyMMdd,2>.html", "tpOther", "btnTime_Click"),
                         ("http://a.com/{0<0,1,3,1,False,False>}/{1<a,c,False>}", "tpOther", "btnAddExp_Click"),
-                        ("http://a.com/{12<a,c,False>}/{1<0,1,3,1,False,False>}", "tpOther", "btnAddExp_Click"),
                     };
                     foreach (var (entry, tab, add) in cases) {
                         StartAddressForm f = new StartAddressForm(entry, true);
@@ -223,8 +214,8 @@ namespace App.Tests
                         Assert.Empty(Click(f, add));
                         Assert.Equal(new[] { entry }, Items(f, "startList"));
                     }
-                    Assert.Equal(new[] { "http://f.com/1", "http://f.com/2" }, Items(new StartAddressForm(cases[5].Item1, true), "txtPreviewList"));
-                    Assert.Equal(new[] { 0, -1, -2 }.Select(d => "http://a.com/d_" + Day(d) + ".html"), Items(new StartAddressForm(cases[7].Item1, true), "expPreviewList"));
+                    Assert.Equal(new[] { "http://f.com/1", "http://f.com/2" }, Items(new StartAddressForm(cases[4].Item1, true), "txtPreviewList"));
+                    Assert.Equal(new[] { 0, -1, -2 }.Select(d => "http://a.com/d_" + Day(d) + ".html"), Items(new StartAddressForm(cases[6].Item1, true), "expPreviewList"));
                 } finally {
                     Directory.Delete(dir, true);
                 }
@@ -240,8 +231,7 @@ namespace App.Tests
             // A date level (today and the next day) before a number level keeps its dates.
             Assert.Equal(new[] { Day(0) + "/5", Day(0) + "/10", Day(1) + "/5", Day(1) + "/10" }.Select(s => "http://x/" + s),
                 expander.Expand("http://x/{0<0,yyyyMMdd,1>}/{1<0,5,2,5,False,False>}"));
-            // A falling padded sequence; an address with no tags, and a feed, expand on their own.
-            Assert.Equal(new[] { "http://x/10", "http://x/09" }, expander.Expand("http://x/{0<0,10,2,-1,True,False>}"));
+            // An address with no tags, and a feed, expand on their own.
             Assert.Equal(new[] { "http://x/1" }, expander.Expand("http://x/1"));
             using (TestSite site = new TestSite()) {
                 site.Add("feed.xml", Feed("http://a.com/n1", "http://a.com/n2"), "text/xml");

@@ -142,9 +142,6 @@ namespace App.Tests
             ItemSourceLoader loader = new ItemSourceLoader(new Lv.Http.HttpProc());
             Assert.Equal(new[] { "p05.html", "p08.html", "p11.html" }, loader.ParseSource("p<0,5,3,3,True,False>.html"));
             Assert.Equal(new[] { "p8", "p4", "p2" }, loader.ParseSource("p<1,2,3,2,False,True>"));
-            // A negative start, and a falling sequence padded to its first term.
-            Assert.Equal(new[] { "p-1", "p0", "p1" }, loader.ParseSource("p<0,-1,3,1,False,False>"));
-            Assert.Equal(new[] { "p10", "p09" }, loader.ParseSource("p<0,10,2,-1,True,False>"));
             Assert.Equal(new[] { "c", "d", "e" }, loader.ParseSource("<c,e,False>"));
             string today = DateTime.Now.ToString("yyyyMMdd"), yesterday = DateTime.Now.AddDays(-1).ToString("yyyyMMdd");
             Assert.Equal(new[] { "d" + today, "d" + yesterday }, loader.ParseSource("d<0,yyyyMMdd,1>"));

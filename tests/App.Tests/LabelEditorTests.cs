@@ -310,6 +310,10 @@ public class LabelEditorTests
         Assert.Equal(new[] { "编译失败" }, Run.Answering(() => Click(form, "ReportsCloseButton"), f => texts.Add(MessageText(f))));
         Assert.Equal("编译通过", texts[0]);
         Assert.Contains("在第 2 行", texts[1]);
+        // A warning alone passes.
+        Put(form, "MiscInputBox=int unused = 1;\r\nreturn txt;");
+        Run.Answering(() => Click(form, "ReportsCloseButton"), f => texts.Add(MessageText(f)));
+        Assert.Equal("编译通过", texts[2]);
     }
 
     [Fact]

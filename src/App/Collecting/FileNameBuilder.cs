@@ -63,8 +63,8 @@ namespace App.Collecting
 				foreach (string _str in dirArrary)
 				{
 					string d = _str;
-					//去掉路径禁止字符
-					foreach (char s in Path.GetInvalidPathChars())
+					//去掉文件名禁止字符（每段目录名都是一个名字）
+					foreach (char s in Path.GetInvalidFileNameChars())
 					{
 						d = d.Replace(s.ToString(), "");
 					}

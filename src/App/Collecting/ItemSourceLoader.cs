@@ -79,6 +79,7 @@ namespace App.Collecting
 			for (int i = 0; i < items.Count; i++)
 			{
 				XmlNode item = items[i].SelectSingleNode("link");
+				if (item == null) continue;
 				string str = item.InnerText;
 				if (!result.Contains(str))
 					result.Add(str);

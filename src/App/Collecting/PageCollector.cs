@@ -428,7 +428,8 @@ namespace App.Collecting
 				catch(Exception)
 				{
 					// When building the request fails and no encoding is known, the site home page
-					// is probed. The encoding found is cached by prefix for later URLs.
+					// is probed. The encoding found is cached by prefix for later URLs; else the
+					// error stands.
 					if(hp.Encoding == null)
 					{
 						string homeUrl = "";
@@ -441,6 +442,7 @@ namespace App.Collecting
 								siteEncodings.Add(homeUrl, en2);
 						}
 					}
+					if(request == null) throw;
 				}
 
 				if(SuperJob!=null && SuperJob.UseChangeWebRequest)
@@ -462,6 +464,8 @@ namespace App.Collecting
 						pauseEvent.WaitOne();
 					Thread.Sleep(200);
 					request = hp.CreateRequest();
+					if(SuperJob!=null && SuperJob.UseChangeWebRequest)
+						SuperJob.ChangeWebRequest(rule.Level,ref request);
 					hp.Proc(request);
 					tries--;
 				}

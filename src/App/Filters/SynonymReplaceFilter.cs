@@ -1,4 +1,4 @@
-using System.Collections.Generic;
+using System.Collections.Concurrent;
 using System.Xml;
 using Lv;
 using System.Web;
@@ -11,7 +11,8 @@ namespace App.Filters
 	/// </summary>
 	public class SynonymReplaceFilter : IFilter
 	{
-		static Dictionary<string, RandomDictionary> dictDictionary = new Dictionary<string, RandomDictionary>();
+		// Read by crawl threads while another may add to it.
+		static ConcurrentDictionary<string, RandomDictionary> dictDictionary = new ConcurrentDictionary<string, RandomDictionary>();
 
 		static object _lock = new object();
 
@@ -28,7 +29,7 @@ namespace App.Filters
 					if (!dictDictionary.ContainsKey(this.SynonymKey))
 					{
 						RandomDictionary ss = new RandomDictionary(RandomDictionary.GetDataFileDir() + this.SynonymKey + ".txt");
-						dictDictionary.Add(this.SynonymKey, ss);
+						dictDictionary.TryAdd(this.SynonymKey, ss);
 					}
 				}
 			}
@@ -70,7 +71,7 @@ namespace App.Filters
 					if (!dictDictionary.ContainsKey(this.synonymKey))
 					{
 						RandomDictionary ss = new RandomDictionary(RandomDictionary.GetDataFileDir() + this.SynonymKey + ".txt");
-						dictDictionary.Add(this.synonymKey, ss);
+						dictDictionary.TryAdd(this.synonymKey, ss);
 					}
 				}
 			}
