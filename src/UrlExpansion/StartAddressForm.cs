@@ -174,20 +174,20 @@ namespace UrlExpansion
 					return;
 				}
 				//可能文件太大，取前5万字
-				int fileLenth = sFile.Length > 50000 ? 50000 : sFile.Length;
-				sFile = sFile.Substring(0, fileLenth).TrimEnd('\r', '\n');
+				int fileLength = sFile.Length > 50000 ? 50000 : sFile.Length;
+				sFile = sFile.Substring(0, fileLength).TrimEnd('\r', '\n');
 				string[] urlArr = sFile.Replace("\r", "").Split('\n');
 				List<string> urlArrList = new List<string>();
 				txtPreviewList.Items.Clear();
-				int siteNum = 0;
+				int previewCount = 0;
 				foreach (string url in urlArr)
 				{
 					// The preview holds at most 14 distinct lines; repeated lines are skipped and
 					// do not count.
-					if (siteNum > 13) break;
+					if (previewCount > 13) break;
 					if (!urlArrList.Contains(url))
 					{
-						siteNum++; urlArrList.Add(url); txtPreviewList.Items.Add(url);
+						previewCount++; urlArrList.Add(url); txtPreviewList.Items.Add(url);
 					}
 				}
 				tcUrls.SelectTab(tpTxt);
@@ -195,37 +195,37 @@ namespace UrlExpansion
 			else if (Regex.IsMatch(address, "<(1|0),-?\\d+,\\d+,-?\\d+,(True|False),(True|False)>"))
 			{
 				//等差等比地址形如<0,1,1,1,true,ture>
-				string symouth = Regex.Match(address, "<(1|0),-?\\d+,\\d+,-?\\d+,(True|False),(True|False)>").Value;
-				string symou = symouth.Substring(1, symouth.Length - 2);
-				string[] resu = symou.Split(',');
-				string dengcha_start = resu[1]; string dengcha_num = resu[2]; string dengcha_tim = resu[3];
-				// resu[4] is the zero-pad flag and resu[5] the reverse flag, in the order
-				// btnAddSimilarAddress_Click writes them, whatever these local names say.
-				bool dengcha_back = Convert.ToBoolean(resu[4]); bool dengcha_add = Convert.ToBoolean(resu[5]);
+				string tag = Regex.Match(address, "<(1|0),-?\\d+,\\d+,-?\\d+,(True|False),(True|False)>").Value;
+				string tagBody = tag.Substring(1, tag.Length - 2);
+				string[] parts = tagBody.Split(',');
+				string start = parts[1]; string count = parts[2]; string step = parts[3];
+				// parts[4] is the zero-pad flag and parts[5] the reverse flag, in the order
+				// btnAddSimilarAddress_Click writes them.
+				bool addZero = Convert.ToBoolean(parts[4]); bool reverse = Convert.ToBoolean(parts[5]);
 				// The matched text holds only digits, letters, commas, minus signs and angle
 				// brackets, none of which is special in a regex outside a class, so using it as a
 				// pattern matches it literally.
-				txtSimilarAddress.Text = Regex.Replace(address, symouth, "(*)");
+				txtSimilarAddress.Text = Regex.Replace(address, tag, "(*)");
 				txtSimilarAddress.GotTextChanged();
-				if (resu[0] == "0")
+				if (parts[0] == "0")
 				{
 					rbDengcha.Checked = true;
-					txtDengchaStart.Text = dengcha_start;
-					txtDengchaNum.Text = dengcha_num;
-					txtDengchaTimes.Text = dengcha_tim;
-					ckDengchaAddZero.Checked = dengcha_back;
-					ckDengchaBackSort.Checked = dengcha_add;
+					txtDengchaStart.Text = start;
+					txtDengchaNum.Text = count;
+					txtDengchaTimes.Text = step;
+					ckDengchaAddZero.Checked = addZero;
+					ckDengchaBackSort.Checked = reverse;
 				}
-				else if (resu[0] == "1")
+				else if (parts[0] == "1")
 				{
 					rbDengbi.Checked = true;
-					txtSimilarAddress.Text = Regex.Replace(address, symouth, "(*)");
+					txtSimilarAddress.Text = Regex.Replace(address, tag, "(*)");
 					txtSimilarAddress.GotTextChanged();
-					txtDengbiStart.Text = dengcha_start;
-					txtDengbiNum.Text = dengcha_num;
-					txtDengbiTimes.Text = dengcha_tim;
-					ckDengbiAddZero.Checked = dengcha_back;
-					ckDengbiBackSort.Checked = dengcha_add;
+					txtDengbiStart.Text = start;
+					txtDengbiNum.Text = count;
+					txtDengbiTimes.Text = step;
+					ckDengbiAddZero.Checked = addZero;
+					ckDengbiBackSort.Checked = reverse;
 				}
 				tcUrls.SelectTab(tpBatch);
 			}
@@ -233,17 +233,17 @@ namespace UrlExpansion
 			{
 				//字母变化形如 <a,c,true>
 
-				string symouth = Regex.Match(address, "<[a-zA-Z],[a-zA-Z],(True|False)>").Value;
-				string symou = symouth.Substring(1, symouth.Length - 2);
-				string[] resu = symou.Split(',');
+				string tag = Regex.Match(address, "<[a-zA-Z],[a-zA-Z],(True|False)>").Value;
+				string tagBody = tag.Substring(1, tag.Length - 2);
+				string[] parts = tagBody.Split(',');
 
-				string start = resu[0]; string end = resu[1]; bool sort = Convert.ToBoolean(resu[2]);
+				string start = parts[0]; string end = parts[1]; bool reverse = Convert.ToBoolean(parts[2]);
 				rbChar.Checked = true;
-				txtSimilarAddress.Text = Regex.Replace(address, symouth, "(*)");
+				txtSimilarAddress.Text = Regex.Replace(address, tag, "(*)");
 				txtSimilarAddress.GotTextChanged();
 				txtSimilarCharStart.Text = start;
 				txtSimilarCharEnd.Text = end;
-				ckZiMu.Checked = sort;
+				ckZiMu.Checked = reverse;
 				tcUrls.SelectTab(tpBatch);
 			}
 			else if (Regex.IsMatch(address, "<[0-9-\\.]*?,([^,]*?),([^,]*?)>"))
@@ -253,14 +253,14 @@ namespace UrlExpansion
 				// Maximum of 10000 makes the assignment throw.
 				if (Regex.IsMatch(address, "<0,([^,]*?),(\\d*)>"))
 				{
-					Match fixreg = Regex.Match(address, "<0,([^,]*?),(\\d*)>");
-					string outhstr = fixreg.Value;
-					hlTime.Text = fixreg.Groups[1].Value;
+					Match dateMatch = Regex.Match(address, "<0,([^,]*?),(\\d*)>");
+					string dateTag = dateMatch.Value;
+					hlTime.Text = dateMatch.Groups[1].Value;
 					hlTime.GotTextChanged();
-					string days = fixreg.Groups[2].Value;
+					string days = dateMatch.Groups[2].Value;
 					if (days == "") days = "0";
 					nudDateMv.Value = int.Parse(days);
-					txtOtherUrl.Text = address.Replace(outhstr, "(*)");
+					txtOtherUrl.Text = address.Replace(dateTag, "(*)");
 					txtOtherUrl.GotTextChanged();
 					tcUrls.SelectTab(tpOther);
 				}
@@ -295,10 +295,10 @@ namespace UrlExpansion
 
 				return;
 			}
-			string temp = "";
-			bool bHave = false;
-			bool bHaveTrue = false;
-			int cfcount=0;
+			string line = "";
+			bool isDuplicate = false;
+			bool anyDuplicate = false;
+			int duplicateCount=0;
 
 			// Each line is compared against startList as it grows, so a line repeated within the
 			// same input is counted as a duplicate on its second occurrence.
@@ -306,23 +306,23 @@ namespace UrlExpansion
 
 			for (int j = 0; j < txtArr.Length; j++)
 			{
-				bHave = false;
-				temp = txtArr[j].Replace("\r", "");
+				isDuplicate = false;
+				line = txtArr[j].Replace("\r", "");
 				for (int i = 0; i < startList.Items.Count; i++)
 				{
-					if (temp == startList.Items[i].ToString())
+					if (line == startList.Items[i].ToString())
 					{
-						bHave = true;
-						bHaveTrue = true;
-						cfcount++;
+						isDuplicate = true;
+						anyDuplicate = true;
+						duplicateCount++;
 						break;
 					}
 				}
-				if (!bHave) startList.Items.Add(temp);
+				if (!isDuplicate) startList.Items.Add(line);
 			}
-			if (bHaveTrue)
+			if (anyDuplicate)
 			{
-				MessageBox.Show(this, "您输入了" + cfcount + "个重复网址，系统已自动过滤", "检测到相同",
+				MessageBox.Show(this, "您输入了" + duplicateCount + "个重复网址，系统已自动过滤", "检测到相同",
 								MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
@@ -345,7 +345,7 @@ namespace UrlExpansion
 				txtSimilarAddress.Focus();
 				return;
 			}
-			if (!CheckSimilerStartColorValue())
+			if (!CheckSequenceInput())
 			{
 				MessageBox.Show("数据有误，请检查", "数据有误", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
@@ -389,22 +389,22 @@ namespace UrlExpansion
 				}
 				// The generated entry replaces the (*) marker with the encoded pattern, which the
 				// second constructor parses back.
-				string resulpath = txtSimilarAddress.Text.Replace("(*)", result);
+				string address = txtSimilarAddress.Text.Replace("(*)", result);
 				int cfCount = 0;
 				for (; cfCount < startList.Items.Count; cfCount++)
 				{
-					if (resulpath == startList.Items[cfCount].ToString())
+					if (address == startList.Items[cfCount].ToString())
 					{
 						MessageBox.Show(this, "列表中已经有一个起始地址与生成的相同，请修改参数", "检测到相同",
 										MessageBoxButtons.OK, MessageBoxIcon.Error);
 						return;
 					}
 				}
-				startList.Items.Add(resulpath);
+				startList.Items.Add(address);
 			}
 		}
 
-		private bool CheckSimilerStartColorValue()
+		private bool CheckSequenceInput()
 		{
 			bool flag = true;
 			if (rbDengcha.Checked)
@@ -445,7 +445,7 @@ namespace UrlExpansion
 		{
 			// Runs on every change to the batch tab; invalid or incomplete input only clears the
 			// preview without a message.
-			if (txtSimilarAddress.Text.IndexOf("(*)") < 0 || !CheckSimilerStartColorValue()
+			if (txtSimilarAddress.Text.IndexOf("(*)") < 0 || !CheckSequenceInput()
 				|| !Regex.IsMatch(txtSimilarAddress.Text, @"https?://", RegexOptions.IgnoreCase))
 			{
 				arithPreviewList.Items.Clear();
@@ -455,9 +455,9 @@ namespace UrlExpansion
 			{
 				arithPreviewList.Items.Clear();
 				string url = txtSimilarAddress.Text; int startInt = 0; int numInt = 0; int timesInt = 0;
-				bool tianshu = false; int bijishu = 0; string preview = "";
-				int digit = 0;
-				double curnum;
+				bool jumpToLast = false; int shownCount = 0; string preview = "";
+				int padWidth = 0;
+				double lastTerm;
 				if (rbDengcha.Checked)
 				{
 					// A lone minus sign appears while a negative start or step is being typed;
@@ -465,8 +465,8 @@ namespace UrlExpansion
 					if (txtDengchaTimes.Text == "-" || txtDengchaStart.Text == "-") return;
 					startInt = Convert.ToInt32(txtDengchaStart.Text); numInt = Convert.ToInt32(txtDengchaNum.Text);
 					timesInt = Convert.ToInt32(txtDengchaTimes.Text);
-					curnum = startInt + (double)(numInt - 1) * timesInt;
-					if (curnum > 2147483647)
+					lastTerm = startInt + (double)(numInt - 1) * timesInt;
+					if (lastTerm > int.MaxValue)
 					{
 						MessageBox.Show("等差数列数值太大，请重新设置首项、项数、公差", "数值过大", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 						return;
@@ -480,26 +480,26 @@ namespace UrlExpansion
 					// The pad width comes from the longer text of the first and last terms. Start
 					// 1, count 100, step 1 gives a last term of 100 and width 3, so term 1 shows as
 					// "001".
-					digit = Math.Max(startInt.ToString().Length, curnum.ToString().Length);
+					padWidth = Math.Max(startInt.ToString().Length, lastTerm.ToString().Length);
 					for (int i = 1; i <= numInt; i++)
 					{
-						bijishu++;
-						if (tianshu) i = numInt;
+						shownCount++;
+						if (jumpToLast) i = numInt;
 						preview = ckDengchaBackSort.Checked ? (startInt + (numInt - i) * timesInt).ToString() : (startInt + (i - 1) * timesInt).ToString();
-						preview = ckDengchaAddZero.Checked ? preview.PadLeft(digit, '0') : preview;
+						preview = ckDengchaAddZero.Checked ? preview.PadLeft(padWidth, '0') : preview;
 						arithPreviewList.Items.Add(url.Replace("(*)", preview));
-						if (tianshu) break;
+						if (jumpToLast) break;
 						// Only the first 7 terms, an ellipsis and the last term are shown. With
 						// count 20: terms 1 to 7, "······", term 20. With count 8 the eighth term
 						// follows the seventh directly, so no ellipsis is added.
-						if (bijishu < numInt && bijishu == 7)
+						if (shownCount < numInt && shownCount == 7)
 						{
 							if (!(numInt == 8))
 								arithPreviewList.Items.Add("······");
-							tianshu = true;
+							jumpToLast = true;
 						}
 					}
-					digit = 0; bijishu = 0; tianshu = false; preview = "";
+					padWidth = 0; shownCount = 0; jumpToLast = false; preview = "";
 				}
 				else if (rbDengbi.Checked)
 				{
@@ -511,8 +511,8 @@ namespace UrlExpansion
 						MessageBox.Show("等比不能为1", "不能为1");
 						return;
 					}
-					curnum = (double)startInt * Math.Pow(timesInt, numInt - 1);
-					if (curnum > 2147483647 || curnum.ToString().Contains("-"))
+					lastTerm = startInt * Math.Pow(timesInt, numInt - 1);
+					if (lastTerm > int.MaxValue || lastTerm.ToString().Contains("-"))
 					{
 						MessageBox.Show("等比数列数值太大，请重新设置首项、项数、公差", "数值过大", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 						return;
@@ -524,42 +524,42 @@ namespace UrlExpansion
 					}
 					// Pad width from the last term: start 1, count 5, ratio 2 gives 16 and width
 					// 2, so 1 shows as "01".
-					digit = curnum.ToString().Length;
+					padWidth = lastTerm.ToString().Length;
 					for (int i = 1; i <= numInt; i++)
 					{
-						bijishu++;
-						if (tianshu) i = numInt;
+						shownCount++;
+						if (jumpToLast) i = numInt;
 						preview = ckDengbiBackSort.Checked ? (startInt * Math.Pow(timesInt, numInt - i)).ToString() : (startInt * Math.Pow(timesInt, i - 1)).ToString();
-						preview = ckDengbiAddZero.Checked ? preview.PadLeft(digit, '0') : preview;
+						preview = ckDengbiAddZero.Checked ? preview.PadLeft(padWidth, '0') : preview;
 						arithPreviewList.Items.Add(url.Replace("(*)", preview));
-						if (tianshu) break;
-						if (bijishu < numInt && bijishu == 7)
+						if (jumpToLast) break;
+						if (shownCount < numInt && shownCount == 7)
 						{
 							if (!(numInt == 8))
 								arithPreviewList.Items.Add("······");
-							tianshu = true;
+							jumpToLast = true;
 						}
 					}
-					bijishu = 0; tianshu = false; preview = "";
+					shownCount = 0; jumpToLast = false; preview = "";
 				}
 				else
 				{
-					char start = (char)(txtSimilarCharStart.Text[0]);
-					char end = (char)(txtSimilarCharEnd.Text[0]);
-					int numer = (int)(end - start + 1);
+					char start = txtSimilarCharStart.Text[0];
+					char end = txtSimilarCharEnd.Text[0];
+					int letterCount = end - start + 1;
 					List<string> urls = new List<string>();
-					for (int i = 1; i <= numer; i++)
+					for (int i = 1; i <= letterCount; i++)
 					{
-						bijishu++;
+						shownCount++;
 						preview = ((char)(start + i - 1)).ToString();
-						if (tianshu) preview = ((char)(start + numer - 1)).ToString();
+						if (jumpToLast) preview = ((char)(start + letterCount - 1)).ToString();
 						urls.Add(url.Replace("(*)", preview));
-						if (tianshu) break;
-						if (bijishu < numer && bijishu == 7)
+						if (jumpToLast) break;
+						if (shownCount < letterCount && shownCount == 7)
 						{
-							if (!(numer == 8))
+							if (!(letterCount == 8))
 								urls.Add("······");
-							tianshu = true;
+							jumpToLast = true;
 						}
 					}
 					// The list is reversed after truncation, so the ellipsis stays in the middle:
@@ -591,28 +591,27 @@ namespace UrlExpansion
 					txtSpiderTxtFromFile.Text = file;
 
 				FileInfo fileinfo = new FileInfo(file);
-				string sFile = "";
-				sFile = Lv.IO.ReadFile(file);
+				string sFile = Lv.IO.ReadFile(file);
 				if (sFile == "")
 				{
 					MessageBox.Show("该文件内容为空", "空", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					return;
 				}
 				//可能文件太大，取前5万字
-				int fileLenth = sFile.Length > 50000 ? 50000 : sFile.Length;
-				sFile = sFile.Substring(0, fileLenth).TrimEnd('\r', '\n');
+				int fileLength = sFile.Length > 50000 ? 50000 : sFile.Length;
+				sFile = sFile.Substring(0, fileLength).TrimEnd('\r', '\n');
 
 				string[] urlArr = sFile.Replace("\r", "").Split('\n');
 
 				List<string> urlArrList = new List<string>();
 				txtPreviewList.Items.Clear();
-				int siteNum = 0;
+				int previewCount = 0;
 				foreach (string url in urlArr)
 				{
-					if (siteNum > 13) break;
+					if (previewCount > 13) break;
 					if (!urlArrList.Contains(url))
 					{
-						siteNum++; urlArrList.Add(url); txtPreviewList.Items.Add(url);
+						previewCount++; urlArrList.Add(url); txtPreviewList.Items.Add(url);
 					}
 				}
 			}
@@ -624,7 +623,7 @@ namespace UrlExpansion
 		private void btnAddTxtFile_Click(object sender, EventArgs e)
 		{
 			// The marker form is what the second constructor recognizes to reload this tab.
-			string literTxt = "#FILE#" + txtSpiderTxtFromFile.Text;
+			string fileEntry = "#FILE#" + txtSpiderTxtFromFile.Text;
 
 			if (txtSpiderTxtFromFile.Text == "")
 			{
@@ -643,7 +642,7 @@ namespace UrlExpansion
 
 			for (int i = 0; i < startList.Items.Count; i++)
 			{
-				if (literTxt == startList.Items[i].ToString())
+				if (fileEntry == startList.Items[i].ToString())
 				{
 					MessageBox.Show(this, "列表中已经有一个起始地址与生成的相同，请修改参数", "检测到相同",
 									MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -652,7 +651,7 @@ namespace UrlExpansion
 					return;
 				}
 			}
-			startList.Items.Add(literTxt);
+			startList.Items.Add(fileEntry);
 		}
 
 		/// <summary>
@@ -752,24 +751,24 @@ namespace UrlExpansion
 				List<string> urlList = new List<string>();
 				XmlDocument xmldoc = new XmlDocument();
 				xmldoc.LoadXml(resultHtml);
-				XmlNode deNode = xmldoc.DocumentElement;
+				XmlNode root = xmldoc.DocumentElement;
 				// Items are read from the first child of the root, the channel element in an RSS
 				// 2.0 feed. At most 10 links are previewed.
-				XmlNode childNode = deNode.FirstChild;
-				XmlNodeList cItemNodeList = childNode.SelectNodes("item");
+				XmlNode channel = root.FirstChild;
+				XmlNodeList items = channel.SelectNodes("item");
 
-				if (cItemNodeList.Count > 0)
+				if (items.Count > 0)
 				{
-					int nodeC = 0;
-					for (int i = 0; i < cItemNodeList.Count; i++)
+					int previewCount = 0;
+					for (int i = 0; i < items.Count; i++)
 					{
-						XmlNode linkNode = cItemNodeList[i].SelectSingleNode("link");
+						XmlNode linkNode = items[i].SelectSingleNode("link");
 						if (linkNode == null) continue;
 						string link = linkNode.InnerText;
 						if (!urlList.Contains(link))
 						{
-							nodeC++; urlList.Add(link); rssPreviewList.Items.Add(link);
-							if (nodeC == 10) break;
+							previewCount++; urlList.Add(link); rssPreviewList.Items.Add(link);
+							if (previewCount == 10) break;
 						}
 					}
 				}
@@ -809,11 +808,11 @@ namespace UrlExpansion
 				return;
 			}
 
-			string literRss = "#RSS#" + txtRssAddress.Text;
+			string rssEntry = "#RSS#" + txtRssAddress.Text;
 
 			for (int i = 0; i < startList.Items.Count; i++)
 			{
-				if (literRss == startList.Items[i].ToString())
+				if (rssEntry == startList.Items[i].ToString())
 				{
 					MessageBox.Show(this, "列表中已经有一个起始地址与生成的相同，请修改参数", "检测到相同",
 									MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -822,7 +821,7 @@ namespace UrlExpansion
 					return;
 				}
 			}
-			startList.Items.Add(literRss);
+			startList.Items.Add(rssEntry);
 		}
 
 		/// <summary>
@@ -860,11 +859,11 @@ namespace UrlExpansion
 			string days = ((int)nudDateMv.Value).ToString();
 			// Produces the <0,format,days> form, for example "<0,yyyyMMdd,1>", which the second
 			// constructor reads back.
-			string urlPreview = txtOtherUrl.Text.Replace("(*)", "<0," + hlTime.Text + "," + days + ">");
+			string entry = txtOtherUrl.Text.Replace("(*)", "<0," + hlTime.Text + "," + days + ">");
 			int cfCount = 0;
 			for (; cfCount < startList.Items.Count; cfCount++)
 			{
-				if (urlPreview == startList.Items[cfCount].ToString())
+				if (entry == startList.Items[cfCount].ToString())
 				{
 					MessageBox.Show(this, "列表中已经有一个起始地址与生成的相同，请修改参数", "检测到相同",
 									MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -872,7 +871,7 @@ namespace UrlExpansion
 					return;
 				}
 			}
-			startList.Items.Add(urlPreview);
+			startList.Items.Add(entry);
 		}
 
 		private void select1_Click(object sender, EventArgs e)
@@ -908,10 +907,10 @@ namespace UrlExpansion
 			}
 			expPreviewList.Items.Clear();
 			string days = ((int)nudDateMv.Value).ToString();
-			string urlPreview1 = txtOtherUrl.Text.Replace("(*)", "<0," + hlTime.Text + "," + days + ">");
+			string pattern = txtOtherUrl.Text.Replace("(*)", "<0," + hlTime.Text + "," + days + ">");
 			ItemSourceLoader loader = new ItemSourceLoader(new HttpProc());
-			List<string> urlPreview = loader.ParseSource(urlPreview1);
-			foreach (string url in urlPreview)
+			List<string> urls = loader.ParseSource(pattern);
+			foreach (string url in urls)
 			{
 				expPreviewList.Items.Add(url);
 			}
@@ -928,7 +927,7 @@ namespace UrlExpansion
 			{
 				return;
 			}
-			StringBuilder lv = new StringBuilder();
+			StringBuilder levels = new StringBuilder();
 			int expCount = 0;
 			// Each {n< opens one priority expression; the number n must not repeat within the
 			// address.
@@ -937,23 +936,23 @@ namespace UrlExpansion
 			{
 				expCount++;
 				string key = match.Groups["j"].Value;
-				if (lv.ToString().Contains("," + key + ","))
+				if (levels.ToString().Contains("," + key + ","))
 				{
 					MessageBox.Show("不能包含相同的优先级", "提示");
 					return;
 				}
-				lv.Append("," + key + ",");
+				levels.Append("," + key + ",");
 			}
 			if (expCount < 1)
 			{
 				MessageBox.Show("用语法添加网址只有在两个和两个以后语法表达式时才能添加！", "提示：不能添加");
 				return;
 			}
-			string adr = tbExpAddress.Text;
+			string address = tbExpAddress.Text;
 			int cfCount = 0;
 			for (; cfCount < startList.Items.Count; cfCount++)
 			{
-				if (adr == startList.Items[cfCount].ToString())
+				if (address == startList.Items[cfCount].ToString())
 				{
 					MessageBox.Show(this, "列表中已经有一个起始地址与生成的相同，请修改参数", "检测到相同",
 									MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -961,7 +960,7 @@ namespace UrlExpansion
 					return;
 				}
 			}
-			startList.Items.Add(adr);
+			startList.Items.Add(address);
 
 		}
 

@@ -65,22 +65,22 @@ namespace App.Collecting
 		{
 			List<string> result = new List<string>();
 
-			string rssAdd = txt.Remove(0, 5);
+			string rssAddress = txt.Remove(0, 5);
 			HttpProc hp = httpProc.Clone();
-			hp.Address = rssAdd;
+			hp.Address = rssAddress;
 			hp.Proc();
 			string rssContent = hp.ResHtml;
-			XmlDocument xdd = new XmlDocument();
-			xdd.XmlResolver = null;
-			xdd.LoadXml(rssContent);
-			XmlNode rssss = xdd.DocumentElement;
-			XmlNode rss = rssss.FirstChild;
-			XmlNodeList items = rss.SelectNodes("item");
+			XmlDocument doc = new XmlDocument();
+			doc.XmlResolver = null;
+			doc.LoadXml(rssContent);
+			XmlNode root = doc.DocumentElement;
+			XmlNode channel = root.FirstChild;
+			XmlNodeList items = channel.SelectNodes("item");
 			for (int i = 0; i < items.Count; i++)
 			{
-				XmlNode item = items[i].SelectSingleNode("link");
-				if (item == null) continue;
-				string str = item.InnerText;
+				XmlNode linkNode = items[i].SelectSingleNode("link");
+				if (linkNode == null) continue;
+				string str = linkNode.InnerText;
 				if (!result.Contains(str))
 					result.Add(str);
 			}
@@ -129,25 +129,23 @@ namespace App.Collecting
 		public List<string> ExpandLetterRange(string txt)
 		{
 			List<string> result = new List<string>();
-			string reproducePortrait = Regex.Match(txt, @"<[a-zA-Z],[a-zA-Z],(True|False)>").Value;
+			string tag = Regex.Match(txt, @"<[a-zA-Z],[a-zA-Z],(True|False)>").Value;
 
-			string DateTimeString = reproducePortrait.Substring(1, reproducePortrait.Length - 2);
-			string[] s = DateTimeString.Split(new char[] { ',' });
-			string ar1 = s[0];
-			string ar2 = s[1];
-			bool ar3 = Convert.ToBoolean(s[2]);
+			string tagBody = tag.Substring(1, tag.Length - 2);
+			string[] s = tagBody.Split(new char[] { ',' });
+			string startLetter = s[0];
+			string endLetter = s[1];
+			bool reverse = Convert.ToBoolean(s[2]);
 			List<string> strList = new List<string>();
-			int num = ar2[0] - ar1[0] + 1;
-			for (int i = 1; i <= num; i++)
+			int count = endLetter[0] - startLetter[0] + 1;
+			for (int i = 1; i <= count; i++)
 			{
-				char c = (char)(ar1[0] + i - 1);
-				string str = c.ToString();
-				strList.Add(str);
+				strList.Add(((char)(startLetter[0] + i - 1)).ToString());
 			}
-			if (ar3) { strList.Reverse(); }
+			if (reverse) { strList.Reverse(); }
 			foreach (string str in strList)
 			{
-				result.Add(txt.Replace(reproducePortrait, str));
+				result.Add(txt.Replace(tag, str));
 			}
 			return result;
 		}
@@ -162,44 +160,44 @@ namespace App.Collecting
 			List<string> result = new List<string>();
 
 			//<类型(0等差,1等比),起始数字,数据条数,步长,是否补零,是否反转>
-			string reproducePortrait = Regex.Match(txt, @"<(1|0),-?\d+,\d+,-?\d+,(True|False),(True|False)>").Value;
-			string reproduceString = reproducePortrait.Substring(1, reproducePortrait.Length - 2);
-			string[] s = reproduceString.Split(new char[] { ',' });
-			int ar1 = Convert.ToInt32(s[1]);
-			int ar2 = Convert.ToInt32(s[2]);
-			int ar3 = Convert.ToInt32(s[3]);
-			bool ar4 = Convert.ToBoolean(s[4]);
-			bool ar5 = Convert.ToBoolean(s[5]);
-			int num = 0;
+			string tag = Regex.Match(txt, @"<(1|0),-?\d+,\d+,-?\d+,(True|False),(True|False)>").Value;
+			string tagBody = tag.Substring(1, tag.Length - 2);
+			string[] s = tagBody.Split(new char[] { ',' });
+			int start = Convert.ToInt32(s[1]);
+			int count = Convert.ToInt32(s[2]);
+			int step = Convert.ToInt32(s[3]);
+			bool padZero = Convert.ToBoolean(s[4]);
+			bool reverse = Convert.ToBoolean(s[5]);
+			int width = 0;
 			List<string> strList = new List<string>();
 			if (s[0] == "0")
 			{
-				num = ar1 + (ar2 - 1) * ar3;
-				num = Math.Max(ar1.ToString().Length, num.ToString().Length);
-				for (int i = 0; i < ar2; i++)
+				width = start + (count - 1) * step;
+				width = Math.Max(start.ToString().Length, width.ToString().Length);
+				for (int i = 0; i < count; i++)
 				{
-					strList.Add((ar1 + ar3 * i).ToString());
+					strList.Add((start + step * i).ToString());
 				}
 			}
 			else if (s[0] == "1")
 			{
-				num = Convert.ToInt32(ar1 * Math.Pow((double)ar3, (ar2 - 1)));
-				num = num.ToString().Length;
-				for (int i = 0; i < ar2; i++)
+				width = Convert.ToInt32(start * Math.Pow(step, (count - 1)));
+				width = width.ToString().Length;
+				for (int i = 0; i < count; i++)
 				{
-					strList.Add(Convert.ToInt32(ar1 * Math.Pow((double)ar3, i)).ToString());
+					strList.Add(Convert.ToInt32(start * Math.Pow(step, i)).ToString());
 				}
 			}
-			if (ar4)
+			if (padZero)
 			{
 				for (int i = 0; i < strList.Count; i++)
-					strList[i] = strList[i].PadLeft(num, '0');
+					strList[i] = strList[i].PadLeft(width, '0');
 			}
-			if (ar5)
+			if (reverse)
 				strList.Reverse();
 			foreach (string str in strList)
 			{
-				result.Add(txt.Replace(reproducePortrait, str));
+				result.Add(txt.Replace(tag, str));
 			}
 			return result;
 		}
@@ -215,21 +213,21 @@ namespace App.Collecting
 			if (Regex.IsMatch(txt, @"<0,([^,]*?),(\d*)>"))
 			{
 				Match m = Regex.Match(txt, @"<0,([^,]*?),(\d*)>");
-				string reproducePortrait = m.Value;
-				string reproduceString = m.Groups[1].Value;
-				string date = m.Groups[2].Value;
+				string tag = m.Value;
+				string format = m.Groups[1].Value;
+				string days = m.Groups[2].Value;
 
-				if (date == "")
-					date = "0";
+				if (days == "")
+					days = "0";
 
-				string dateReproduce = txt.Replace(reproducePortrait, Text.ConvertTimeStyle("",reproduceString,false));
-				result.Add(dateReproduce);
+				string address = txt.Replace(tag, Text.ConvertTimeStyle("",format,false));
+				result.Add(address);
 
-				for (int i = 0; i < Int32.Parse(date); i++)
+				for (int i = 0; i < Int32.Parse(days); i++)
 				{
 					DateTime dt = DateTime.Now.AddDays(-1 - i);
-					dateReproduce = txt.Replace(reproducePortrait, Text.ConvertTimeStyle( dt.ToString(), reproduceString,false ));
-					result.Add(dateReproduce);
+					address = txt.Replace(tag, Text.ConvertTimeStyle( dt.ToString(), format,false ));
+					result.Add(address);
 				}
 			}
 			return result;

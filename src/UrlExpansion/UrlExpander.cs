@@ -24,35 +24,34 @@ namespace UrlExpansion
         /// </summary>
         public List<string> Expand(string input)
         {
-            List<string> res = new List<string>();//存储最终解析出的url列表
             Dictionary<int, List<string>> mapDic = new Dictionary<int, List<string>>();//暂存子模式的列表
 
-            UrlGenerator pattern = null;//存储超链接模式
+            UrlGenerator generator = null;//存储超链接模式
 
             // Lazy match up to the first <...>} so each tag is taken on its own.
             MatchCollection matches = Regex.Matches(input, @"{[^$]*?<.*?>}");
             foreach (Match match in matches)
             {
                 //分析超链接模式
-                string patternType = GetSourceType(input);//超链接模式
+                string sourceType = GetSourceType(input);//超链接模式
 
                 List<string> subList = new List<string>();//暂存字串的列表
-                switch (patternType)
+                switch (sourceType)
                 {
                     case "0":
-                        pattern = new NumericDateUrlGenerator();
+                        generator = new NumericDateUrlGenerator();
                         break;
                     case "1":
-                        pattern = new GeometricUrlGenerator();
+                        generator = new GeometricUrlGenerator();
                         break;
                     case "a":
-                        pattern = new LetterUrlGenerator();
+                        generator = new LetterUrlGenerator();
                         break;
                     case "#RSS#":
-                        pattern = new RssUrlGenerator();
+                        generator = new RssUrlGenerator();
                         break;
                     case "#FILE#":
-                        pattern = new FileUrlGenerator();
+                        generator = new FileUrlGenerator();
                         break;
 
                 }
@@ -60,7 +59,7 @@ namespace UrlExpansion
 
                 // Generators match the first remaining tag in input, which is the current one
                 // because earlier tags were already replaced.
-                subList = pattern.GetUrl(input);//子链接列表
+                subList = generator.GetUrl(input);//子链接列表
                 // The number before "<" becomes the placeholder index; a repeated index makes Add
                 // throw.
                 int i = Convert.ToInt32(Lv.Text.GetInsideStr(tag, "{", "<"));
@@ -74,9 +73,7 @@ namespace UrlExpansion
             // With no tags the input is one address, or a feed or file by its marker.
             if (mapDic.Count == 0)
                 return input.StartsWith("#RSS#") ? new RssUrlGenerator().GetUrl(input) : input.StartsWith("#FILE#") ? new FileUrlGenerator().GetUrl(input) : new List<string> { input };
-            res = Final(mapDic, 0, input);
-
-            return res;
+            return Final(mapDic, 0, input);
         }
 
 
@@ -142,23 +139,23 @@ namespace UrlExpansion
             Match match = Regex.Match(input, @"{[^<]+<([^,]+),([^,]+),([^,]+),([^,]+),([^,]+),([^,]+)>}");
             if (match.Success)
             {
-                int startn = Convert.ToInt32(match.Result("$2"));
-                int tiems = Convert.ToInt32(match.Result("$3"));
-                int addn = Convert.ToInt32(match.Result("$4"));
-                bool samelength = Convert.ToBoolean(match.Result("$5"));
+                int start = Convert.ToInt32(match.Result("$2"));
+                int count = Convert.ToInt32(match.Result("$3"));
+                int step = Convert.ToInt32(match.Result("$4"));
+                bool padZero = Convert.ToBoolean(match.Result("$5"));
                 bool reverse = Convert.ToBoolean(match.Result("$6"));
 
                 int n = 0;
                 // Pad width comes from the longer of the first and last values; start 1, count 12,
                 // step 1 gives width 2, so "01" to "12".
-                n = Math.Max(startn.ToString().Length, (startn + (tiems - 1) * addn).ToString().Length);//计算需要的最大长度
-                for (int i = 0; i < tiems; i++)
+                n = Math.Max(start.ToString().Length, (start + (count - 1) * step).ToString().Length);//计算需要的最大长度
+                for (int i = 0; i < count; i++)
                 {
-                    res.Add((startn + addn * i).ToString());
+                    res.Add((start + step * i).ToString());
                 }
 
                 //等长截取
-                if (samelength)
+                if (padZero)
                 {
                     for (int i = 0; i < res.Count; i++)
                         res[i] = res[i].PadLeft(n, '0');
@@ -223,24 +220,24 @@ namespace UrlExpansion
             if (match.Success)
             {
 
-                int startn = Convert.ToInt32(match.Result("$2"));
-                int tiems = Convert.ToInt32(match.Result("$3"));
-                int mutin = Convert.ToInt32(match.Result("$4"));
-                bool samelength = Convert.ToBoolean(match.Result("$5"));
+                int start = Convert.ToInt32(match.Result("$2"));
+                int count = Convert.ToInt32(match.Result("$3"));
+                int ratio = Convert.ToInt32(match.Result("$4"));
+                bool padZero = Convert.ToBoolean(match.Result("$5"));
                 bool reverse = Convert.ToBoolean(match.Result("$6"));
 
 
 
                 int n = 0;
                 // Start 1, count 4, ratio 10 gives 1,10,100,1000 and pad width 4.
-                n = (Convert.ToInt32(startn * Math.Pow(mutin, tiems - 1))).ToString().Length;//计算需要的最大长度
-                for (int i = 0; i < tiems; i++)
+                n = (Convert.ToInt32(start * Math.Pow(ratio, count - 1))).ToString().Length;//计算需要的最大长度
+                for (int i = 0; i < count; i++)
                 {
-                    res.Add((Convert.ToInt32(startn * Math.Pow(mutin, i))).ToString());
+                    res.Add((Convert.ToInt32(start * Math.Pow(ratio, i))).ToString());
                 }
 
                 //等长截取
-                if (samelength)
+                if (padZero)
                 {
                     for (int i = 0; i < res.Count; i++)
                         res[i] = res[i].PadLeft(n, '0');
@@ -257,32 +254,26 @@ namespace UrlExpansion
         public override List<string> GetUrl(string input)
         {
             List<string> res = new List<string>();
-            bool isSucc = false;
 
             // The form with a leading a or A is tried first; case of that marker does not change
             // output.
             Match match = Regex.Match(input, @"{[^<]+<[aA],([a-zA-Z]),([a-zA-Z]),([^>]*)>}");//aA小写A大写 未区分
-            isSucc = match.Success;
-            if (!isSucc)
-            {
+            if (!match.Success)
                 match = Regex.Match(input, @"{[^<]+<([a-zA-Z]),([a-zA-Z]),([^>]*)>}");
-                isSucc = match.Success;
-            }
             if (match.Success)
             {
 
-                string startn = match.Result("$1");
-                string endn = match.Result("$2");
+                string start = match.Result("$1");
+                string end = match.Result("$2");
                 bool reverse = Convert.ToBoolean(match.Result("$3"));
 
                 // Inclusive range by character code: b to e gives b,c,d,e; end before start gives
                 // an empty list.
-                int n = endn[0] - startn[0] + 1;
+                int n = end[0] - start[0] + 1;
 
                 for (int i = 1; i <= n; i++)
                 {
-                    string tmp = ((char)(startn[0] + i - 1)).ToString();
-                    res.Add(tmp);
+                    res.Add(((char)(start[0] + i - 1)).ToString());
                 }
                 if (reverse)
                 {
@@ -317,13 +308,13 @@ namespace UrlExpansion
             System.Xml.XmlNode root = xd.DocumentElement;
             // Expects the first child of the root to be the channel holding item elements.
             System.Xml.XmlNode channel = root.FirstChild;
-            System.Xml.XmlNodeList childnoes = channel.SelectNodes("item");
+            System.Xml.XmlNodeList items = channel.SelectNodes("item");
 
-            for (int i = 0; i < childnoes.Count; i++)
+            for (int i = 0; i < items.Count; i++)
             {
-                System.Xml.XmlNode subnodes = childnoes[i].SelectSingleNode("link");
-                if (subnodes == null) continue;
-                string subUrl = subnodes.InnerText;
+                System.Xml.XmlNode linkNode = items[i].SelectSingleNode("link");
+                if (linkNode == null) continue;
+                string subUrl = linkNode.InnerText;
 
                 // Duplicate links are kept once, in first-seen order.
                 if (!res.Contains(subUrl))
