@@ -480,9 +480,9 @@ namespace App
                         SubTabs.SelectedTab = ReportsTab;
                         if (iFilterSet != null)
                         {
-                            var seForm = iFilterSet as FindReplaceFilter;
-                            ((Control)ReportsHighlight).Text = seForm._correspondingContents;
-                            ((Control)ReportsAccentHighlight).Text = seForm._executionContent;
+                            var seForm = iFilterSet as IfEmptyDoFilter;
+                            ((Control)ReportsHighlight).Text = seForm.Pattern;
+                            ((Control)ReportsAccentHighlight).Text = seForm.Result;
                         }
                         else
                         {
@@ -496,9 +496,9 @@ namespace App
                         SubTabs.SelectedTab = NotifyTab;
                         if (iFilterSet != null)
                         {
-                            var seForm = iFilterSet as ReplaceFilter;
-                            ((Control)NotifyHighlight).Text = seForm.TextSubstring;
-                            ((Control)NotifyAccentHighlight).Text = seForm.TextLength;
+                            var seForm = iFilterSet as SubstringFilter;
+                            ((Control)NotifyHighlight).Text = seForm.StartText;
+                            ((Control)NotifyAccentHighlight).Text = seForm.EndText;
                         }
                         else
                         {
@@ -513,8 +513,8 @@ namespace App
                         if (iFilterSet != null)
                         {
                             var seForm = iFilterSet as OcrFilter;
-                            DisplayScaleBox.Text = seForm.Content;
-                            lastXml = seForm.HxData.ToXmlString();
+                            DisplayScaleBox.Text = seForm.FileName;
+                            lastXml = seForm.Project.ToXmlString();
                         }
                         else
                         {
@@ -527,7 +527,7 @@ namespace App
                         SubTabs.SelectedTab = FiltersTab;
                         if (iFilterSet != null)
                         {
-                            var seForm = iFilterSet as ReplaceFilter2;
+                            var seForm = iFilterSet as ReplaceFilter;
                             ((Control)FilterHighlight).Text = seForm.OldText;
                             ((Control)FilterAccentHighlight).Text = seForm.NewText;
                         }
@@ -543,10 +543,10 @@ namespace App
                         SubTabs.SelectedTab = ExtrasTab;
                         if (iFilterSet != null)
                         {
-                            var seForm = iFilterSet as ItemSelectFilter;
+                            var seForm = iFilterSet as RemoveHtmlFilter;
                             for (int removeIndex = 0; removeIndex < ExtrasCheckList.Items.Count; removeIndex++)
                             {
-                                ExtrasCheckList.SetItemChecked(removeIndex, seForm._np.Contains(removeIndex));
+                                ExtrasCheckList.SetItemChecked(removeIndex, seForm.Items.Contains(removeIndex));
                             }
                         }
                         else
@@ -579,7 +579,7 @@ namespace App
                         SubTabs.SelectedTab = ImportTab;
                         if (iFilterSet != null)
                         {
-                            var seForm = iFilterSet as DisplayCharsFilter;
+                            var seForm = iFilterSet as WordSegmentFilter;
                             ImportEncodingBox.Text = seForm.Separator;
                             ImportPathBox.Text = seForm.MaxNum.ToString();
                         }
@@ -776,9 +776,9 @@ namespace App
                         SearchGroup.Text = "对当前内容进行缺省值设置";
                         if (iFilterSet != null)
                         {
-                            UrlFilter  seForm = iFilterSet as UrlFilter ;
+                            FillEmptyFilter  seForm = iFilterSet as FillEmptyFilter ;
 
-                            CacheLocationBox.Text = seForm._sets;
+                            CacheLocationBox.Text = seForm.DefaultValue;
 
                         }
                         return;
@@ -806,11 +806,11 @@ namespace App
                         {
                             var seForm = iFilterSet as FileLineFilter;
 
-                            LimitsValueBox.Text = seForm._sets;
-                            LimitsMaxSpin.Value = seForm._numberSet;
-                            LimitsNotifyCheck.Checked = seForm._rbRemove;
-                            LimitsEnforceCheck.Checked = seForm._oneEveryTime;
-                            this.LimitsNoteBox.Text = seForm._wordSets;
+                            LimitsValueBox.Text = seForm.FilePath;
+                            LimitsMaxSpin.Value = seForm.LineCount;
+                            LimitsNotifyCheck.Checked = seForm.Together;
+                            LimitsEnforceCheck.Checked = seForm.NotInTag;
+                            this.LimitsNoteBox.Text = seForm.AfterText;
 
                         }
                         return;
@@ -821,9 +821,9 @@ namespace App
                         SearchGroup.Text = "运行C#代码";
                         if (iFilterSet != null)
                         {
-                             ContentFilter seForm = iFilterSet as ContentFilter;
+                             RunCSharpFilter seForm = iFilterSet as RunCSharpFilter;
 
-                           MiscInputBox.Text = seForm._functionBodys;
+                           MiscInputBox.Text = seForm.Code;
                         }
                         return;
                     }
@@ -916,7 +916,7 @@ namespace App
                 case "RunCSharp":
                     SearchGroup.Text = "运行C#代码";
                     SearchLabel.Text = "当前采集值以txt参传入方法";
-                    currentFilter = new ContentFilter();
+                    currentFilter = new RunCSharpFilter();
                     break;
                 case "TimeFormat":
                     SearchGroup.Text = "时间修正";

@@ -457,24 +457,24 @@ namespace App
                 ShowInputTip(ExtrasCheckList, "");
                 return;
             }
-            ItemSelectFilter fa;
+            RemoveHtmlFilter fa;
             if (currentFilter != null)
             {
-                fa = currentFilter as ItemSelectFilter;
-                fa._np.Clear();
+                fa = currentFilter as RemoveHtmlFilter;
+                fa.Items.Clear();
                 for (int i = 0; i < ExtrasCheckList.Items.Count; i++)
                 {
                     if (ExtrasCheckList.GetItemChecked(i))
-                        fa._np.Add(i);
+                        fa.Items.Add(i);
                 }
             }
             else
             {
-                fa = new ItemSelectFilter();
+                fa = new RemoveHtmlFilter();
                 for (int i = 0; i < ExtrasCheckList.Items.Count; i++)
                 {
                     if (ExtrasCheckList.GetItemChecked(i))
-                        fa._np.Add(i);
+                        fa.Items.Add(i);
                 }
                 SaveConfig.Filter.Items.Add(fa);
                 LogListBox.Items.Add(fa);
@@ -575,16 +575,16 @@ namespace App
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            DisplayCharsFilter fa;
+            WordSegmentFilter fa;
             if (currentFilter != null)
             {
-                fa = currentFilter as DisplayCharsFilter;
+                fa = currentFilter as WordSegmentFilter;
                 fa.MaxNum = num;
                 fa.Separator = chars;
             }
             else
             {
-                fa = new DisplayCharsFilter();
+                fa = new WordSegmentFilter();
                 fa.MaxNum = num;
                 fa.Separator = chars;
                 SaveConfig.Filter.Items.Add(fa);
@@ -600,16 +600,16 @@ namespace App
                 ShowInputTip(FilterHighlight, "");
                 return;
             }
-            ReplaceFilter2 fa;
+            ReplaceFilter fa;
             if (currentFilter != null)
             {
-                fa = currentFilter as ReplaceFilter2;
+                fa = currentFilter as ReplaceFilter;
                 fa.NewText = FilterAccentHighlight.Text;
                 fa.OldText = FilterHighlight.Text;
             }
             else
             {
-                fa = new ReplaceFilter2();
+                fa = new ReplaceFilter();
                 fa.NewText = FilterAccentHighlight.Text;
                 fa.OldText = FilterHighlight.Text;
                 SaveConfig.Filter.Items.Add(fa);
@@ -698,14 +698,14 @@ namespace App
             if (currentFilter != null)
             {
                 fa = currentFilter as OcrFilter;
-                fa.Content = DisplayScaleBox.Text;
-                fa.HxData = OCRProject.LoadXml(lastXml);
+                fa.FileName = DisplayScaleBox.Text;
+                fa.Project = OCRProject.LoadXml(lastXml);
             }
             else
             {
                 fa = new OcrFilter();
-                fa.Content = DisplayScaleBox.Text;
-                fa.HxData = OCRProject.LoadXml(lastXml);
+                fa.FileName = DisplayScaleBox.Text;
+                fa.Project = OCRProject.LoadXml(lastXml);
                 SaveConfig.Filter.Items.Add(fa);
                 LogListBox.Items.Add(fa);
             }
@@ -726,18 +726,18 @@ namespace App
 
         private void AddReplaceFilter(object sender, EventArgs e)
         {
-            ReplaceFilter fa;
+            SubstringFilter fa;
             if (currentFilter != null)
             {
-                fa = currentFilter as ReplaceFilter;
-                fa.TextSubstring = NotifyHighlight.Text;
-                fa.TextLength = NotifyAccentHighlight.Text;
+                fa = currentFilter as SubstringFilter;
+                fa.StartText = NotifyHighlight.Text;
+                fa.EndText = NotifyAccentHighlight.Text;
             }
             else
             {
-                fa = new ReplaceFilter();
-                fa.TextSubstring = NotifyHighlight.Text;
-                fa.TextLength = NotifyAccentHighlight.Text;
+                fa = new SubstringFilter();
+                fa.StartText = NotifyHighlight.Text;
+                fa.EndText = NotifyAccentHighlight.Text;
                 SaveConfig.Filter.Items.Add(fa);
                 LogListBox.Items.Add(fa);
             }
@@ -842,16 +842,16 @@ namespace App
                 ShowInputTip(CacheLocationBox, "");
                 return;
             }
-            UrlFilter fa;
+            FillEmptyFilter fa;
             if (currentFilter != null)
             {
-                fa = currentFilter as UrlFilter;
-                fa._sets = CacheLocationBox.Text;
+                fa = currentFilter as FillEmptyFilter;
+                fa.DefaultValue = CacheLocationBox.Text;
             }
             else
             {
-                fa = new UrlFilter();
-                fa._sets = CacheLocationBox.Text;
+                fa = new FillEmptyFilter();
+                fa.DefaultValue = CacheLocationBox.Text;
                 SaveConfig.Filter.Items.Add(fa);
                 LogListBox.Items.Add(fa);
             }
@@ -912,21 +912,21 @@ namespace App
             if (currentFilter != null)
             {
                 fa = currentFilter as FileLineFilter;
-                fa._sets = LimitsValueBox.Text;
-                fa._numberSet = (int)LimitsMaxSpin.Value;
-                fa._oneEveryTime = LimitsEnforceCheck.Checked;
-                fa._wordSets = LimitsNoteBox.Text;
-                fa._rbRemove = LimitsNotifyCheck.Checked;
+                fa.FilePath = LimitsValueBox.Text;
+                fa.LineCount = (int)LimitsMaxSpin.Value;
+                fa.NotInTag = LimitsEnforceCheck.Checked;
+                fa.AfterText = LimitsNoteBox.Text;
+                fa.Together = LimitsNotifyCheck.Checked;
             }
             else
             {
                 //储存
                 fa = new FileLineFilter();
-                fa._sets = LimitsValueBox.Text;
-                fa._numberSet = (int)LimitsMaxSpin.Value;
-                fa._oneEveryTime = LimitsEnforceCheck.Checked;
-                fa._wordSets = LimitsNoteBox.Text;
-                fa._rbRemove = LimitsNotifyCheck.Checked;
+                fa.FilePath = LimitsValueBox.Text;
+                fa.LineCount = (int)LimitsMaxSpin.Value;
+                fa.NotInTag = LimitsEnforceCheck.Checked;
+                fa.AfterText = LimitsNoteBox.Text;
+                fa.Together = LimitsNotifyCheck.Checked;
                 SaveConfig.Filter.Items.Add(fa);
                 LogListBox.Items.Add(fa);
             }
@@ -962,16 +962,16 @@ namespace App
                 ShowInputTip(MiscInputBox, "");
                 return;
             }
-            ContentFilter fa;
+            RunCSharpFilter fa;
             if (currentFilter != null)
             {
-                fa = currentFilter as ContentFilter;
-                fa._functionBodys = MiscInputBox.Text;
+                fa = currentFilter as RunCSharpFilter;
+                fa.Code = MiscInputBox.Text;
             }
             else
             {
-                fa = new ContentFilter();
-                fa._functionBodys = MiscInputBox.Text;
+                fa = new RunCSharpFilter();
+                fa.Code = MiscInputBox.Text;
                 SaveConfig.Filter.Items.Add(fa);
                 LogListBox.Items.Add(fa);
             }

@@ -14,18 +14,18 @@ namespace App
 
         void SaveFilter( object sender, EventArgs e )
         {
-            App.Filters.FindReplaceFilter tz;
+            App.Filters.IfEmptyDoFilter tz;
             if ( currentFilter != null )
             {
-                tz = currentFilter as App.Filters.FindReplaceFilter;
-                tz._correspondingContents = ReportsHighlight.Text;
-                tz._executionContent = ReportsAccentHighlight.Text;
+                tz = currentFilter as App.Filters.IfEmptyDoFilter;
+                tz.Pattern = ReportsHighlight.Text;
+                tz.Result = ReportsAccentHighlight.Text;
             }
             else
             {
-                tz = new App.Filters.FindReplaceFilter();
-                tz._correspondingContents = ReportsHighlight.Text;
-                tz._executionContent = ReportsAccentHighlight.Text;
+                tz = new App.Filters.IfEmptyDoFilter();
+                tz.Pattern = ReportsHighlight.Text;
+                tz.Result = ReportsAccentHighlight.Text;
                 SaveConfig.Filter.Items.Add( tz );
                 LogListBox.Items.Add( tz );
             }
@@ -62,7 +62,7 @@ namespace App
 			cp.ReferencedAssemblies.Add("System.Web.dll");
 			cp.ReferencedAssemblies.Add("System.Deployment.dll");
 
-			string source = App.Filters.ContentFilter.SourceTemplate;
+			string source = App.Filters.RunCSharpFilter.SourceTemplate;
 			string src = source.Replace("{classname}", className).Replace("{methodbody}", MiscInputBox.Text);
 			System.CodeDom.Compiler.CompilerResults cr = System.CodeDom.Compiler.CodeDomProvider.CreateProvider("CSharp").CompileAssemblyFromSource(cp, src);
 			if (cr.Errors.HasErrors)

@@ -43,9 +43,9 @@ namespace App.Tests
             string saved = loaded.Serialize().OuterXml;
             Assert.Equal(saved, new CrawlRule(loaded.Serialize()).Serialize().OuterXml);
             Assert.Equal(doc.DocumentElement.ChildNodes.Cast<XmlElement>().Select(e => e.Name), loaded.Filter.Items.Select(f => f.Name));
-            Assert.Equal("</b>", ((ReplaceFilter)loaded.Filter.Items[14]).TextLength);
-            Assert.Equal(new[] { 0, 23 }, ((ItemSelectFilter)loaded.Filter.Items[16])._np);
-            Assert.True(((FileLineFilter)loaded.Filter.Items[19])._rbRemove);
+            Assert.Equal("</b>", ((SubstringFilter)loaded.Filter.Items[14]).EndText);
+            Assert.Equal(new[] { 0, 23 }, ((RemoveHtmlFilter)loaded.Filter.Items[16]).Items);
+            Assert.True(((FileLineFilter)loaded.Filter.Items[19]).Together);
             Assert.Equal(Encode_Decode_Type.HTMLDecode, ((TextEncodeFilter)loaded.Filter.Items[12]).CodeType);
         }
 
@@ -54,19 +54,19 @@ namespace App.Tests
             Assert.Equal("[x]", Run(new FillBothEndFilter() { Prefix = "[", Suffix = "]" }, "x"));
             Assert.Equal("", Run(new FillBothEndFilter() { Prefix = "[", Suffix = "]", SkipEmpty = true }, ""));
             Assert.Equal("a#b#", Run(new RegexReplaceFilter() { OldPattern = @"\d", NewValue = "#" }, "a1b2"));
-            Assert.Equal("x-y-x", Run(new ReplaceFilter2("a", "x"), "a-y-a"));
-            Assert.Equal("id=7;", Run(new ReplaceFilter2("<a id=[参数]>", "id=[参数];"), "<a id=7>"));
-            Assert.Equal("", Run(new ReplaceFilter2("", "x"), "abc"));
-            Assert.Equal("bold", Run(new ReplaceFilter() { TextSubstring = "<b(*)>", TextLength = "</b>" }, "x<b class=1>bold</b>y"));
+            Assert.Equal("x-y-x", Run(new ReplaceFilter("a", "x"), "a-y-a"));
+            Assert.Equal("id=7;", Run(new ReplaceFilter("<a id=[参数]>", "id=[参数];"), "<a id=7>"));
+            Assert.Equal("", Run(new ReplaceFilter("", "x"), "abc"));
+            Assert.Equal("bold", Run(new SubstringFilter() { StartText = "<b(*)>", EndText = "</b>" }, "x<b class=1>bold</b>y"));
             Assert.Equal("Hello", Run(new SummaryFilter() { MaxLength = 5 }, "<p>Hello <b>world</b></p>"));
             Assert.Equal("", Run(new LengthFilter() { OperatorType = 1, LengthValue = 4 }, "abc"));
             Assert.Equal("abc", Run(new LengthFilter() { OperatorType = 0, LengthValue = 4 }, "abc"));
-            Assert.Equal("none", Run(new UrlFilter() { _sets = "none" }, ""));
-            Assert.Equal("kept", Run(new UrlFilter() { _sets = "none" }, "kept"));
-            ItemSelectFilter html = new ItemSelectFilter();
-            html._np.Add(0);
+            Assert.Equal("none", Run(new FillEmptyFilter() { DefaultValue = "none" }, ""));
+            Assert.Equal("kept", Run(new FillEmptyFilter() { DefaultValue = "none" }, "kept"));
+            RemoveHtmlFilter html = new RemoveHtmlFilter();
+            html.Items.Add(0);
             Assert.Equal("see <b>this</b>", Run(html, "see <a href='x'><b>this</b></a>"));
-            html._np.Add(23);
+            html.Items.Add(23);
             Assert.Equal("see this", Run(html, "see <a href='x'><b>this</b></a><!-- c -->"));
         }
 
@@ -82,7 +82,7 @@ namespace App.Tests
             Assert.Equal(DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd"), Run(new TimeFormatFilter(), "昨天"));
             Assert.Equal(DateTime.Now.AddDays(-3).ToString("yyyy-MM-dd"), Run(new TimeFormatFilter(), "3天前"));
             Assert.Equal("2023-12-01", Run(new TimeFormatFilter(), "2023/12/1"));
-            Assert.Equal("北京", Run(new DisplayCharsFilter() { Separator = "|", MaxNum = 1 }, "我们喜欢北京天安门。北京是首都。北京很大。"));
+            Assert.Equal("北京", Run(new WordSegmentFilter() { Separator = "|", MaxNum = 1 }, "我们喜欢北京天安门。北京是首都。北京很大。"));
         }
 
         [Fact]
@@ -105,9 +105,9 @@ namespace App.Tests
             Assert.Equal("http://h/dir/page.html", Run(new HttpHeaderFilter() { SelectedField = HttpHeaderFilter.EHeadData.PageUrl }, ""));
             Assert.Equal("http://h/b/x.html", Run(new ForceFillUrl(), "x.html"));
             Assert.Equal("", Run(new ForceFillUrl(), ""));
-            Assert.Equal("42", Run(new FindReplaceFilter() { _correspondingContents = @"no\. [参数] here", _executionContent = "[参数1]" }, ""));
-            Assert.Equal("kept", Run(new FindReplaceFilter() { _correspondingContents = @"(\d+)", _executionContent = "[参数1]" }, "kept"));
-            Assert.Equal("TXThttp://h/dir/page.html", Run(new ContentFilter() { _functionBodys = "return txt.ToUpper() + pageurl;" }, "txt"));
+            Assert.Equal("42", Run(new IfEmptyDoFilter() { Pattern = @"no\. [参数] here", Result = "[参数1]" }, ""));
+            Assert.Equal("kept", Run(new IfEmptyDoFilter() { Pattern = @"(\d+)", Result = "[参数1]" }, "kept"));
+            Assert.Equal("TXThttp://h/dir/page.html", Run(new RunCSharpFilter() { Code = "return txt.ToUpper() + pageurl;" }, "txt"));
             using (TestSite site = new TestSite()) {
                 site.Add("a.txt", "answer");
                 Assert.Equal("answer", Run(new HttpRequestFilter(), site.Url("a.txt")));
@@ -121,7 +121,7 @@ namespace App.Tests
                     image.Save(png, ImageFormat.Png);
                     site.Add("text.png", png.ToArray(), "image/png");
                 }
-                OcrFilter ocr = new OcrFilter() { HxData = Lv.OCR.OCRProject.LoadXml("<OCRProject Language='eng' />") };
+                OcrFilter ocr = new OcrFilter() { Project = Lv.OCR.OCRProject.LoadXml("<OCRProject Language='eng' />") };
                 Assert.Equal("HELLO 42", Run(ocr, site.Url("text.png")));
             }
         }
@@ -131,8 +131,8 @@ namespace App.Tests
             string lines = Path.GetTempFileName();
             File.WriteAllText(lines, "X\r\n", Encoding.UTF8);
             try {
-                Assert.Equal("abXc", Run(new FileLineFilter() { _sets = lines, _numberSet = 1, _wordSets = "b" }, "abc"));
-                Assert.Equal("abc", Run(new FileLineFilter() { _sets = lines, _numberSet = 1, _wordSets = "z" }, "abc"));
+                Assert.Equal("abXc", Run(new FileLineFilter() { FilePath = lines, LineCount = 1, AfterText = "b" }, "abc"));
+                Assert.Equal("abc", Run(new FileLineFilter() { FilePath = lines, LineCount = 1, AfterText = "z" }, "abc"));
             } finally {
                 File.Delete(lines);
             }

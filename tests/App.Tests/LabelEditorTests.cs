@@ -332,7 +332,7 @@ public class LabelEditorTests
                 Click(form, "DisplayPreviewButton");
             }
             OcrFilter first = (OcrFilter)form.SaveConfig.Filter.Items[0];
-            Assert.Equal(new[] { name + "chi.ocr", "chi_sim" }, new[] { first.Content, first.HxData.Language });
+            Assert.Equal(new[] { name + "chi.ocr", "chi_sim" }, new[] { first.FileName, first.Project.Language });
             F<ListBox>(form, "LogListBox").SelectedIndex = 0;
             Assert.Equal(2, Run.Answering(() => Click(form, "DisplayResetButton"), ChooseFile(files[2])).Count);
             Assert.Equal("<OCRProject Language=\"chi_sim\" />", File.ReadAllText(files[2]));

@@ -68,7 +68,7 @@ namespace App.Tests
             Assert.True(task.GetRuleIgnoreCaseMap()["between"]);
 
             Assert.Null(task.FindMultPagesKey("nothing"));
-            XmlElement key = task.FindMultPagesKey("comments").si();
+            XmlElement key = task.FindMultPagesKey("comments").ToXmlElement();
             key.SetAttribute("Name", "replies");
             task.RenameMultPagesKey("comments", new MultPagesKey(key));
             Assert.Null(task.FindMultPagesKey("comments"));

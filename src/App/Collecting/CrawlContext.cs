@@ -10,25 +10,25 @@ namespace App.Collecting
         /// <summary>
         /// 页面源代码
         /// </summary>
-        public string bhm;
+        public string Html;
         /// <summary>
         /// 页面地址
         /// </summary>
-        public string bhn;
+        public string Url;
         /// <summary>
         /// 返回的http头信息
         /// </summary>
-        public string bho;
+        public string HeaderText;
         /// <summary>
         /// 请求此页面的HttpProc
         /// </summary>
-        public HttpProc bhp;
+        public HttpProc Proc;
 
         public CrawlContext(string html, string url, string headerText, HttpProc proc) {
-            bhm = html;
-            bhn = url;
-            bho = headerText;
-            bhp = proc;
+            Html = html;
+            Url = url;
+            HeaderText = headerText;
+            Proc = proc;
         }
     }
 }

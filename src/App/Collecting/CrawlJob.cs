@@ -218,7 +218,7 @@ namespace App.Collecting
             // own tree would recurse without end.
             foreach (KeyValuePair<MultPagesKey, CrawlJob> pair in multPages) {
                 child = doc.CreateElement("MultPages");
-                child.AppendChild(doc.ImportNode(pair.Key.si(), true));
+                child.AppendChild(doc.ImportNode(pair.Key.ToXmlElement(), true));
                 child.AppendChild(doc.ImportNode(pair.Value.BuildXmlElement(), true));
                 element.AppendChild(child);
             }

@@ -39,9 +39,9 @@ namespace App.Collecting
         static CrawlRule() {
             IFilter[] all = { new EmailExtractFilter(), new FillBothEndFilter(), new HttpRequestFilter(), new PinyinFilter(),
                 new EnglishFilter(), new RegexReplaceFilter(), new GbkToBig5Filter(), new HttpHeaderFilter(), new LengthFilter(),
-                new ReplaceFilter2(), new SummaryFilter(), new SynonymReplaceFilter(), new TextEncodeFilter(),
-                new FindReplaceFilter(), new ReplaceFilter(), new OcrFilter(), new ItemSelectFilter(), new DisplayCharsFilter(),
-                new UrlFilter(), new FileLineFilter(), new ContentFilter(), new Big5ToGbkFilter(), new ToMarsFilter(),
+                new ReplaceFilter(), new SummaryFilter(), new SynonymReplaceFilter(), new TextEncodeFilter(),
+                new IfEmptyDoFilter(), new SubstringFilter(), new OcrFilter(), new RemoveHtmlFilter(), new WordSegmentFilter(),
+                new FillEmptyFilter(), new FileLineFilter(), new RunCSharpFilter(), new Big5ToGbkFilter(), new ToMarsFilter(),
                 new ForceFillUrl(), new GetThumPicFilter(), new GetTimeFilter(), new TimeFormatFilter(), new GetPhoneFilter(),
                 new GetTelPhoneFilter() };
             foreach (IFilter filter in all)

@@ -19,7 +19,7 @@ namespace App.Collecting
 		string rulename = "";
 		string taskId = "0";
 		KeyedList fieldList = new KeyedList();
-		List<string> imageList = new List<string>();
+		List<string> imageExtensions = new List<string>();
 		/// <summary>
 		/// 构造FileNameBuilder 类实例
 		/// </summary>
@@ -35,11 +35,11 @@ namespace App.Collecting
 			idStr = id;
 			this.fieldList = fieldList;
 			this.taskId = taskId;
-			imageList.Add(".bmp");
-			imageList.Add(".jpg");
-			imageList.Add(".png");
-			imageList.Add(".jpeg");
-			imageList.Add(".gif");
+			imageExtensions.Add(".bmp");
+			imageExtensions.Add(".jpg");
+			imageExtensions.Add(".png");
+			imageExtensions.Add(".jpeg");
+			imageExtensions.Add(".gif");
 		}
 
 		/// <summary>
@@ -47,22 +47,22 @@ namespace App.Collecting
 		/// </summary>
 		/// <param name="url">要保存的文件地址</param>
 		/// <param name="fileDetect">文件信息</param>
-		/// <param name="dir">保存目录与文件名规则</param>
+		/// <param name="rule">保存目录与文件名规则</param>
 		/// <param name="replacedText">要替换其中地址的文本</param>
 		/// <param name="imageWater">水印设置</param>
 		/// <returns></returns>
-		public string BuildFilePath(string url, FileDetect fileDetect, CrawlRule dir, ref string replacedText, ImageWater imageWater)
+		public string BuildFilePath(string url, FileDetect fileDetect, CrawlRule rule, ref string replacedText, ImageWater imageWater)
 		{
-			string _dir = dir.MonitorAccentText;
+			string dirPath = rule.MonitorAccentText;
 			//先处理文件目录
-			if (_dir != "")
+			if (dirPath != "")
 			{
-				_dir = downdir(_dir, fileDetect);
-				string[] dirArrary = _dir.Trim('/', '\\').Split('/', '\\');
+				dirPath = ReplacePlaceholders(dirPath, fileDetect);
+				string[] dirParts = dirPath.Trim('/', '\\').Split('/', '\\');
 				StringBuilder sb = new StringBuilder();
-				foreach (string _str in dirArrary)
+				foreach (string part in dirParts)
 				{
-					string d = _str;
+					string d = part;
 					//去掉文件名禁止字符（每段目录名都是一个名字）
 					foreach (char s in Path.GetInvalidFileNameChars())
 					{
@@ -75,19 +75,19 @@ namespace App.Collecting
 						continue;
 					sb.Append(d).Append('/');
 				}
-				_dir = sb.ToString();
+				dirPath = sb.ToString();
 			}
 			//然后文件名也判断一下
-			string fileName = dir.MonitorBarText;
+			string fileName = rule.MonitorBarText;
 			if (fileName == "")
 				fileName = "[原文件名]";
-			fileName = downdir(fileName, fileDetect);
+			fileName = ReplacePlaceholders(fileName, fileDetect);
 			fileName = IO.RemoveInvalidFileNameChars(fileName);
 			
 			if (imageWater != null && imageWater.WaterConfig.SaveImageFormat != MyImageFormat.Default)
 			{
 				string ext = Path.GetExtension(fileName).ToLower();
-				if (imageList.Contains(ext))
+				if (imageExtensions.Contains(ext))
 				{
 					fileName = fileName.Substring(0, fileName.Length - ext.Length) + "." + imageWater.WaterConfig.SaveImageFormat.ToString();
 				}
@@ -100,17 +100,16 @@ namespace App.Collecting
 			if (fileName.Length > 200)
 				fileName = fileName.Substring(fileName.Length - 200);
 
-			string fnname = this.webName;
-			string fn = fnname != "" ? fnname.TrimEnd('/') + "/" : "";
-			string newfileName = fn + _dir + fileName;
+			string fn = webName != "" ? webName.TrimEnd('/') + "/" : "";
+			string newfileName = fn + dirPath + fileName;
 			if (replacedText != "") replacedText = replacedText.Replace(url, newfileName);
 			
-			return _dir + fileName;
+			return dirPath + fileName;
 		}
 
-		private string downdir(string str, FileDetect fileD)
+		private string ReplacePlaceholders(string str, FileDetect fileDetect)
 		{
-			KeyedList k = new KeyedList();
+			KeyedList placeholders = new KeyedList();
 			if (!string.IsNullOrEmpty(str)) str = str.Replace("[标签:Id]", idStr);
 			if (!string.IsNullOrEmpty(str)) str = str.Replace("[标签:ID]", idStr);
 			foreach (DictionaryEntry de in fieldList)
@@ -118,27 +117,27 @@ namespace App.Collecting
 				if (!string.IsNullOrEmpty(str) && str.Contains("[标签:" + de.Key.ToString() + "]"))
 				{
 					str = str.Replace("[标签:" + de.Key.ToString() + "]",
-									  "○" + k.Count.ToString() + "○");
-					k.Add("○" + k.Count.ToString() + "○", de.Value.ToString());
+									  "○" + placeholders.Count.ToString() + "○");
+					placeholders.Add("○" + placeholders.Count.ToString() + "○", de.Value.ToString());
 				}
 			}
 			str = Text.ConvertTimeStyle("",str, false);
-			foreach (DictionaryEntry de in k)
+			foreach (DictionaryEntry de in placeholders)
 			{
 				if (str != "")
 					str = str.Replace(de.Key.ToString(), de.Value.ToString());
 			}
-			if (str != "") str = str.Replace("[原文件名]", fileD.Filename);
-			if (str != "") str = str.Replace("[文件扩展名]", fileD.Extension);
+			if (str != "") str = str.Replace("[原文件名]", fileDetect.Filename);
+			if (str != "") str = str.Replace("[文件扩展名]", fileDetect.Extension);
 			if (str.Contains("[随机文件名]")) str = str.Replace("[随机文件名]", System.IO.Path.GetRandomFileName().Replace(".", ""));
 			if (str != "") str = str.Replace("[任务名]", rulename);
 			if (str != "") str = str.Replace("[任务Id]", taskId);
 
-			if (str.Contains("[自增ID]")) str = str.Replace("[自增ID]", ( ++self_increase_id ).ToString() );
+			if (str.Contains("[自增ID]")) str = str.Replace("[自增ID]", ( ++autoIncrementId ).ToString() );
 
 			return str;
 		}
 
-		static int self_increase_id = 0;
+		static int autoIncrementId = 0;
 	}
 }

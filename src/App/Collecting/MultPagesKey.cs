@@ -29,7 +29,7 @@ namespace App.Collecting
         /// <summary>
         /// 导出XmlElement
         /// </summary>
-        public XmlElement si() {
+        public XmlElement ToXmlElement() {
             XmlElement element = new XmlDocument().CreateElement("MultPage");
             element.SetAttribute("Name", Name);
             if (FromContent) element.SetAttribute("FromContent", "");

@@ -94,7 +94,7 @@ namespace App.Collecting
                 return result;
             }
             for (int i = 0; i < pages.Count && (i == 0 || rule.GetLabel); i++) {
-                string text = rule.GetLabelAsGiven ? pages[i].bhn : pages[i].bhm;
+                string text = rule.GetLabelAsGiven ? pages[i].Url : pages[i].Html;
                 if (!rule.GetLabelAsGiven && job.PageAreaStart != "" && job.PageAreaEnd != "") {
                     List<string> area = Between(text, job.PageAreaStart, job.PageAreaEnd, false);
                     text = area.Count > 0 ? area[0] : "";
@@ -121,7 +121,7 @@ namespace App.Collecting
                     break;
                 case CrawlRule.EGetDataType.Regex:
                     bool named = rule.Filter_Regex.Contains("(?<content>");
-                    string pattern = named ? rule.Filter_Regex : FindReplaceFilter.ToRegex(rule.Filter_Regex);
+                    string pattern = named ? rule.Filter_Regex : IfEmptyDoFilter.ToRegex(rule.Filter_Regex);
                     foreach (Match m in Regex.Matches(text, pattern, options)) {
                         values.Add(named ? m.Groups["content"].Value : Spider.FillParams(rule.RegexResult, m));
                         if (!rule.Show) break;
@@ -272,7 +272,7 @@ namespace App.Collecting
         /// 补全页面上相对地址的工具：以页面地址与其 base 标签为基准
         /// </summary>
         internal static UrlAnalyser UrlFiller(CrawlContext page) {
-            return new UrlAnalyser(page.bhn, page.bhp == null ? "" : page.bhp.GetBaseHref());
+            return new UrlAnalyser(page.Url, page.Proc == null ? "" : page.Proc.GetBaseHref());
         }
 
         static string FillUrls(string value, CrawlContext page) {

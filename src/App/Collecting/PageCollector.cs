@@ -139,13 +139,13 @@ namespace App.Collecting
 		/// </summary>
 		/// <param name="rule"></param>
 		/// <param name="url">解析的网页,一般是列表页面</param>
-		/// <param name="en"></param>
-		/// <param name="refer"></param>
-		private void Proc(CrawlJob rule, string url,Encoding en,string refer)
+		/// <param name="encoding"></param>
+		/// <param name="referer"></param>
+		private void Proc(CrawlJob rule, string url,Encoding encoding,string referer)
 		{
 			PageState state = new PageState();
 			state.Content = "";
-			string realUrl="";
+			string headerText="";
 			if(stopped)				
 				return;
 			
@@ -153,7 +153,7 @@ namespace App.Collecting
 			// stopped run never waits.
 			if(paused)
 				pauseEvent.WaitOne();
-			if (!FetchPage(rule,url,ref state.Content, ref realUrl,0,en,refer)) {
+			if (!FetchPage(rule,url,ref state.Content, ref headerText,0,encoding,referer)) {
 				this.OnSetText("请求 "+ rule.PageName +" 当前页出现错误:"+state.Content);
 			} else {
 				if(string.IsNullOrEmpty(state.Content))
@@ -164,17 +164,17 @@ namespace App.Collecting
 				if (rule.Level == 0)
 					firstPageHtml = state.Content;
 				
-				// FetchPage stores an entry under this URL whenever it returns true, so the lookup
+				// FetchPage stores analyser entry under this URL whenever it returns true, so the lookup
 				// finds one here.
-				HttpProc hpc = httpProcs[url];
+				HttpProc pageProc = httpProcs[url];
 				
 				//第一个即是下一级网页包含的内容
-				List<CrawlContext> lstPages = new List<CrawlContext>();
+				List<CrawlContext> contexts = new List<CrawlContext>();
 				// The first entry is the current page. Pagination pages are appended after it in
 				// the order they were fetched.
-				lstPages.Add(new CrawlContext(state.Content,url,realUrl,hpc));
+				contexts.Add(new CrawlContext(state.Content,url,headerText,pageProc));
 				
-				PageAnalyser an = new PageAnalyser(rule);
+				PageAnalyser analyser = new PageAnalyser(rule);
 
 				//有分页了,分页了再处理内容
 				if (!string.IsNullOrEmpty(rule.PagesAreaStart) && !string.IsNullOrEmpty(rule.PagesAreaEnd)||(SuperJob!=null && SuperJob.UseGetPagesUrl)) {
@@ -188,27 +188,27 @@ namespace App.Collecting
 					this.OnSetText("正在分析 "+ rule.PageName +" 的分页中");
 					List<string> pages = new List<string>();
 					if(SuperJob == null || !SuperJob.UseGetPagesUrl)
-						pages = an.GetPagesUrl(state.Content,url,hpc.Encoding);
+						pages = analyser.GetPagesUrl(state.Content,url,pageProc.Encoding);
 					else
 						pages = SuperJob.GetPagesUrl(rule.Level,url,state.Content,rule.PagesStyle,rule.PagesCombine);
 					
-					// The current page is already in lstPages, so it is removed to avoid fetching
+					// The current page is already in contexts, so it is removed to avoid fetching
 					// it again.
 					pages.Remove(url);
 
 					for (int i=0 ;i<pages.Count;i++) {
 						string page = pages[i];
-						string s1 = "";
+						string pageHtml = "";
 						if(stopped)				
 							return;
 					
 						if(paused)
 							pauseEvent.WaitOne();
-						if (!FetchPage(rule,page,ref s1, ref realUrl,i+1,hpc.Encoding,url)) {
+						if (!FetchPage(rule,page,ref pageHtml, ref headerText,i+1,pageProc.Encoding,url)) {
 							this.OnSetText("请求下载 "+ rule.PageName +" 分页 "+page+" 时出错，中止分页采集");
 							break;
 						} else {
-							lstPages.Add(new CrawlContext(s1,page,realUrl,httpProcs[page]));
+							contexts.Add(new CrawlContext(pageHtml,page,headerText,httpProcs[page]));
 							
 							//一般来说每页的分页链接都是一样的,所以只分析第一次就够用了
 							if(!rule.PagesUrlListAll)
@@ -216,11 +216,11 @@ namespace App.Collecting
 								// Links found on each new page are merged in, skipping duplicates
 								// and the first URL. This lets the loop reach pages not listed on
 								// page one.
-								List<string> newPages = an.GetPagesUrl(s1,page,hpc.Encoding);
-								foreach(string str1 in newPages)
+								List<string> newPages = analyser.GetPagesUrl(pageHtml,page,pageProc.Encoding);
+								foreach(string newPage in newPages)
 								{
-									if(!pages.Contains(str1) && str1 != url)
-										pages.Add(str1);
+									if(!pages.Contains(newPage) && newPage != url)
+										pages.Add(newPage);
 								}
 							}
 						}
@@ -239,50 +239,48 @@ namespace App.Collecting
 				if(paused)
 					pauseEvent.WaitOne();
 
-				an.Analyse(lstPages);
+				analyser.Analyse(contexts);
 				if(SuperJob!=null)
 				{
 					//先用插件处理所有当前页的所有分页
-					Dictionary<string,List<string>> lstTmp = new Dictionary<string, List<string>>();
+					Dictionary<string,List<string>> urlsByRule = new Dictionary<string, List<string>>();
 					Dictionary<string,CrawlRule> articleKeys = new Dictionary<string, CrawlRule>();
-					foreach(KeyValuePair<CrawlRule,List<KeyValuePair<string,ParseHtml>>> fpht1 in an.Articles)
+					foreach(KeyValuePair<CrawlRule,List<KeyValuePair<string,ParseHtml>>> kv in analyser.Articles)
 					{
-						KeyValuePair<CrawlRule,List<KeyValuePair<string,ParseHtml>>> kv = fpht1;
-						List<string> lstTmp1 = new List<string>();
+						List<string> urls = new List<string>();
 						if(kv.Value!=null)
 						{
-							foreach(KeyValuePair<string,ParseHtml> fpht2 in kv.Value)
+							foreach(KeyValuePair<string,ParseHtml> pair in kv.Value)
 							{
-								lstTmp1.Add(fpht2.Key);
+								urls.Add(pair.Key);
 							}
 						}
 						// Rule names are used as keys, so each rule name must be unique within
-						// an.Articles.
-						lstTmp.Add(kv.Key.Name,lstTmp1);
+						// analyser.Articles.
+						urlsByRule.Add(kv.Key.Name,urls);
 						articleKeys.Add(kv.Key.Name,kv.Key);
 					}
-					SuperJob.ChangeArticle(rule.Level,lstTmp,url,state.Content);
+					SuperJob.ChangeArticle(rule.Level,urlsByRule,url,state.Content);
 
 					//做个处理,用于传递到下一个方法
-					foreach(KeyValuePair<CrawlRule,List<KeyValuePair<string,ParseHtml>>> fpht in an.Articles)
+					foreach(KeyValuePair<CrawlRule,List<KeyValuePair<string,ParseHtml>>> kv in analyser.Articles)
 					{
-						KeyValuePair<CrawlRule,List<KeyValuePair<string,ParseHtml>>> kv = fpht;
-						List<KeyValuePair<string,ParseHtml>> lstTmp1 = new List<KeyValuePair<string, ParseHtml>>();
+						List<KeyValuePair<string,ParseHtml>> pairs = new List<KeyValuePair<string, ParseHtml>>();
 						// The plugin may rewrite the URL strings. Each one is paired by position
 						// with the ParseHtml that was parsed earlier.
-						for(int i=0;i<lstTmp[kv.Key.Name].Count;i++)
+						for(int i=0;i<urlsByRule[kv.Key.Name].Count;i++)
 						{
-							string str1 = lstTmp[kv.Key.Name][i];
-							lstTmp1.Add(new KeyValuePair<string, ParseHtml>(str1,an.Articles[articleKeys[kv.Key.Name]][i].Value));
+							string articleUrl = urlsByRule[kv.Key.Name][i];
+							pairs.Add(new KeyValuePair<string, ParseHtml>(articleUrl,analyser.Articles[articleKeys[kv.Key.Name]][i].Value));
 						}
-						articles.Add(kv.Key,lstTmp1);
+						articles.Add(kv.Key,pairs);
 					}
 				}
 				else
 				{
 					//加到集合
-					foreach(KeyValuePair<CrawlRule,List<KeyValuePair<string,ParseHtml>>> fpht in an.Articles)
-						articles.Add(fpht.Key, fpht.Value);
+					foreach(KeyValuePair<CrawlRule,List<KeyValuePair<string,ParseHtml>>> kv in analyser.Articles)
+						articles.Add(kv.Key, kv.Value);
 
 				}
 				
@@ -291,7 +289,7 @@ namespace App.Collecting
 					if (multPage.Value.Rules.Count > 0||multPage.Value.MultPages.Count>0) {
 						MultiPageJob multJob = new MultiPageJob();
 						multJob.State = state;
-						multJob.Rule = multPage.Key;
+						multJob.Key = multPage.Key;
 						multJob.ResolvedUrl = "";
 						//触发获取多页网址
 						if(SuperJob!=null && SuperJob.UseGetMultPageUrl)
@@ -302,12 +300,12 @@ namespace App.Collecting
 							if(paused)
 								pauseEvent.WaitOne();
 													
-							multJob.ResolvedUrl = SuperJob.GetMultPageUrl(multJob.Rule.Name,url,state.Content,multJob.Rule.ContentStart,multJob.Rule.ContentEnd);
+							multJob.ResolvedUrl = SuperJob.GetMultPageUrl(multJob.Key.Name,url,state.Content,multJob.Key.ContentStart,multJob.Key.ContentEnd);
 						}
 						else
 						{
-							UrlAnalyser an1 = new UrlAnalyser(url,hpc.GetBaseHref());
-							if (multJob.Rule.FromContent) {
+							UrlAnalyser urlFiller = new UrlAnalyser(url,pageProc.GetBaseHref());
+							if (multJob.Key.FromContent) {
 								if (!string.IsNullOrEmpty(state.Content)){																		
 									object obj;
 									ProgressCallback worker = new ProgressCallback(multJob.ResolveUrl);
@@ -315,20 +313,20 @@ namespace App.Collecting
 									// bad pattern cannot hang the crawl.
 									if(!PageAnalyser.RunWithTimeout(worker, null, 10000, out obj))
 									{
-										this.OnSetText("多页 "+ multJob.Rule.Name + " 执行超过10秒，参数设置可能存在问题，请检查");
+										this.OnSetText("多页 "+ multJob.Key.Name + " 执行超过10秒，参数设置可能存在问题，请检查");
 									}
 									else if(!string.IsNullOrEmpty(multJob.ResolvedUrl)){
-										multJob.ResolvedUrl = an1.FillUrl(multJob.ResolvedUrl);
+										multJob.ResolvedUrl = urlFiller.FillUrl(multJob.ResolvedUrl);
 									}
 									
 								}else
 								{
-									this.OnSetText("多页 "+ multJob.Rule.Name +" 没有获取到任何数据，无法再获取多页 "+ multJob.Rule.Name +"，请检查");
+									this.OnSetText("多页 "+ multJob.Key.Name +" 没有获取到任何数据，无法再获取多页 "+ multJob.Key.Name +"，请检查");
 								}
 
 							} else {
-								multJob.ResolvedUrl = Regex.Replace(url,multJob.Rule.UrlPattern,multJob.Rule.UrlReplacement);
-								multJob.ResolvedUrl=an1.FillUrl(multJob.ResolvedUrl);
+								multJob.ResolvedUrl = Regex.Replace(url,multJob.Key.UrlPattern,multJob.Key.UrlReplacement);
+								multJob.ResolvedUrl=urlFiller.FillUrl(multJob.ResolvedUrl);
 							}
 						}
 						if(!string.IsNullOrEmpty(multJob.ResolvedUrl))
@@ -342,7 +340,7 @@ namespace App.Collecting
 							if (n > 0 && url.IndexOf('/', 9) == n && multJob.ResolvedUrl.Substring(0, n).Equals(url.Substring(0, n), StringComparison.OrdinalIgnoreCase)) {
 								multPage.Value.UserAgent = rule.UserAgent;
 								if(multPage.Value.PageEncoding=="自动识别" || multPage.Value.PageEncoding==""){
-									this.Proc(multPage.Value, multJob.ResolvedUrl, hpc.Encoding, url);
+									this.Proc(multPage.Value, multJob.ResolvedUrl, pageProc.Encoding, url);
 								}else
 								{
 									this.Proc(multPage.Value, multJob.ResolvedUrl, null, url);
@@ -352,7 +350,7 @@ namespace App.Collecting
 							}
 						}else
 						{
-							this.OnSetText("多页 "+ multJob.Rule.Name+" 获取网址为空，请检查");
+							this.OnSetText("多页 "+ multJob.Key.Name+" 获取网址为空，请检查");
 						}
 					}
 				}
@@ -368,7 +366,7 @@ namespace App.Collecting
 		///<param name="encoding">要请求网页的编码</param>
 		///<param name="referer">指定要请求 url 的当前页面(即哪个页面请求了 url 这个页面)</param>
 		///<returns>请求是否成功</returns>
-		public bool FetchPage(CrawlJob rule,string url, ref string html,ref string realUrl, int pageIndex,Encoding encoding,string referer)
+		public bool FetchPage(CrawlJob rule,string url, ref string html,ref string headerText, int pageIndex,Encoding encoding,string referer)
 		{
 			try
 			{
@@ -433,13 +431,13 @@ namespace App.Collecting
 					if(hp.Encoding == null)
 					{
 						string homeUrl = "";
-						Encoding en2 = HttpProc.TestHomeEncoding(url,ref homeUrl);
-						if(en2!=null)
+						Encoding homeEncoding = HttpProc.TestHomeEncoding(url,ref homeUrl);
+						if(homeEncoding!=null)
 						{
-							hp.Encoding = en2;
+							hp.Encoding = homeEncoding;
 							request = hp.CreateRequest();
 							if(!siteEncodings.ContainsKey(homeUrl))
-								siteEncodings.Add(homeUrl, en2);
+								siteEncodings.Add(homeUrl, homeEncoding);
 						}
 					}
 					if(request == null) throw;
@@ -472,12 +470,11 @@ namespace App.Collecting
 
 				if(SuperJob!=null)
 				{
-					WebHeaderCollection headers = new WebHeaderCollection();
 					html = SuperJob.ChangeHtml(rule.Level, hp.ResHtml,hp.RequestHeaders,hp.ResponseHeaders,url);
 				}
 				else
 					html = hp.ResHtml;
-				realUrl = hp.ResponseHeaderStr;
+				headerText = hp.ResponseHeaderStr;
 				// With a plugin, an empty result still counts as success and no error text is
 				// substituted.
 				if(html == "" && SuperJob==null && hp.Error!="")
@@ -522,7 +519,7 @@ namespace App.Collecting
 
 		public event SetTextDelegate TextChanged;
 
-		public delegate void SetTextDelegate(string p0);
+		public delegate void SetTextDelegate(string text);
 
 		public void Dispose()
 		{
@@ -549,7 +546,7 @@ namespace App.Collecting
 		private sealed class MultiPageJob
 		{
 			public PageState State;
-			public MultPagesKey Rule;
+			public MultPagesKey Key;
 			public string ResolvedUrl;
 			
 			//处理获取多页网页,从当前页数据中取出网址
@@ -557,7 +554,7 @@ namespace App.Collecting
 			{
 				// Runs on the timed worker and stores its result back on this object for the
 				// caller to read.
-				ResolvedUrl = Spider.GetRegexContent(State.Content, Rule.ContentStart, Rule.ContentEnd);
+				ResolvedUrl = Spider.GetRegexContent(State.Content, Key.ContentStart, Key.ContentEnd);
 			}
 		}
 	}

@@ -17,7 +17,7 @@ namespace App.Filters
         /// '+', ends an address. An empty string would throw, but callers only pass single
         /// characters.
         /// </summary>
-        private bool isInterTextChar(string str)
+        private bool IsAddressChar(string str)
         {
             char strchar = str.ToCharArray()[0];
             int strcode = strchar;
@@ -34,40 +34,39 @@ namespace App.Filters
         }
         #region IFilter 成员
 
-        public string Process(string input, CrawlContext e)
+        public string Process(string input, CrawlContext vars)
         {
             try
             {
                 List<string> stringlist = new List<string>();
-                string teststr = input;
                 int currindex = 0;
-                while (teststr.IndexOf("@", currindex) > -1)
+                while (input.IndexOf("@", currindex) > -1)
                 {
-                    string teststr2 = "";
-                    currindex = teststr.IndexOf("@", currindex);
+                    string address = "";
+                    currindex = input.IndexOf("@", currindex);
                     string nextstr = "";
                     string preStr = "";
                     int nextIndex = currindex + 1;
                     int preIndex = currindex - 1;
-                    bool nextforeward = true;
+                    bool nextForward = true;
                     //后面的字符
                     while (true)
                     {
-                        if (nextIndex >= teststr.Length)
+                        if (nextIndex >= input.Length)
                         {
                             break;
                         }
-                        string teststring = teststr.Substring(nextIndex, 1);
+                        string teststring = input.Substring(nextIndex, 1);
                         nextIndex = nextIndex + 1;
-                        if (nextforeward && (teststring == " "))
+                        if (nextForward && (teststring == " "))
                         {
                             continue;
                         }
                         else
                         {
-                            nextforeward = false;
+                            nextForward = false;
                         }
-                        if (isInterTextChar(teststring))
+                        if (IsAddressChar(teststring))
                         {
                             nextstr = nextstr + teststring;
                         }
@@ -83,7 +82,7 @@ namespace App.Filters
                         // Moves past this '@', so IndexOf does not find it again and loop forever.
                         continue;
                     }
-                    bool preforeward = true;
+                    bool preForward = true;
                     while (true)
                     {
                         //循环前面的字符
@@ -91,17 +90,17 @@ namespace App.Filters
                         {
                             break;
                         }
-                        string teststring = teststr.Substring(preIndex, 1);
+                        string teststring = input.Substring(preIndex, 1);
                         preIndex = preIndex - 1;
-                        if ((teststring == " ") && preforeward)
+                        if ((teststring == " ") && preForward)
                         {
                             continue;
                         }
                         else
                         {
-                            preforeward = false;
+                            preForward = false;
                         }
-                        if (isInterTextChar(teststring))
+                        if (IsAddressChar(teststring))
                         {
                             preStr = teststring + preStr;
                         }
@@ -118,17 +117,17 @@ namespace App.Filters
                         continue;
                     }
                     //符合则连接字符串
-                    teststr2 = preStr + "@" + nextstr;
+                    address = preStr + "@" + nextstr;
                     // Duplicates are kept once, in the order they were first seen.
-                    if (stringlist.Contains(teststr2))
+                    if (stringlist.Contains(address))
                     {
                         continue;
                     }
-                    stringlist.Add(teststr2);
+                    stringlist.Add(address);
                 }
                 return Join(stringlist);
             }
-            catch (Exception E)
+            catch (Exception)
             {
                 return "";
             }
@@ -140,7 +139,6 @@ namespace App.Filters
         internal static string Join(List<string> stringlist)
         {
             string returnstr = "";
-            StringBuilder SB = new StringBuilder();
             foreach (string T in stringlist)
             {
                 if (string.IsNullOrEmpty(T))

@@ -14,21 +14,21 @@ namespace App.Filters
     public class FileLineFilter : IFilter
     {
         /// <summary>文本文件: the UTF-8 text file the lines come from.</summary>
-        public string _sets = "";
+        public string FilePath = "";
         /// <summary>每次读取 N 行: how many lines are inserted each time.</summary>
-        public int _numberSet = 1;
+        public int LineCount = 1;
         /// <summary>
         /// 允许读取的两行或多行连接到一块插入原内容: several lines may go to the same place, one
         /// after the other; otherwise each line goes to a place of its own.
         /// </summary>
-        public bool _rbRemove;
+        public bool Together;
         /// <summary>不要插入到html标签内: no line goes inside a "&lt;...&gt;" tag.</summary>
-        public bool _oneEveryTime;
+        public bool NotInTag;
         /// <summary>
         /// 插入到指定字符串后边: when set, lines only go right after an occurrence of this text
         /// (and nothing is inserted when it does not occur).
         /// </summary>
-        public string _wordSets = "";
+        public string AfterText = "";
 
         static readonly Random random = new Random();
 
@@ -40,8 +40,8 @@ namespace App.Filters
         public string Process(string text, CrawlContext vars)
         {
             if (text == null) text = "";
-            List<string> lines = ReadLines(_sets);
-            if (lines.Count == 0 || _numberSet <= 0)
+            List<string> lines = ReadLines(FilePath);
+            if (lines.Count == 0 || LineCount <= 0)
                 return text;
 
             List<int> places = Places(text);
@@ -53,7 +53,7 @@ namespace App.Filters
                 // The lines: distinct ones while the file has enough of them.
                 List<string> pool = new List<string>(lines);
                 List<string> picked = new List<string>();
-                for (int i = 0; i < _numberSet; i++)
+                for (int i = 0; i < LineCount; i++)
                 {
                     if (pool.Count == 0) pool.AddRange(lines);
                     int k = random.Next(pool.Count);
@@ -70,7 +70,7 @@ namespace App.Filters
                         break;
                     int k = random.Next(free.Count);
                     int place = free[k];
-                    if (!_rbRemove)
+                    if (!Together)
                         free.RemoveAt(k);
                     StringBuilder sb;
                     if (!inserts.TryGetValue(place, out sb))
@@ -92,13 +92,13 @@ namespace App.Filters
         }
 
         /// <summary>
-        /// The positions in text where a line may go: after each occurrence of _wordSets when it
-        /// is set, otherwise anywhere; without the inside of html tags when _oneEveryTime is set.
+        /// The positions in text where a line may go: after each occurrence of AfterText when it
+        /// is set, otherwise anywhere; without the inside of html tags when NotInTag is set.
         /// </summary>
         List<int> Places(string text)
         {
             bool[] inTag = new bool[text.Length + 1];
-            if (_oneEveryTime)
+            if (NotInTag)
             {
                 int open = -1;
                 for (int i = 0; i < text.Length; i++)
@@ -115,15 +115,15 @@ namespace App.Filters
                     for (int j = open + 1; j <= text.Length; j++) inTag[j] = true;
             }
             List<int> places = new List<int>();
-            if (!string.IsNullOrEmpty(_wordSets))
+            if (!string.IsNullOrEmpty(AfterText))
             {
-                int at = text.IndexOf(_wordSets, StringComparison.Ordinal);
+                int at = text.IndexOf(AfterText, StringComparison.Ordinal);
                 while (at >= 0)
                 {
-                    int place = at + _wordSets.Length;
+                    int place = at + AfterText.Length;
                     if (!inTag[place] && !places.Contains(place))
                         places.Add(place);
-                    at = text.IndexOf(_wordSets, at + 1, StringComparison.Ordinal);
+                    at = text.IndexOf(AfterText, at + 1, StringComparison.Ordinal);
                 }
             }
             else
@@ -154,13 +154,13 @@ namespace App.Filters
         public IFilter Load(XmlElement element)
         {
             FileLineFilter filter = new FileLineFilter();
-            filter._sets = element.GetAttribute("file");
+            filter.FilePath = element.GetAttribute("file");
             int n;
             if (int.TryParse(element.GetAttribute("lines"), out n))
-                filter._numberSet = n;
-            filter._rbRemove = element.GetAttribute("together") == "1";
-            filter._oneEveryTime = element.GetAttribute("notInTag") == "1";
-            filter._wordSets = element.GetAttribute("after");
+                filter.LineCount = n;
+            filter.Together = element.GetAttribute("together") == "1";
+            filter.NotInTag = element.GetAttribute("notInTag") == "1";
+            filter.AfterText = element.GetAttribute("after");
             return filter;
         }
 
@@ -168,11 +168,11 @@ namespace App.Filters
         {
             XmlDocument doc = new XmlDocument();
             XmlElement element = doc.CreateElement(Name);
-            element.SetAttribute("file", _sets ?? "");
-            element.SetAttribute("lines", _numberSet.ToString());
-            element.SetAttribute("together", _rbRemove ? "1" : "0");
-            element.SetAttribute("notInTag", _oneEveryTime ? "1" : "0");
-            element.SetAttribute("after", _wordSets ?? "");
+            element.SetAttribute("file", FilePath ?? "");
+            element.SetAttribute("lines", LineCount.ToString());
+            element.SetAttribute("together", Together ? "1" : "0");
+            element.SetAttribute("notInTag", NotInTag ? "1" : "0");
+            element.SetAttribute("after", AfterText ?? "");
             return element;
         }
 

@@ -15,7 +15,7 @@ namespace App.Filters
 		
 		#region IFilter Members
 
-		public string Process(string str, App.Collecting.CrawlContext res)
+		public string Process(string str, App.Collecting.CrawlContext vars)
 		{
 			// Empty input with SkipEmpty set returns "" and gets no prefix or suffix. Otherwise a
 			// null input adds nothing between the two.

@@ -10,22 +10,22 @@ namespace App.Filters
     /// </summary>
     public class HttpHeaderFilter: IFilter
     {
-        public string Process(string str, CrawlContext shiftUnit)
+        public string Process(string str, CrawlContext vars)
         {
             // With no header text, every field gives "", including PageUrl and Html.
-            if (string.IsNullOrEmpty(shiftUnit.bho))
+            if (string.IsNullOrEmpty(vars.HeaderText))
                 return "";
 
             switch (SelectedField)
             { 
                 case EHeadData.Header:
-                    return shiftUnit.bho;
+                    return vars.HeaderText;
 
                 case EHeadData.Location:
                     // Multiline anchors ^ and $ per line, and the first matching line wins. $
                     // stops before "\n", so "Location: /next\r\n" captures " /next\r". Trim turns
                     // that into "/next".
-                    System.Text.RegularExpressions.Match mt = System.Text.RegularExpressions.Regex.Match(shiftUnit.bho, @"^location:(?<url>[\S\s]*?)$",
+                    System.Text.RegularExpressions.Match mt = System.Text.RegularExpressions.Regex.Match(vars.HeaderText, @"^location:(?<url>[\S\s]*?)$",
                 System.Text.RegularExpressions.RegexOptions.Multiline | System.Text.RegularExpressions.RegexOptions.IgnoreCase);
                     if (mt.Success)
                     {
@@ -34,7 +34,7 @@ namespace App.Filters
                     return "";
 
                 case EHeadData.LastModified:
-                    System.Text.RegularExpressions.Match mt2 = System.Text.RegularExpressions.Regex.Match(shiftUnit.bho, @"^last-modified:(?<lm>[\S\s]*?)$",
+                    System.Text.RegularExpressions.Match mt2 = System.Text.RegularExpressions.Regex.Match(vars.HeaderText, @"^last-modified:(?<lm>[\S\s]*?)$",
                 System.Text.RegularExpressions.RegexOptions.Multiline | System.Text.RegularExpressions.RegexOptions.IgnoreCase);
                     if (mt2.Success)
                     {
@@ -43,10 +43,10 @@ namespace App.Filters
                     return "";
 
                 case EHeadData.PageUrl:
-                    return shiftUnit.bhn;
+                    return vars.Url;
 
                 case EHeadData.Html:
-                    return shiftUnit.bhm;
+                    return vars.Html;
             }
 
             return "";

@@ -23,9 +23,9 @@ namespace App.Filters
         /// 字符处理
         /// </summary>
         /// <param name="input">输入字符串</param>
-        /// <param name="e">字典数据</param>
+        /// <param name="vars">字典数据</param>
         /// <returns>返回处理后的字符串</returns>
-        public string Process(string input, CrawlContext e)
+        public string Process(string input, CrawlContext vars)
         {
             switch (OperatorType)
             {

@@ -1,54 +1,86 @@
+using System;
 using System.Xml;
+using Lv;
 using App.Collecting;
-using Super.LabelFilter;
 
 namespace App.Filters
 {
-    /// <summary>
-    /// 字符截取：取开始字符串与结束字符串之间的内容，两者都可含 "(*)" 通配符。
-    /// </summary>
-    public class ReplaceFilter : IFilter
+    public class ReplaceFilter: Super.LabelFilter.IFilter
     {
-        /// <summary>开始字符串; empty means from the start of the text.</summary>
-        public string TextSubstring = "";
-        /// <summary>结束字符串; empty means to the end of the text.</summary>
-        public string TextLength = "";
+        private string oldText;
+        private string newText;
+        public ReplaceFilter()
+        {
+        }
+
+        public string OldText
+        {
+            get { return oldText; }
+            set { oldText = value; }
+        }
+
+        public string NewText
+        {
+            get { return newText; }
+            set { newText = value; }
+        }
+
+        public ReplaceFilter(string old, string by)
+        {
+            OldText = old;
+            NewText = by;
+        }
+
+        #region IFilter 成员
 
         public string Name
         {
-            get { return "SubstringFilter"; }
+            get { return "ReplaceFilter"; }
         }
 
-        public string Process(string text, CrawlContext vars)
+        public string Process(String str, CrawlContext vars)
         {
-            if (string.IsNullOrEmpty(text))
+            // Empty input or an empty OldText gives an empty result, not the input unchanged.
+            if (str == "" || String.IsNullOrEmpty(OldText))
                 return "";
-            if (string.IsNullOrEmpty(TextSubstring) && string.IsNullOrEmpty(TextLength))
-                return text;
-            return Lv.Spider.GetRegexContent(text, TextSubstring, TextLength);
-        }
 
-        public IFilter Load(XmlElement element)
-        {
-            return new ReplaceFilter
+            // Texts with a placeholder pattern go to Spider.VarReplace; otherwise every exact,
+            // case-sensitive occurrence is replaced.
+            if (OldText.Contains("[参数]") || OldText.Contains("(*)"))
             {
-                TextSubstring = element.GetAttribute("start"),
-                TextLength = element.GetAttribute("end")
-            };
+                return Spider.VarReplace(str, OldText, NewText);
+            }
+            
+            return str.Replace(OldText, NewText);
         }
 
         public XmlElement ToXmlElement()
         {
             XmlDocument doc = new XmlDocument();
+            // The element belongs to a throwaway document, so the caller must import it before
+            // appending it to another document.
             XmlElement element = doc.CreateElement(Name);
-            element.SetAttribute("start", TextSubstring ?? "");
-            element.SetAttribute("end", TextLength ?? "");
+            element.SetAttribute("old", OldText);
+            element.SetAttribute("new", NewText);
             return element;
         }
 
+        public Super.LabelFilter.IFilter Load(XmlElement element)
+        {
+            // Missing attributes load as empty strings.
+            return new ReplaceFilter() { OldText = element.GetAttribute("old"), NewText = element.GetAttribute("new") };
+        }
+
+        #endregion
+
+        #region IFilter Members
+
+
         public override string ToString()
         {
-            return "字符截取";
+            return "替换 " + OldText + " 为 " + NewText;
         }
+
+        #endregion
     }
 }

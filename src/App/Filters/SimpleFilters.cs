@@ -109,13 +109,13 @@ namespace App.Filters
             string url = text.Trim();
             if (url.Contains("&amp;"))
                 url = System.Web.HttpUtility.HtmlDecode(url);
-            string pageUrl = vars == null ? null : vars.bhn;
+            string pageUrl = vars == null ? null : vars.Url;
             if (string.IsNullOrEmpty(pageUrl))
                 return url;
             string baseHref = "";
-            if (vars.bhm != null)
+            if (vars.Html != null)
             {
-                Match m = baseHrefRegex.Match(vars.bhm);
+                Match m = baseHrefRegex.Match(vars.Html);
                 if (m.Success) baseHref = m.Groups[1].Value;
             }
             return new Lv.UrlAnalyser(pageUrl, baseHref).FillUrl(url);

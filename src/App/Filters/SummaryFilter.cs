@@ -10,11 +10,11 @@ namespace App.Filters
     /// </summary>
     public class SummaryFilter : IFilter
     {
-        private int dk;
+        private int maxLength;
         
         #region IFilter 成员
 
-        public string Process(string str, CrawlContext shiftUnit)
+        public string Process(string str, CrawlContext vars)
         {
             string strResult = Text.NoHTML(str);
             // Cut after HTML is stripped, so the limit counts text characters. With MaxLength 100
@@ -30,8 +30,8 @@ namespace App.Filters
 
         public int MaxLength
         {
-            get { return dk; }
-            set { dk = value; }
+            get { return maxLength; }
+            set { maxLength = value; }
         }
 
         public XmlElement ToXmlElement()

@@ -12,7 +12,7 @@ namespace App.Filters
 	public class SynonymReplaceFilter : IFilter
 	{
 		// Read by crawl threads while another may add to it.
-		static ConcurrentDictionary<string, RandomDictionary> dictDictionary = new ConcurrentDictionary<string, RandomDictionary>();
+		static ConcurrentDictionary<string, RandomDictionary> dictionaries = new ConcurrentDictionary<string, RandomDictionary>();
 
 		static object _lock = new object();
 
@@ -20,21 +20,21 @@ namespace App.Filters
 
 		public bool OnlyReplaceFirst = true;
 
-		public string Process(string oldstr, App.Collecting.CrawlContext args)
+		public string Process(string oldstr, App.Collecting.CrawlContext vars)
 		{
-			if (!dictDictionary.ContainsKey(this.SynonymKey))
+			if (!dictionaries.ContainsKey(this.SynonymKey))
 			{
 				lock (_lock)
 				{
-					if (!dictDictionary.ContainsKey(this.SynonymKey))
+					if (!dictionaries.ContainsKey(this.SynonymKey))
 					{
-						RandomDictionary ss = new RandomDictionary(RandomDictionary.GetDataFileDir() + this.SynonymKey + ".txt");
-						dictDictionary.TryAdd(this.SynonymKey, ss);
+						RandomDictionary dictionary = new RandomDictionary(RandomDictionary.GetDataFileDir() + this.SynonymKey + ".txt");
+						dictionaries.TryAdd(this.SynonymKey, dictionary);
 					}
 				}
 			}
 
-			return dictDictionary[this.SynonymKey].RandomReplace(oldstr, OnlyReplaceFirst);
+			return dictionaries[this.SynonymKey].RandomReplace(oldstr, OnlyReplaceFirst);
 		}
 
 		public string Name
@@ -47,12 +47,12 @@ namespace App.Filters
 			SynonymReplaceFilter sr = new SynonymReplaceFilter();
 			
 			sr.SynonymKey = element.GetAttribute("value");
-			string IsOnlyReplaceFirstOne = "1";
+			string onlyFirst = "1";
 			if (element.HasAttribute("IsOnlyReplaceFirstOne") )
 			{
-				IsOnlyReplaceFirstOne = element.GetAttribute("IsOnlyReplaceFirstOne");
+				onlyFirst = element.GetAttribute("IsOnlyReplaceFirstOne");
 			}
-			sr.OnlyReplaceFirst = ( IsOnlyReplaceFirstOne == "1" );
+			sr.OnlyReplaceFirst = ( onlyFirst == "1" );
 
 			return sr;
 		}
@@ -68,10 +68,10 @@ namespace App.Filters
 				this.synonymKey = value;
 				lock (_lock)
 				{
-					if (!dictDictionary.ContainsKey(this.synonymKey))
+					if (!dictionaries.ContainsKey(this.synonymKey))
 					{
-						RandomDictionary ss = new RandomDictionary(RandomDictionary.GetDataFileDir() + this.SynonymKey + ".txt");
-						dictDictionary.TryAdd(this.synonymKey, ss);
+						RandomDictionary dictionary = new RandomDictionary(RandomDictionary.GetDataFileDir() + this.SynonymKey + ".txt");
+						dictionaries.TryAdd(this.synonymKey, dictionary);
 					}
 				}
 			}

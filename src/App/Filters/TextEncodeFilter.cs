@@ -15,15 +15,15 @@ namespace App.Filters
 		public string CharsetName = "utf-8";
 		public Encode_Decode_Type CodeType;										// 编码或解码类型
 
-		public string Process(string content, App.Collecting.CrawlContext args)
+		public string Process(string content, App.Collecting.CrawlContext vars)
 		{
-			System.Text.Encoding e = System.Text.Encoding.GetEncoding(this.CharsetName);
+			System.Text.Encoding encoding = System.Text.Encoding.GetEncoding(this.CharsetName);
 			switch (this.CodeType)
 			{
 				case Encode_Decode_Type.URLEncode:
-					return Text.urlencode(content, e);
+					return Text.urlencode(content, encoding);
 				case Encode_Decode_Type.URLDecode:
-					return System.Web.HttpUtility.UrlDecode(content, e);
+					return System.Web.HttpUtility.UrlDecode(content, encoding);
 				case Encode_Decode_Type.HTMLEncode:
 					return HtmlEncodeSafe(content);
 				case Encode_Decode_Type.HTMLDecode:

@@ -24,8 +24,8 @@ namespace App.Filters
                 Lv.Http.HttpProc proc;
                 // When the context has a proc, a clone of it is used so its headers carry over
                 // without changing the shared instance.
-                if (context.bhp != null) {
-                    proc = context.bhp.Clone();
+                if (context.Proc != null) {
+                    proc = context.Proc.Clone();
                     proc.Address = url;
                 } else {
                     proc = new Lv.Http.HttpProc(url);

@@ -7,10 +7,10 @@ namespace App.Filters
     /// <summary>
     /// 空内容缺省值：如果标签的值为空，用设置的字符串作为缺省值。
     /// </summary>
-    public class UrlFilter : IFilter
+    public class FillEmptyFilter : IFilter
     {
         /// <summary>The default value.</summary>
-        public string _sets = "";
+        public string DefaultValue = "";
 
         public string Name
         {
@@ -19,19 +19,19 @@ namespace App.Filters
 
         public string Process(string text, CrawlContext vars)
         {
-            return string.IsNullOrEmpty(text) ? (_sets ?? "") : text;
+            return string.IsNullOrEmpty(text) ? (DefaultValue ?? "") : text;
         }
 
         public IFilter Load(XmlElement element)
         {
-            return new UrlFilter { _sets = element.GetAttribute("value") };
+            return new FillEmptyFilter { DefaultValue = element.GetAttribute("value") };
         }
 
         public XmlElement ToXmlElement()
         {
             XmlDocument doc = new XmlDocument();
             XmlElement element = doc.CreateElement(Name);
-            element.SetAttribute("value", _sets ?? "");
+            element.SetAttribute("value", DefaultValue ?? "");
             return element;
         }
 

@@ -10,19 +10,19 @@ namespace App.Filters
     /// <summary>
     /// 提取内容为空？如果提取结果为空，则用正则从原始页面中再次提取，按组合结果输出。
     /// </summary>
-    public class FindReplaceFilter : IFilter
+    public class IfEmptyDoFilter : IFilter
     {
         /// <summary>
         /// 正则匹配内容：a regular expression in which "[参数]" is a captured part, "(*)" is any
         /// text that is skipped, and a group named content may be used instead.
         /// </summary>
-        public string _correspondingContents = "";
+        public string Pattern = "";
         /// <summary>
         /// 组合结果："[参数1]", "[参数2]" ... stand for the captured parts by number, a bare "[参数]"
         /// for the next one in turn (see Lv.Spider.FillParams). When it is empty the content group,
         /// or else the first captured part, or else the whole match is the result.
         /// </summary>
-        public string _executionContent = "";
+        public string Result = "";
 
         public string Name
         {
@@ -33,9 +33,9 @@ namespace App.Filters
         {
             if (!string.IsNullOrEmpty(text))
                 return text;
-            if (vars == null || string.IsNullOrEmpty(vars.bhm) || string.IsNullOrEmpty(_correspondingContents))
+            if (vars == null || string.IsNullOrEmpty(vars.Html) || string.IsNullOrEmpty(Pattern))
                 return text ?? "";
-            return Extract(vars.bhm, _correspondingContents, _executionContent);
+            return Extract(vars.Html, Pattern, Result);
         }
 
         /// <summary>
@@ -77,10 +77,10 @@ namespace App.Filters
 
         public IFilter Load(XmlElement element)
         {
-            return new FindReplaceFilter
+            return new IfEmptyDoFilter
             {
-                _correspondingContents = element.GetAttribute("regex"),
-                _executionContent = element.GetAttribute("result")
+                Pattern = element.GetAttribute("regex"),
+                Result = element.GetAttribute("result")
             };
         }
 
@@ -88,8 +88,8 @@ namespace App.Filters
         {
             XmlDocument doc = new XmlDocument();
             XmlElement element = doc.CreateElement(Name);
-            element.SetAttribute("regex", _correspondingContents ?? "");
-            element.SetAttribute("result", _executionContent ?? "");
+            element.SetAttribute("regex", Pattern ?? "");
+            element.SetAttribute("result", Result ?? "");
             return element;
         }
 

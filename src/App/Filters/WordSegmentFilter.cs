@@ -12,7 +12,7 @@ namespace App.Filters
     /// <summary>
     /// 自动分词：用 jieba 分词，取出现次数最多的 MaxNum 个词，用分隔符连接。
     /// </summary>
-    public class DisplayCharsFilter : IFilter
+    public class WordSegmentFilter : IFilter
     {
         /// <summary>The text put between the words.</summary>
         public string Separator = "|";
@@ -47,7 +47,7 @@ namespace App.Filters
             catch (Exception e)
             {
                 // Mostly jieba's dictionaries missing from Resources\ beside the program.
-                Lv.Log.Write("自动分词失败", Lv.Log.MessageType.ERROR, e, typeof(DisplayCharsFilter));
+                Lv.Log.Write("自动分词失败", Lv.Log.MessageType.ERROR, e, typeof(WordSegmentFilter));
                 return "";
             }
             Dictionary<string, int> counts = new Dictionary<string, int>();
@@ -90,7 +90,7 @@ namespace App.Filters
 
         public IFilter Load(XmlElement element)
         {
-            DisplayCharsFilter filter = new DisplayCharsFilter();
+            WordSegmentFilter filter = new WordSegmentFilter();
             filter.Separator = element.GetAttribute("sep");
             int n;
             if (int.TryParse(element.GetAttribute("num"), out n))

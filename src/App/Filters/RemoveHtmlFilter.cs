@@ -10,7 +10,7 @@ namespace App.Filters
     /// Html标签过滤：去掉所选种类的 html 标签（标签内的文字保留），各项与标签编辑窗口中
     /// 复选列表的项目按序号对应。
     /// </summary>
-    public class ItemSelectFilter : IFilter
+    public class RemoveHtmlFilter : IFilter
     {
         /// <summary>
         /// The indexes of the checked kinds, as in the editor's check list:
@@ -20,7 +20,7 @@ namespace App.Filters
         /// 15 hr标签 &lt;hr&gt;, 16 表单 &lt;form, 17 框架 &lt;frame, 18 列表 &lt;li &lt;ul &lt;dd &lt;dt &lt;ol &lt;dl,
         /// 19 换行|Tab \r\n\t, 20 去首尾空白字符, 21 框架 &lt;iframe, 22 上下标 &lt;sub &lt;sup, 23 所有标签.
         /// </summary>
-        public List<int> _np = new List<int>();
+        public List<int> Items = new List<int>();
 
         /// <summary>The tag names removed by each index that removes tags (start and end tags).</summary>
         static readonly Dictionary<int, string> tagKinds = new Dictionary<int, string>
@@ -43,14 +43,14 @@ namespace App.Filters
             if (string.IsNullOrEmpty(text))
                 return text ?? "";
             string s = text;
-            if (_np.Contains(Script))
+            if (Items.Contains(Script))
             {
                 // Scripts go with their code, which is not text of the page.
                 s = Regex.Replace(s, @"<script\b[^>]*>[\s\S]*?</script\s*>", "", RegexOptions.IgnoreCase);
                 s = Regex.Replace(s, @"</?script\b[^>]*>", "", RegexOptions.IgnoreCase);
             }
             List<string> names = new List<string>();
-            foreach (int i in _np)
+            foreach (int i in Items)
             {
                 string kind;
                 if (tagKinds.TryGetValue(i, out kind) && !names.Contains(kind))
@@ -58,25 +58,25 @@ namespace App.Filters
             }
             if (names.Count > 0)
                 s = Regex.Replace(s, @"</?(?:" + string.Join("|", names.ToArray()) + @")\b[^>]*>", "", RegexOptions.IgnoreCase);
-            if (_np.Contains(AllTags))
+            if (Items.Contains(AllTags))
                 s = Regex.Replace(s, @"<!--[\s\S]*?-->|</?[a-zA-Z!?][^>]*>", "");
-            if (_np.Contains(Nbsp))
+            if (Items.Contains(Nbsp))
                 s = Regex.Replace(s, @"&nbsp;?", "", RegexOptions.IgnoreCase);
-            if (_np.Contains(LineBreaks))
+            if (Items.Contains(LineBreaks))
                 s = Regex.Replace(s, @"[\r\n\t]", "");
-            if (_np.Contains(Trim))
+            if (Items.Contains(Trim))
                 s = s.Trim();
             return s;
         }
 
         public IFilter Load(XmlElement element)
         {
-            ItemSelectFilter filter = new ItemSelectFilter();
+            RemoveHtmlFilter filter = new RemoveHtmlFilter();
             foreach (string part in element.GetAttribute("items").Split(','))
             {
                 int i;
                 if (int.TryParse(part.Trim(), out i))
-                    filter._np.Add(i);
+                    filter.Items.Add(i);
             }
             return filter;
         }
@@ -85,7 +85,7 @@ namespace App.Filters
         {
             XmlDocument doc = new XmlDocument();
             XmlElement element = doc.CreateElement(Name);
-            element.SetAttribute("items", string.Join(",", _np));
+            element.SetAttribute("items", string.Join(",", Items));
             return element;
         }
 

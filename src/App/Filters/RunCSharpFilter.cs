@@ -17,10 +17,10 @@ namespace App.Filters
     /// string Exec(string txt,string pageurl,CookieCollection cookie,string headerStr,string urlRefer,string userAgent)
     /// 并以当前内容为 txt 调用，返回值为结果。
     /// </summary>
-    public class ContentFilter : IFilter
+    public class RunCSharpFilter : IFilter
     {
         /// <summary>The body of the Exec method.</summary>
-        public string _functionBodys = "return txt;";
+        public string Code = "return txt;";
 
         /// <summary>
         /// The class source, which the label editor's syntax check (MainForm.4.cs CompileCode)
@@ -78,15 +78,15 @@ public class {classname}
         /// </summary>
         public string Process(string text, CrawlContext vars)
         {
-            Compiled code = Compile(_functionBodys ?? "");
+            Compiled code = Compile(Code ?? "");
             if (code.Error != null)
             {
-                Lv.Log.Write("运行C#代码编译失败：" + code.Error, Lv.Log.MessageType.ERROR, null, typeof(ContentFilter));
+                Lv.Log.Write("运行C#代码编译失败：" + code.Error, Lv.Log.MessageType.ERROR, null, typeof(RunCSharpFilter));
                 return text;
             }
-            string pageUrl = vars != null ? vars.bhn : null;
-            string header = vars != null ? vars.bho : null;
-            Lv.Http.HttpProc proc = vars != null ? vars.bhp : null;
+            string pageUrl = vars != null ? vars.Url : null;
+            string header = vars != null ? vars.HeaderText : null;
+            Lv.Http.HttpProc proc = vars != null ? vars.Proc : null;
             string referer = proc != null ? proc.Referer : null;
             string userAgent = proc != null ? proc.UserAgent : null;
             try
@@ -96,7 +96,7 @@ public class {classname}
             }
             catch (TargetInvocationException e)
             {
-                Lv.Log.Write("运行C#代码出错", Lv.Log.MessageType.ERROR, e.InnerException ?? e, typeof(ContentFilter));
+                Lv.Log.Write("运行C#代码出错", Lv.Log.MessageType.ERROR, e.InnerException ?? e, typeof(RunCSharpFilter));
                 return text;
             }
         }
@@ -188,14 +188,14 @@ public class {classname}
 
         public IFilter Load(XmlElement element)
         {
-            return new ContentFilter { _functionBodys = element.GetAttribute("code") };
+            return new RunCSharpFilter { Code = element.GetAttribute("code") };
         }
 
         public XmlElement ToXmlElement()
         {
             XmlDocument doc = new XmlDocument();
             XmlElement element = doc.CreateElement(Name);
-            element.SetAttribute("code", _functionBodys ?? "");
+            element.SetAttribute("code", Code ?? "");
             return element;
         }
 
