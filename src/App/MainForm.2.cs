@@ -20,13 +20,13 @@ namespace App
         }
         public void DisableFields()
         {
-            var _labelNameBox = LicenseBox;
-            var _showSplashCheck = ShowSplashCheck;
-            var oldEnable = AutoUpdateCheck.Enabled = false;   
+            var _labelNameBox = txtLabelName;
+            var _showSplashCheck = ckLabelInPages;
+            var oldEnable = cbdataFromUrl.Enabled = false;   
             _showSplashCheck.Enabled = oldEnable;
             _labelNameBox.Enabled = oldEnable;
-            LicenseDeclineRadio.Visible = false;
-            ModeGroup.Enabled = false;
+            rbManualGetData.Visible = false;
+            gbRegexRegion.Enabled = false;
         }
         IFilter currentFilter = null;
         string tagTextCache = "";
@@ -36,36 +36,36 @@ namespace App
             InitializeComponent();
             PendingItems = nemsSet;
             SaveConfig = new CrawlRule(labelSet.Serialize());
-            SubTabs.ItemSize = new System.Drawing.Size(0, 1);
-            SubTabs.SizeMode = TabSizeMode.Fixed;
-            SubTabs.SelectedTab = SearchTab;
+            tbFilter.ItemSize = new System.Drawing.Size(0, 1);
+            tbFilter.SizeMode = TabSizeMode.Fixed;
+            tbFilter.SelectedTab = tpNoUI;
             foreach (var labelName in nemsSet)
             {
-                ProfileListBox.Items.Add(string.Format("[标签:{0}]", labelName));
+                listBoxLabels.Items.Add(string.Format("[标签:{0}]", labelName));
             }
-            DetailTabs.ItemSize = new System.Drawing.Size(0, 1);
-            DetailTabs.SizeMode = TabSizeMode.Fixed;
-            MainTabs.ItemSize = new System.Drawing.Size(0, 1);
-            MainTabs.SizeMode = TabSizeMode.Fixed;
+            tbgetData.ItemSize = new System.Drawing.Size(0, 1);
+            tbgetData.SizeMode = TabSizeMode.Fixed;
+            tbManulOrSpider.ItemSize = new System.Drawing.Size(0, 1);
+            tbManulOrSpider.SizeMode = TabSizeMode.Fixed;
             LoadSettings(SaveConfig);
         }
 
         public void ShowLabelList(Dictionary<string, int> tagsNameImgSetsDict, string tagKeys)
         {
-            DetailsPanel.Visible = true;
-            ThemeCombo.Items.Clear();
+            panelMultPage.Visible = true;
+            cbxBelongPage.Items.Clear();
             foreach (var key in tagsNameImgSetsDict.Keys)
             {
-                ThemeCombo.Items.Add(key);
+                cbxBelongPage.Items.Add(key);
             }
-            ThemeCombo.Text = tagKeys;
+            cbxBelongPage.Text = tagKeys;
         }
 
         public string SelectedLabel
         {
             get
             {
-                return ThemeCombo.Text;
+                return cbxBelongPage.Text;
             }
         }
         /// <summary>
@@ -74,129 +74,129 @@ namespace App
         /// <param name="copyLabelData"></param>
         void LoadSettings(CrawlRule copyLabelData)
         {
-            LicenseBox.Text = copyLabelData.Name;
-            AcceptTermsCheck.Checked = copyLabelData.Show;
-            ShowSplashCheck.Checked= copyLabelData.GetLabel;
-            LicenseAcceptRadio.Checked = copyLabelData.GetLabelAsSpecialString ;
-            LicenseDeclineRadio.Checked = !copyLabelData.GetLabelAsSpecialString;  
-            LogVerboseRadio.Checked=copyLabelData.GetAXpath==CrawlRule.EGetDataType.GetInside;
-            LogErrorsRadio.Checked=copyLabelData.GetAXpath==CrawlRule.EGetDataType.Regex;
-            DefaultThemeRadio.Checked =copyLabelData.GetAXpath == CrawlRule.EGetDataType.Merge;
-            LogNoneRadio.Checked=copyLabelData.GetAXpath==CrawlRule.EGetDataType.Xpath;
-            ShortcutOnRadio.Checked = copyLabelData.GetAXpath == CrawlRule.EGetDataType.TextRecognition;
-            LimitsStrictCheck.Checked = copyLabelData.TextRecognitionAutomaticallyAdjustionCheck;//自动矫正角度
+            txtLabelName.Text = copyLabelData.Name;
+            ckLabelInCircle.Checked = copyLabelData.Show;
+            ckLabelInPages.Checked= copyLabelData.GetLabel;
+            rbSpiderGetData.Checked = copyLabelData.GetLabelAsSpecialString ;
+            rbManualGetData.Checked = !copyLabelData.GetLabelAsSpecialString;  
+            rdInside.Checked=copyLabelData.GetAXpath==CrawlRule.EGetDataType.GetInside;
+            rdRegex.Checked=copyLabelData.GetAXpath==CrawlRule.EGetDataType.Regex;
+            rdMerge.Checked =copyLabelData.GetAXpath == CrawlRule.EGetDataType.Merge;
+            rdXPath.Checked=copyLabelData.GetAXpath==CrawlRule.EGetDataType.Xpath;
+            rdTextRecognition.Checked = copyLabelData.GetAXpath == CrawlRule.EGetDataType.TextRecognition;
+            chkTextRecognitionNewsTrueBbsFalse.Checked = copyLabelData.TextRecognitionAutomaticallyAdjustionCheck;//自动矫正角度
             if (copyLabelData.TextRecognitionReturnResultType == Lv.Chinese.TextRecognition.CodeReturnType.IdentifyResult)
             {
-                LimitsSoftRadio.Checked = true;//TXT格式
+                rdbRawbody.Checked = true;//TXT格式
             }
             else {
-                LimitsHardRadio.Checked = true;//正则
+                rdbNormalbody.Checked = true;//正则
 
 
             }
-            ((Control)AccentHighlight).Text = copyLabelData.EndStr;
-            AccentHighlight.GotTextChanged();
-            ((Control)ThemeHighlight).Text = copyLabelData.StartStr;
-            ThemeHighlight.GotTextChanged();
-            ((Control)HighlightTitle).Text = copyLabelData.Filter_Regex;
-            HighlightTitle.GotTextChanged();
-            ((Control)HighlightSubtitle).Text = copyLabelData.RegexResult;
-            HighlightSubtitle.GotTextChanged();
+            ((Control)txtEndStr).Text = copyLabelData.EndStr;
+            txtEndStr.GotTextChanged();
+            ((Control)txtStartStr).Text = copyLabelData.StartStr;
+            txtStartStr.GotTextChanged();
+            ((Control)txtRegexContent).Text = copyLabelData.Filter_Regex;
+            txtRegexContent.GotTextChanged();
+            ((Control)txtRegexCombine).Text = copyLabelData.RegexResult;
+            txtRegexCombine.GotTextChanged();
             if (copyLabelData .FilterToLabelContentAndTimes == 0) {
-                LimitsWarnCheck.Checked = false;
-                LimitsUnitCombo.SelectedIndex = 0;
+                chkLengthFilte.Checked = false;
+                cmbLengthFiltOperator.SelectedIndex = 0;
             }
             else
             {
-                LimitsWarnCheck.Checked = true;
-                LimitsUnitCombo.SelectedIndex = copyLabelData.FilterToLabelContentAndTimes-1;
-                LimitsMinSpin.Value= copyLabelData.FilterToLabelContentAndTimesNUM;
+                chkLengthFilte.Checked = true;
+                cmbLengthFiltOperator.SelectedIndex = copyLabelData.FilterToLabelContentAndTimes-1;
+                numLengthFiltValue.Value= copyLabelData.FilterToLabelContentAndTimesNUM;
             }
-            AboutNoteBox.Text= copyLabelData.LabelXpathSet;
+            txtXPath.Text= copyLabelData.LabelXpathSet;
             //哪儿的XPATH
             if (copyLabelData.UseXpathArGuments == Lv.WebBrowser.EXPathAttribue.Style)
             {
-                SmallFontRadio.Checked = true;//样式
+                rdbHref.Checked = true;//样式
             }
             else if (copyLabelData.UseXpathArGuments == Lv.WebBrowser.EXPathAttribue.Script)
             {
-                CustomFontRadio.Checked = true;//脚本
+                rdbInnerHtml.Checked = true;//脚本
             }
             else if (copyLabelData.UseXpathArGuments == Lv.WebBrowser.EXPathAttribue.InnerText)
             {
-                LargeFontRadio.Checked = true;//内容
+                rdbInnerText.Checked = true;//内容
             }
             else {
-                MediumFontRadio.Checked = true;//区域
+                rdbOuterHtml.Checked = true;//区域
             }
-            AutoUpdateCheck.Checked = copyLabelData.GetLabelAsGiven;
+            cbdataFromUrl.Checked = copyLabelData.GetLabelAsGiven;
             foreach (IFilter filter in copyLabelData.Filter.Items)
             {
-                LogListBox.Items.Add(filter);
+                lbOperates.Items.Add(filter);
             }
-            ((Control)ExportHighlight).Text = copyLabelData.FrontCotent;
-            ExportHighlight.GotTextChanged();
-            ((Control)ExportAccentHighlight).Text = copyLabelData.RearCotent;
-            ExportAccentHighlight.GotTextChanged();
-            ExportHeadersCheck.Checked = copyLabelData.CutPicWaterMark;
-            ExportQuotesCheck.Checked = copyLabelData.DownloadModifiedPicsize;
-            MonitorAutoStartCheck.Checked = copyLabelData.IsContentKeep;
-            MonitorEnableCheck.Checked = copyLabelData.MonitorEnabled;
-            MonitorAlertCheck.Checked = copyLabelData.MonitorAlert;
-            MonitorSoundCheck.Checked = copyLabelData.MonitorSound;
-            ((Control)MonitorHighlight).Text = copyLabelData.MonitorText;
-            MonitorHighlight.GotTextChanged();
-            ((Control)MonitorBarHighlight).Text = copyLabelData.MonitorBarText;
-            MonitorBarHighlight.GotTextChanged();
-            ((Control)MonitorAccentHighlight).Text = copyLabelData.MonitorAccentText;
-            MonitorAccentHighlight.GotTextChanged();
-            ((Control)ShortcutHighlight).Text = copyLabelData.MergeContent;
-            ShortcutHighlight.GotTextChanged();
+            ((Control)txtLabelContentForbid).Text = copyLabelData.FrontCotent;
+            txtLabelContentForbid.GotTextChanged();
+            ((Control)txtLabelContentMust).Text = copyLabelData.RearCotent;
+            txtLabelContentMust.GotTextChanged();
+            ckLabelNotNull.Checked = copyLabelData.CutPicWaterMark;
+            ckLabelNotRepeat.Checked = copyLabelData.DownloadModifiedPicsize;
+            ckFillRelativeUrl.Checked = copyLabelData.IsContentKeep;
+            ckDownloadOtherFile.Checked = copyLabelData.MonitorEnabled;
+            ckDownloadImage.Checked = copyLabelData.MonitorAlert;
+            ckOnlyFetchValidUrl.Checked = copyLabelData.MonitorSound;
+            ((Control)hlFileUrlMust).Text = copyLabelData.MonitorText;
+            hlFileUrlMust.GotTextChanged();
+            ((Control)hlFileSaveFormat).Text = copyLabelData.MonitorBarText;
+            hlFileSaveFormat.GotTextChanged();
+            ((Control)hlFileSaveDir).Text = copyLabelData.MonitorAccentText;
+            hlFileSaveDir.GotTextChanged();
+            ((Control)hlMerge).Text = copyLabelData.MergeContent;
+            hlMerge.GotTextChanged();
             
 
             if (copyLabelData.CustomValueState == CrawlRule.EManualType.String)
             {
-                CustomModeRadio.Checked = true;
-                RetryCountBox.Text = copyLabelData.CustomValueStr;
+                rbString.Checked = true;
+                tbManualString.Text = copyLabelData.CustomValueStr;
             }
             else if (copyLabelData.CustomValueState == CrawlRule.EManualType.Time)
             {
-                NoneModeRadio.Checked = true;
-                TimeoutBox.Text = copyLabelData.SetDateTimeContent;
+                rbManualStyle2.Checked = true;
+                tbManualTimeStr.Text = copyLabelData.SetDateTimeContent;
             }
             else if (copyLabelData.CustomValueState == CrawlRule.EManualType.RadomString) {
-                ManualModeRadio.Checked = true;
-                PasswordBox.Text = copyLabelData.RandomChars;
-                UserNameBox.Text = copyLabelData.RandomLength.ToString();
+                rbRandomString.Checked = true;
+                tbManualRadomStringLib.Text = copyLabelData.RandomChars;
+                tbManualRadomStringNum.Text = copyLabelData.RandomLength.ToString();
             }
             else if (copyLabelData.CustomValueState == CrawlRule.EManualType.RadomNum)
             {
-                AutoModeRadio.Checked = true;
-                ProxyPortBox.Text = copyLabelData.CustomAheadValueNum.ToString();
-                ProxyHostBox.Text = copyLabelData.CustomAfterValueNum.ToString();
+                rbRamdonNum.Checked = true;
+                tbManualRadomNumStart.Text = copyLabelData.CustomAheadValueNum.ToString();
+                tbManualRadomNumEnd.Text = copyLabelData.CustomAfterValueNum.ToString();
             }
             else if (copyLabelData.CustomValueState == CrawlRule.EManualType.RadomLineString)
             {
 
-                UseProxyRadio.Checked =true;
-                ServerAddressBox.Text= copyLabelData.RandomLines;
+                rbRadomStringLine.Checked =true;
+                tbManualRadomString.Text= copyLabelData.RandomLines;
             }
             else if (copyLabelData.CustomValueState == CrawlRule.EManualType.Timestamp)
             {
-                AboutOptionRadio.Checked = true;
+                rdTimestamp.Checked = true;
             }
 
             if (copyLabelData .TextRecognitionReadTextType==CrawlRule.ETextRecognitionType.Title)
             {
-                ProfileGammaRadio.Checked = true;
+                rbTrTitle.Checked = true;
             }
             else if (copyLabelData.TextRecognitionReadTextType== CrawlRule.ETextRecognitionType.Content)
             {
-                ProfileBetaRadio.Checked = true;
+                rbTrContent.Checked = true;
             }
             else if (copyLabelData.TextRecognitionReadTextType == CrawlRule.ETextRecognitionType.Time)
             {
-                ProfileAlphaRadio.Checked = true;
+                rbTrTime.Checked = true;
             }
  
         }
@@ -220,101 +220,101 @@ namespace App
             try
             {
              
-                if (LicenseBox.Enabled)
+                if (txtLabelName.Enabled)
                 {
-                    if (LicenseBox.Text.Trim().Length == 0)
+                    if (txtLabelName.Text.Trim().Length == 0)
                     {
-                        ShowInputTip(LicenseBox, "");
+                        ShowInputTip(txtLabelName, "");
                         return;
                     }
                     PendingItems = PendingItems.ConvertAll(d => d.ToLower());
-                    if (PendingItems.Contains(LicenseBox.Text.Trim().ToLower()))
+                    if (PendingItems.Contains(txtLabelName.Text.Trim().ToLower()))
                     {
-                        ShowInputTip(LicenseBox, "");
+                        ShowInputTip(txtLabelName, "");
 
                         return;
                     }
-                    if (!System.Text.RegularExpressions.Regex.IsMatch(LicenseBox.Text, @"^[\w-]+?$") || LicenseBox.Text.StartsWith(@"_"))
+                    if (!System.Text.RegularExpressions.Regex.IsMatch(txtLabelName.Text, @"^[\w-]+?$") || txtLabelName.Text.StartsWith(@"_"))
                     {
-                        ShowInputTip(LicenseBox, "");
+                        ShowInputTip(txtLabelName, "");
                         return;
                     }
                     var lls = new string[] { "id", "pageurl", "已采", "已发", "from", "to", "update", "insert", "where" };
                     foreach (var ll in lls)
                     {
-                        if (LicenseBox.Text.Equals(ll, StringComparison.OrdinalIgnoreCase))
+                        if (txtLabelName.Text.Equals(ll, StringComparison.OrdinalIgnoreCase))
                         {
-                            ShowInputTip(LicenseBox, "标签名称 " + ll + " 不合法");
+                            ShowInputTip(txtLabelName, "标签名称 " + ll + " 不合法");
                             return;
                         }
 
                     }
 
 
-                    if (LicenseAcceptRadio.Checked)
+                    if (rbSpiderGetData.Checked)
                     {
-                        if (ThemeCombo.Text == "" && DetailsPanel.Visible)
+                        if (cbxBelongPage.Text == "" && panelMultPage.Visible)
                         {
-                            ShowInputTip(ThemeCombo, "");
+                            ShowInputTip(cbxBelongPage, "");
                             return;
                         }
-                        if (LogErrorsRadio.Checked)
+                        if (rdRegex.Checked)
                         {
 
-                            if (((Control)HighlightTitle).Text.IndexOf("(?<content>") < 0)
+                            if (((Control)txtRegexContent).Text.IndexOf("(?<content>") < 0)
                             {
-                                if (((Control)HighlightSubtitle).Text == "")
+                                if (((Control)txtRegexCombine).Text == "")
                                 {
-                                    ShowInputTip(HighlightTitle, "");
+                                    ShowInputTip(txtRegexContent, "");
                                     return;
                                 }
 
 
-                                int indexOfParam = ((Control)HighlightTitle).Text.IndexOf("[参数]");
-                                if (indexOfParam > 0 && ((Control)HighlightSubtitle).Text == "[参数1]" && indexOfParam == ((Control)HighlightTitle).Text.LastIndexOf("[参数]")
-                                    && string.IsNullOrEmpty(((Control)ThemeHighlight).Text) && string.IsNullOrEmpty(((Control)AccentHighlight).Text)
-                                    && !((Control)HighlightTitle).Text.Contains(@"(*)"))
+                                int indexOfParam = ((Control)txtRegexContent).Text.IndexOf("[参数]");
+                                if (indexOfParam > 0 && ((Control)txtRegexCombine).Text == "[参数1]" && indexOfParam == ((Control)txtRegexContent).Text.LastIndexOf("[参数]")
+                                    && string.IsNullOrEmpty(((Control)txtStartStr).Text) && string.IsNullOrEmpty(((Control)txtEndStr).Text)
+                                    && !((Control)txtRegexContent).Text.Contains(@"(*)"))
                                 {
-                                    ((Control)ThemeHighlight).Text = ((Control)HighlightTitle).Text.Substring(0, indexOfParam);
+                                    ((Control)txtStartStr).Text = ((Control)txtRegexContent).Text.Substring(0, indexOfParam);
 
-                                    ((Control)AccentHighlight).Text = ((Control)HighlightTitle).Text.Substring(indexOfParam + 4);
-                                    LogVerboseRadio.Checked = true;
+                                    ((Control)txtEndStr).Text = ((Control)txtRegexContent).Text.Substring(indexOfParam + 4);
+                                    rdInside.Checked = true;
                                 }
 
 
                             }
                             else
                             {
-                                if (((Control)HighlightTitle).Text.IndexOf(@"(*)") > -1
-                                    || ((Control)HighlightTitle).Text.IndexOf(@"[参数]") > -1)
+                                if (((Control)txtRegexContent).Text.IndexOf(@"(*)") > -1
+                                    || ((Control)txtRegexContent).Text.IndexOf(@"[参数]") > -1)
                                 {
-                                    ShowInputTip(HighlightTitle, "");
+                                    ShowInputTip(txtRegexContent, "");
                                     return;
                                 }
                             }
                         }
-                        else if (LogNoneRadio.Checked)
+                        else if (rdXPath.Checked)
                         {
-                            if (string.IsNullOrEmpty(AboutNoteBox.Text))
+                            if (string.IsNullOrEmpty(txtXPath.Text))
                             {
-                                ShowInputTip(AboutNoteBox, "");
+                                ShowInputTip(txtXPath, "");
                                 return;
                             }
                         }
-                        else if (LogVerboseRadio.Checked)
+                        else if (rdInside.Checked)
                         {
-                            if ((string.IsNullOrEmpty(((Control)ThemeHighlight).Text) && !string.IsNullOrEmpty(((Control)AccentHighlight).Text))
-                                || (!string.IsNullOrEmpty(((Control)ThemeHighlight).Text) && string.IsNullOrEmpty(((Control)AccentHighlight).Text)))
+                            if ((string.IsNullOrEmpty(((Control)txtStartStr).Text) && !string.IsNullOrEmpty(((Control)txtEndStr).Text))
+                                || (!string.IsNullOrEmpty(((Control)txtStartStr).Text) && string.IsNullOrEmpty(((Control)txtEndStr).Text)))
                             {
-                                ShowInputTip(ThemeHighlight, "");
+                                ShowInputTip(txtStartStr, "");
                                 return;
                             }
                         }
-                        else if (DefaultThemeRadio.Checked)
+                        else if (rdMerge.Checked)
                         {
-                            if (Lv.Spider.GetLabels(((Control)ShortcutHighlight).Text).Count == 0)
+                            if (Lv.Spider.GetLabels(((Control)hlMerge).Text).Count == 0)
                             {
-                                ShowInputTip(ShortcutHighlight, "");
+                                ShowInputTip(hlMerge, "");
                                 return;
                             }
                         }
@@ -323,29 +323,29 @@ namespace App
 
                     }
                 }
-                SaveConfig.GetLabelAsGiven = AutoUpdateCheck.Checked;
-                SaveConfig.GetLabelAsSpecialString = LicenseAcceptRadio.Checked;
-                SaveConfig.Name = LicenseBox.Text.Trim();
-                SaveConfig.Show = AcceptTermsCheck.Checked;
-                SaveConfig.GetLabel = ShowSplashCheck.Checked;
+                SaveConfig.GetLabelAsGiven = cbdataFromUrl.Checked;
+                SaveConfig.GetLabelAsSpecialString = rbSpiderGetData.Checked;
+                SaveConfig.Name = txtLabelName.Text.Trim();
+                SaveConfig.Show = ckLabelInCircle.Checked;
+                SaveConfig.GetLabel = ckLabelInPages.Checked;
                 SaveConfig.GetAXpath = CrawlRule.EGetDataType.GetInside;
-                if (LogErrorsRadio.Checked)
+                if (rdRegex.Checked)
                     SaveConfig.GetAXpath = CrawlRule.EGetDataType.Regex;
-                else if (LogNoneRadio.Checked)
+                else if (rdXPath.Checked)
                     SaveConfig.GetAXpath = CrawlRule.EGetDataType.Xpath;
-                else if (DefaultThemeRadio.Checked)
+                else if (rdMerge.Checked)
                     SaveConfig.GetAXpath = CrawlRule.EGetDataType.Merge;
-                else if (ShortcutOnRadio.Checked)
+                else if (rdTextRecognition.Checked)
                     SaveConfig.GetAXpath = CrawlRule.EGetDataType.TextRecognition;
                
-                if (ProfileGammaRadio.Checked)
+                if (rbTrTitle.Checked)
                     SaveConfig.TextRecognitionReadTextType = CrawlRule.ETextRecognitionType.Title;
-                else if (ProfileBetaRadio.Checked)
+                else if (rbTrContent.Checked)
                     SaveConfig.TextRecognitionReadTextType = CrawlRule.ETextRecognitionType.Content;
-                else if (ProfileAlphaRadio.Checked)
+                else if (rbTrTime.Checked)
                     SaveConfig.TextRecognitionReadTextType = CrawlRule.ETextRecognitionType.Time;
 
-                if (LimitsSoftRadio.Checked)
+                if (rdbRawbody.Checked)
                 {
                     SaveConfig.TextRecognitionReturnResultType = Lv.Chinese.TextRecognition.CodeReturnType.IdentifyResult;
                 }
@@ -353,19 +353,19 @@ namespace App
                     SaveConfig.TextRecognitionReturnResultType = Lv.Chinese.TextRecognition.CodeReturnType.FilerString;
                 }
 
-                SaveConfig.TextRecognitionAutomaticallyAdjustionCheck = LimitsStrictCheck.Checked;
-                SaveConfig.Filter_Regex = ((Control)HighlightTitle).Text;
-                SaveConfig.RegexResult = ((Control)HighlightSubtitle).Text;
-                SaveConfig.LabelXpathSet = AboutNoteBox.Text;
+                SaveConfig.TextRecognitionAutomaticallyAdjustionCheck = chkTextRecognitionNewsTrueBbsFalse.Checked;
+                SaveConfig.Filter_Regex = ((Control)txtRegexContent).Text;
+                SaveConfig.RegexResult = ((Control)txtRegexCombine).Text;
+                SaveConfig.LabelXpathSet = txtXPath.Text;
                 
-                if (SmallFontRadio.Checked) {
+                if (rdbHref.Checked) {
                     SaveConfig.UseXpathArGuments = Lv.WebBrowser.EXPathAttribue.Style;
                 }
-                else if (CustomFontRadio.Checked)
+                else if (rdbInnerHtml.Checked)
                 {
                     SaveConfig.UseXpathArGuments = Lv.WebBrowser.EXPathAttribue.Script;
                 }
-                else if (LargeFontRadio.Checked)
+                else if (rdbInnerText.Checked)
                 {
                     SaveConfig.UseXpathArGuments = Lv.WebBrowser.EXPathAttribue.InnerText;
                 }
@@ -373,87 +373,87 @@ namespace App
                     SaveConfig.UseXpathArGuments = Lv.WebBrowser.EXPathAttribue.Regional;
                 }
 
-                SaveConfig.StartStr = ((Control)ThemeHighlight).Text;
-                SaveConfig.EndStr = ((Control)AccentHighlight).Text;
-                if (LimitsWarnCheck.Checked)
+                SaveConfig.StartStr = ((Control)txtStartStr).Text;
+                SaveConfig.EndStr = ((Control)txtEndStr).Text;
+                if (chkLengthFilte.Checked)
                 {
-                    SaveConfig.FilterToLabelContentAndTimes = LimitsUnitCombo.SelectedIndex + 1;
+                    SaveConfig.FilterToLabelContentAndTimes = cmbLengthFiltOperator.SelectedIndex + 1;
                 }
                 else {
                     SaveConfig.FilterToLabelContentAndTimes = 0;//取消过滤
                 }
-                SaveConfig.FilterToLabelContentAndTimesNUM = (int)LimitsMinSpin.Value;
+                SaveConfig.FilterToLabelContentAndTimesNUM = (int)numLengthFiltValue.Value;
                 
-                SaveConfig.FrontCotent = ((Control)ExportHighlight).Text;
-                SaveConfig.RearCotent = ((Control)ExportAccentHighlight).Text;
-                SaveConfig.CutPicWaterMark = ExportHeadersCheck.Checked;
-                SaveConfig.DownloadModifiedPicsize = ExportQuotesCheck.Checked;
-                SaveConfig.IsContentKeep = MonitorAutoStartCheck.Checked;
-                SaveConfig.MonitorEnabled = MonitorEnableCheck.Checked;
-                SaveConfig.MonitorAlert = MonitorAlertCheck.Checked;
-                SaveConfig.MonitorSound = MonitorSoundCheck.Checked;
-                SaveConfig.MonitorText = ((Control)MonitorHighlight).Text;
-                SaveConfig.MonitorBarText = ((Control)MonitorBarHighlight).Text;
-                SaveConfig.MonitorAccentText = ((Control)MonitorAccentHighlight).Text;
-                SaveConfig.MergeContent = ((Control)ShortcutHighlight).Text;
+                SaveConfig.FrontCotent = ((Control)txtLabelContentForbid).Text;
+                SaveConfig.RearCotent = ((Control)txtLabelContentMust).Text;
+                SaveConfig.CutPicWaterMark = ckLabelNotNull.Checked;
+                SaveConfig.DownloadModifiedPicsize = ckLabelNotRepeat.Checked;
+                SaveConfig.IsContentKeep = ckFillRelativeUrl.Checked;
+                SaveConfig.MonitorEnabled = ckDownloadOtherFile.Checked;
+                SaveConfig.MonitorAlert = ckDownloadImage.Checked;
+                SaveConfig.MonitorSound = ckOnlyFetchValidUrl.Checked;
+                SaveConfig.MonitorText = ((Control)hlFileUrlMust).Text;
+                SaveConfig.MonitorBarText = ((Control)hlFileSaveFormat).Text;
+                SaveConfig.MonitorAccentText = ((Control)hlFileSaveDir).Text;
+                SaveConfig.MergeContent = ((Control)hlMerge).Text;
                 
-                if (LicenseDeclineRadio.Checked)
+                if (rbManualGetData.Checked)
                 {
-                    if (CustomModeRadio.Checked)
+                    if (rbString.Checked)
                     {
                         SaveConfig.CustomValueState= CrawlRule.EManualType.String;
-                        SaveConfig.CustomValueStr = RetryCountBox.Text;
+                        SaveConfig.CustomValueStr = tbManualString.Text;
                     }
-                    else if (NoneModeRadio.Checked)
+                    else if (rbManualStyle2.Checked)
                     {
-                        if (string.IsNullOrEmpty(TimeoutBox.Text))
+                        if (string.IsNullOrEmpty(tbManualTimeStr.Text))
                         {
-                            ShowInputTip(TimeoutBox, "");
+                            ShowInputTip(tbManualTimeStr, "");
                             return;
                         }
                         SaveConfig.CustomValueState= CrawlRule.EManualType.Time;
-                        SaveConfig.SetDateTimeContent = TimeoutBox.Text;
+                        SaveConfig.SetDateTimeContent = tbManualTimeStr.Text;
                     }
-                    else if (ManualModeRadio.Checked)
+                    else if (rbRandomString.Checked)
                     {
                         int num;
-                        if (!int.TryParse(UserNameBox.Text, out num))
+                        if (!int.TryParse(tbManualRadomStringNum.Text, out num))
                         {
-                            ShowInputTip(UserNameBox, "");
+                            ShowInputTip(tbManualRadomStringNum, "");
                             return;
                         }
                         SaveConfig.CustomValueState = CrawlRule.EManualType.RadomString;
-                        SaveConfig.RandomChars = PasswordBox.Text;
+                        SaveConfig.RandomChars = tbManualRadomStringLib.Text;
                         SaveConfig.RandomLength = num;
   
                     }
-                    else if (AutoModeRadio.Checked)
+                    else if (rbRamdonNum.Checked)
                     {
                         int numMin; 
-                        if (!int.TryParse(ProxyPortBox.Text, out numMin))
+                        if (!int.TryParse(tbManualRadomNumStart.Text, out numMin))
                         {
-                            ShowInputTip(ProxyPortBox, "");
+                            ShowInputTip(tbManualRadomNumStart, "");
                             return;
                         }
                         int numMax;
-                        if (!int.TryParse(ProxyHostBox.Text, out numMax))
+                        if (!int.TryParse(tbManualRadomNumEnd.Text, out numMax))
                         {
-                            ShowInputTip(ProxyHostBox, "");
+                            ShowInputTip(tbManualRadomNumEnd, "");
                             return;
                         }
                         if (!(numMax > numMin))
                         {
-                            ShowInputTip(ProxyPortBox, "");
+                            ShowInputTip(tbManualRadomNumStart, "");
                             return;
                         }
                         SaveConfig.CustomValueState = CrawlRule.EManualType.RadomNum;
                         SaveConfig.CustomAheadValueNum= numMin;
                         SaveConfig.CustomAfterValueNum= numMax;
                     }
-                    else if (UseProxyRadio.Checked)
+                    else if (rbRadomStringLine.Checked)
                     {
                         SaveConfig.CustomValueState = CrawlRule.EManualType.RadomLineString;
-                        SaveConfig.RandomLines = ServerAddressBox.Text;
+                        SaveConfig.RandomLines = tbManualRadomString.Text;
                     }
                     else {
                         SaveConfig.CustomValueState = CrawlRule.EManualType.Timestamp;
@@ -477,359 +477,359 @@ namespace App
             {
                 case "IfEmptyDo":
                     {
-                        SubTabs.SelectedTab = ReportsTab;
+                        tbFilter.SelectedTab = tpIfEmptyDo;
                         if (iFilterSet != null)
                         {
                             var seForm = iFilterSet as IfEmptyDoFilter;
-                            ((Control)ReportsHighlight).Text = seForm.Pattern;
-                            ((Control)ReportsAccentHighlight).Text = seForm.Result;
+                            ((Control)txtIfEmptyRegexContent).Text = seForm.Pattern;
+                            ((Control)txtIfEmptyRegexCombine).Text = seForm.Result;
                         }
                         else
                         {
-                            ((Control)ReportsHighlight).Text = "";
-                            ((Control)ReportsAccentHighlight).Text = "";
+                            ((Control)txtIfEmptyRegexContent).Text = "";
+                            ((Control)txtIfEmptyRegexCombine).Text = "";
                         }
                         return;
                     }
                 case "SubstringFilter":
                     {
-                        SubTabs.SelectedTab = NotifyTab;
+                        tbFilter.SelectedTab = tpSubstring;
                         if (iFilterSet != null)
                         {
                             var seForm = iFilterSet as SubstringFilter;
-                            ((Control)NotifyHighlight).Text = seForm.StartText;
-                            ((Control)NotifyAccentHighlight).Text = seForm.EndText;
+                            ((Control)hlSubStartFilter).Text = seForm.StartText;
+                            ((Control)hlSubEndFilter).Text = seForm.EndText;
                         }
                         else
                         {
-                            ((Control)NotifyHighlight).Text = "";
-                            ((Control)NotifyAccentHighlight).Text = "";
+                            ((Control)hlSubStartFilter).Text = "";
+                            ((Control)hlSubEndFilter).Text = "";
                         }
                         return;
                     }
                 case "OcrFilter":
                     {
-                        SubTabs.SelectedTab = DisplayTab;
+                        tbFilter.SelectedTab = tpOcr;
                         if (iFilterSet != null)
                         {
                             var seForm = iFilterSet as OcrFilter;
-                            DisplayScaleBox.Text = seForm.FileName;
+                            txtOcrName.Text = seForm.FileName;
                             lastXml = seForm.Project.ToXmlString();
                         }
                         else
                         {
-                            DisplayScaleBox.Text = "";
+                            txtOcrName.Text = "";
                         }
                         return;
                     }
                 case "ReplaceFilter":
                     {
-                        SubTabs.SelectedTab = FiltersTab;
+                        tbFilter.SelectedTab = tpReplace;
                         if (iFilterSet != null)
                         {
                             var seForm = iFilterSet as ReplaceFilter;
-                            ((Control)FilterHighlight).Text = seForm.OldText;
-                            ((Control)FilterAccentHighlight).Text = seForm.NewText;
+                            ((Control)tbReplaceOld).Text = seForm.OldText;
+                            ((Control)tbRelaceNew).Text = seForm.NewText;
                         }
                         else
                         {
-                            ((Control)FilterHighlight).Text = "";
-                            ((Control)FilterAccentHighlight).Text = "";
+                            ((Control)tbReplaceOld).Text = "";
+                            ((Control)tbRelaceNew).Text = "";
                         }
                         return;
                     }
                 case "RemoveHtmlFilter":
                     {
-                        SubTabs.SelectedTab = ExtrasTab;
+                        tbFilter.SelectedTab = tpRemoveHtml;
                         if (iFilterSet != null)
                         {
                             var seForm = iFilterSet as RemoveHtmlFilter;
-                            for (int removeIndex = 0; removeIndex < ExtrasCheckList.Items.Count; removeIndex++)
+                            for (int removeIndex = 0; removeIndex < clbHtmlLabelTrim.Items.Count; removeIndex++)
                             {
-                                ExtrasCheckList.SetItemChecked(removeIndex, seForm.Items.Contains(removeIndex));
+                                clbHtmlLabelTrim.SetItemChecked(removeIndex, seForm.Items.Contains(removeIndex));
                             }
                         }
                         else
                         {
 
-                            for (int removeIndex = 0; removeIndex < ExtrasCheckList.Items.Count; removeIndex++)
+                            for (int removeIndex = 0; removeIndex < clbHtmlLabelTrim.Items.Count; removeIndex++)
                             {
-                                ExtrasCheckList .SetItemChecked(removeIndex, false );
+                                clbHtmlLabelTrim .SetItemChecked(removeIndex, false );
                             }
                         }
                         return;
                     }
                 case "ToSummaryFilter":
                     {
-                        SubTabs.SelectedTab = RestoreTab;
+                        tbFilter.SelectedTab = tpSummary;
                         if (iFilterSet != null)
                         {
                             var seForm = iFilterSet as SummaryFilter;
 
-                            RestoreSourceBox.Text = seForm.MaxLength.ToString();
+                            txtSummeryLength.Text = seForm.MaxLength.ToString();
                         }
                         else
                         {
-                            RestoreSourceBox.Text = "1000";
+                            txtSummeryLength.Text = "1000";
                         }
                         return;
                     }
                 case "ToWordSegFilter":
                     {
-                        SubTabs.SelectedTab = ImportTab;
+                        tbFilter.SelectedTab = tpWordSeg;
                         if (iFilterSet != null)
                         {
                             var seForm = iFilterSet as WordSegmentFilter;
-                            ImportEncodingBox.Text = seForm.Separator;
-                            ImportPathBox.Text = seForm.MaxNum.ToString();
+                            txtSplitWordSep.Text = seForm.Separator;
+                            txtSplitWordNum.Text = seForm.MaxNum.ToString();
                         }
                         else
                         {
-                            ImportEncodingBox.Text = "|";
-                            ImportPathBox.Text = "5";
+                            txtSplitWordSep.Text = "|";
+                            txtSplitWordNum.Text = "5";
                         }
                         return;
                     }
                 case "ToPinyinFilter":
                     {
-                        SubTabs.SelectedTab = BackupTab;
+                        tbFilter.SelectedTab = tpPinyin;
                         if (iFilterSet != null)
                         {
                             var seForm = iFilterSet as PinyinFilter;
-                            BackupNameBox.Text = seForm.Separator;
-                            BackupPathBox.Text = seForm.MaxLength.ToString();
-                            BackupAutoCheck.Checked = seForm.OnlyFirst;
+                            txtPinYinSep.Text = seForm.Separator;
+                            tbMaxLengh.Text = seForm.MaxLength.ToString();
+                            cbOnlyGetFirst.Checked = seForm.OnlyFirst;
                             if (seForm.UpperLowerType == 0)
                             {
-                                BackupMonthlyRadio.Checked = true;
+                                rbFristUpper.Checked = true;
                             }
                             else if (seForm.UpperLowerType == 1)
                             {
-                                BackupWeeklyRadio.Checked = true;
+                                rbAllUpper.Checked = true;
                             }
                             else
                             {
-                                BackupDailyRadio.Checked = true;
+                                rbAlllower.Checked = true;
                             }
                            
                         }
                         else
                         {
-                            BackupNameBox.Text = "-";
+                            txtPinYinSep.Text = "-";
 
                         }
                         return;
                     }
                 case "PureRegexFilter":
                     {
-                        SubTabs.SelectedTab = NetworkTab;
+                        tbFilter.SelectedTab = tpPureRegex;
                         if (iFilterSet != null)
                         {
                             var seForm = iFilterSet as RegexReplaceFilter;
-                            NetworkPortBox.Text = seForm.OldPattern;
-                            NetworkHostBox.Text = seForm.NewValue;
+                            tbPureRegexOld.Text = seForm.OldPattern;
+                            tbPureRegexNew.Text = seForm.NewValue;
                         }
                         else
                         {
-                            NetworkHostBox.Text = NetworkPortBox.Text = "";
+                            tbPureRegexNew.Text = tbPureRegexOld.Text = "";
                         }
                         return;
                     }
                 case "HttpHeader":
                     {
-                        SubTabs.SelectedTab = HttpHeaderTab;
+                        tbFilter.SelectedTab = tpHttpHeader;
                         if (iFilterSet != null)
                         {
                             var seForm = iFilterSet as HttpHeaderFilter;
                             switch (seForm.SelectedField)
                             {
                                 case HttpHeaderFilter.EHeadData.Header:
-                                    SecurityCustomRadio.Checked = true;
+                                    rdHeaderAll.Checked = true;
                                     break;
                                 case HttpHeaderFilter.EHeadData.Location:
-                                    SecurityMediumRadio.Checked = true;
+                                    rdHeaderLocation.Checked = true;
                                     break;
                                 case HttpHeaderFilter.EHeadData.LastModified:
-                                    SecurityHighRadio.Checked = true;
+                                    rdHeaderLastModified.Checked = true;
                                     break;
                                 case HttpHeaderFilter.EHeadData.PageUrl:
-                                    SecurityLowRadio.Checked = true;
+                                    rdHeaderPageUrl.Checked = true;
                                     break;
                                 case HttpHeaderFilter.EHeadData.Html:
-                                    PrivacyOptInRadio.Checked = true;
+                                    rdHeaderHtml.Checked = true;
                                     break;
                             }
                         }
                         else
                         {
-                            SecurityCustomRadio.Checked = true;
+                            rdHeaderAll.Checked = true;
                         }
                         return;
                     }
                 case "TextEncode":
                     {
-                        SubTabs.SelectedTab = UpdatesTab;
+                        tbFilter.SelectedTab = tpTextEncode;
                         if (iFilterSet != null)
                         {
                             var seForm = iFilterSet as TextEncodeFilter;
                             switch (seForm.CodeType)
                             {
                                 case Encode_Decode_Type.URLEncode:
-                                    UpdatesBetaRadio.Checked = true;
+                                    rdURLEncode.Checked = true;
                                     break;
                                 case Encode_Decode_Type.URLDecode:
-                                    UpdatesStableRadio.Checked = true;
+                                    rdURLDecode.Checked = true;
                                     break;
                                 case Encode_Decode_Type.HTMLEncode:
-                                    ScheduleMonthlyRadio.Checked = true;
+                                    rdHtmlEncode.Checked = true;
                                     break;
                                 case Encode_Decode_Type.HTMLDecode:
-                                    ScheduleNeverRadio.Checked = true;
+                                    rdHtmlDecode.Checked = true;
                                     break;
                                 case Encode_Decode_Type.ToBase64:
-                                    ScheduleStartupRadio.Checked = true;
+                                    rdToBase64.Checked = true;
                                     break;
                                 case Encode_Decode_Type.FromBase64:
-                                    ScheduleManualRadio.Checked = true;
+                                    rdFromBase64.Checked = true;
                                     break;
                                 case Encode_Decode_Type.JSEncode:
-                                    ScheduleWeeklyRadio.Checked = true;
+                                    rdToJsString.Checked = true;
                                     break;
                                 case Encode_Decode_Type.JSDecode:
-                                    ScheduleDailyRadio.Checked = true;
+                                    rdFromJsString.Checked = true;
                                     break;
                             }
-                            EncodingCombo.Text = seForm.CharsetName;
+                            cbEncoding.Text = seForm.CharsetName;
                         }
                         else
                         {
-                            UpdatesStableRadio.Checked = true;
+                            rdURLDecode.Checked = true;
                         }
                         return;
                     }
                 case "ToEngFilter":
                     {
-                        SubTabs.SelectedTab = SearchTab;
-                        SearchGroup.Text = "将结果汉译英";
-                        SearchLabel.Text = "将字符串中的汉字翻译成英文";
+                        tbFilter.SelectedTab = tpNoUI;
+                        gbOperates.Text = "将结果汉译英";
+                        lblInfo.Text = "将字符串中的汉字翻译成英文";
                         return;
                     }
                 case "GbkToBig5Filter":
                     {
-                        SubTabs.SelectedTab = SearchTab;
-                        SearchGroup.Text = "将结果简转繁";
-                        SearchLabel.Text = "将简体中文转换成繁体中文";
+                        tbFilter.SelectedTab = tpNoUI;
+                        gbOperates.Text = "将结果简转繁";
+                        lblInfo.Text = "将简体中文转换成繁体中文";
                         return;
                     }
                 case "Big5ToGbkFilter":
                     {
-                        SubTabs.SelectedTab = SearchTab;
-                        SearchGroup.Text = "将结果繁转简";
-                        SearchLabel.Text = "将繁体中文转换成简体中文";
+                        tbFilter.SelectedTab = tpNoUI;
+                        gbOperates.Text = "将结果繁转简";
+                        lblInfo.Text = "将繁体中文转换成简体中文";
                         return;
                     }
                 case "ToMarsFilter":
                     {
-                        SubTabs.SelectedTab = SearchTab;
-                        SearchGroup.Text = "将结果转为火星文";
-                        SearchLabel.Text = "将结果转为火星文";
+                        tbFilter.SelectedTab = tpNoUI;
+                        gbOperates.Text = "将结果转为火星文";
+                        lblInfo.Text = "将结果转为火星文";
                         return;
                     }
                 case "HttpRequest":
                     {
-                        SubTabs.SelectedTab = SearchTab;
-                        SearchGroup.Text = "Http请求";
-                        SearchLabel.Text = "将当前内容当做一个网址进行请求并返回结果字符串";
+                        tbFilter.SelectedTab = tpNoUI;
+                        gbOperates.Text = "Http请求";
+                        lblInfo.Text = "将当前内容当做一个网址进行请求并返回结果字符串";
                         return;
                     }
                 case "ForceFillUrl":
                     {
-                        SubTabs.SelectedTab = SearchTab;
-                        SearchGroup.Text = "对单网址进行补全";
-                        SearchLabel.Text = "将当前内容当做一个网址进行补全，如果内容为空，则不补";
+                        tbFilter.SelectedTab = tpNoUI;
+                        gbOperates.Text = "对单网址进行补全";
+                        lblInfo.Text = "将当前内容当做一个网址进行补全，如果内容为空，则不补";
                         return;
                     }
                 case "SynonymReplace":
                     {
-                        SubTabs.SelectedTab = PluginsTab;
-                        SearchGroup.Text = "对当前内容进行同义词替换";
+                        tbFilter.SelectedTab = tpSynonym;
+                        gbOperates.Text = "对当前内容进行同义词替换";
                         if (iFilterSet != null)
                         {
                             var seForm = iFilterSet as SynonymReplaceFilter;
 
-                            PluginsCombo.Text = seForm.SynonymKey;
-                            PluginsEnabledCheck .Checked =!seForm.OnlyReplaceFirst;
+                            cbSynonym.Text = seForm.SynonymKey;
+                            chkIsReplaceAll .Checked =!seForm.OnlyReplaceFirst;
 
                         }
                         return;
                     }
                 case "GetThumPic":
                     {
-                        SubTabs.SelectedTab = SearchTab;                         //提取缩略图
-                        SearchGroup.Text = "提取缩略图";
-                        SearchLabel.Text = "提取当前内容中的第一张图片";
+                        tbFilter.SelectedTab = tpNoUI;                         //提取缩略图
+                        gbOperates.Text = "提取缩略图";
+                        lblInfo.Text = "提取当前内容中的第一张图片";
                         return;
                     }
                 case "FillEmpty":
                     {
-                        SubTabs.SelectedTab = CacheTab;
-                        SearchGroup.Text = "对当前内容进行缺省值设置";
+                        tbFilter.SelectedTab = tpFillEmpty;
+                        gbOperates.Text = "对当前内容进行缺省值设置";
                         if (iFilterSet != null)
                         {
                             FillEmptyFilter  seForm = iFilterSet as FillEmptyFilter ;
 
-                            CacheLocationBox.Text = seForm.DefaultValue;
+                            tbFixData.Text = seForm.DefaultValue;
 
                         }
                         return;
                     }
                 case "FillBothEnd":
                     {
-                        SubTabs.SelectedTab = PrivacyTab;
-                        SearchGroup.Text = "对当前内容进行前后字符串添加";
+                        tbFilter.SelectedTab = tpFillBothEnd;
+                        gbOperates.Text = "对当前内容进行前后字符串添加";
                         if (iFilterSet != null)
                         {
                             FillBothEndFilter seForm = iFilterSet as FillBothEndFilter;
 
-                            PrivacyEmailBox.Text = seForm.Prefix;
-                            PrivacyNameBox.Text = seForm.Suffix;
-                            PrivacyTrackingCheck.Checked  =seForm.SkipEmpty;
+                            tbStart.Text = seForm.Prefix;
+                            tbEnd.Text = seForm.Suffix;
+                            cbEmptyNotFill.Checked  =seForm.SkipEmpty;
 
                         }
                         return;
                     }
                 case "RandomInsert":
                     {
-                        SubTabs.SelectedTab = LimitsTab;
-                        SearchGroup.Text = "随机插入字符";
+                        tbFilter.SelectedTab = tpRandomInsert;
+                        gbOperates.Text = "随机插入字符";
                         if (iFilterSet != null)
                         {
                             var seForm = iFilterSet as FileLineFilter;
 
-                            LimitsValueBox.Text = seForm.FilePath;
-                            LimitsMaxSpin.Value = seForm.LineCount;
-                            LimitsNotifyCheck.Checked = seForm.Together;
-                            LimitsEnforceCheck.Checked = seForm.NotInTag;
-                            this.LimitsNoteBox.Text = seForm.AfterText;
+                            txtRandomInsertSrcFile.Text = seForm.FilePath;
+                            numRandInsertRowNum.Value = seForm.LineCount;
+                            chkRandomInsertAllowNextTo.Checked = seForm.Together;
+                            chkRandomInsertNotInHtmlTag.Checked = seForm.NotInTag;
+                            this.tbRandomInsertBeHind.Text = seForm.AfterText;
 
                         }
                         return;
                     }
                 case "RunCSharp":
                     {
-                        SubTabs.SelectedTab = MiscTab;
-                        SearchGroup.Text = "运行C#代码";
+                        tbFilter.SelectedTab = tpRunCSharp;
+                        gbOperates.Text = "运行C#代码";
                         if (iFilterSet != null)
                         {
                              RunCSharpFilter seForm = iFilterSet as RunCSharpFilter;
 
-                           MiscInputBox.Text = seForm.Code;
+                           tbRunCSharp.Text = seForm.Code;
                         }
                         return;
                     }
                 case "TimeFormat":
-                    SubTabs.SelectedTab = SearchTab;
-                    SearchGroup.Text = "时间修正";
+                    tbFilter.SelectedTab = tpNoUI;
+                    gbOperates.Text = "时间修正";
                     System.DateTime now = System.DateTime.Now;
                     string RemarkBefore = string.Format("大前天:{0}  前天:{1}  昨天:{2}  今天:{3}\r\n",
                         now.AddDays(-3).ToString("yyyy-MM-dd"),
@@ -845,17 +845,17 @@ namespace App
                     now.AddSeconds(-40).ToString("yyyy-MM-dd HH:mm:ss"));
 
 
-                    SearchLabel.Text = "将采集结果修正成标准时间格式。示例如下\r\n" + RemarkBefore + RemarkAfter;
+                    lblInfo.Text = "将采集结果修正成标准时间格式。示例如下\r\n" + RemarkBefore + RemarkAfter;
 
                     break;
                 default:
-                    SubTabs.SelectedTab = SearchTab;
+                    tbFilter.SelectedTab = tpNoUI;
                     break;
             }
         }
         void ShowAddFilterMenu(object sender, EventArgs e)
         {
-            LogContextMenu.Show(RefreshLogButton, RefreshLogButton.Width, RefreshLogButton.Height / 2);
+            contextMenuStrip1.Show(btnAdd, btnAdd.Width, btnAdd.Height / 2);
         }
         void OpenFilterDefaults(object sender, EventArgs e)
         {
@@ -863,7 +863,7 @@ namespace App
             string nameString = tmp.Tag as string;
             ApplyFilterSettings(nameString, null);
             currentFilter = null;
-            LogListBox.SelectedIndex = -1;
+            lbOperates.SelectedIndex = -1;
         }
         void AddFilterByType(object sender, EventArgs e)
         {
@@ -871,55 +871,55 @@ namespace App
             switch (labelFilterStripMenu.Tag as string)
             {
                 case "ToEngFilter":
-                    SearchGroup.Text = "将结果汉译英";
+                    gbOperates.Text = "将结果汉译英";
                     currentFilter = new EnglishFilter();
-                    SearchLabel.Text = "将字符串中的汉字翻译成英文";
+                    lblInfo.Text = "将字符串中的汉字翻译成英文";
                     break;
                 case "GbkToBig5Filter":
-                    SearchGroup.Text = "将结果简转繁";
-                    SearchLabel.Text = "将简体中文转换成繁体中文";
+                    gbOperates.Text = "将结果简转繁";
+                    lblInfo.Text = "将简体中文转换成繁体中文";
 
                     currentFilter = new GbkToBig5Filter();
                     break;
                 case "Big5ToGbkFilter":
-                    SearchGroup.Text = "将结果繁转简";
-                    SearchLabel.Text = "将繁体中文转换成简体中文";
+                    gbOperates.Text = "将结果繁转简";
+                    lblInfo.Text = "将繁体中文转换成简体中文";
 
                     currentFilter = new Big5ToGbkFilter();
                     break;
                 case "ToMarsFilter":
-                    SearchGroup.Text = "将结果转为火星文";
-                    SearchLabel.Text = "将结果转为火星文";
+                    gbOperates.Text = "将结果转为火星文";
+                    lblInfo.Text = "将结果转为火星文";
 
                     currentFilter = new ToMarsFilter();
                     break;
                 case "ForceFillUrl":
-                    SearchGroup.Text = "将单个网址补全";
-                    SearchLabel.Text = "将当前内容当做一个网址进行补全";
+                    gbOperates.Text = "将单个网址补全";
+                    lblInfo.Text = "将当前内容当做一个网址进行补全";
                     currentFilter = new ForceFillUrl();
                     break;
                 case "HttpRequest":
-                    SearchGroup.Text = "Http请求";
-                    SearchLabel.Text = "将当前内容当做一个网址进行请求并返回结果字符串";
+                    gbOperates.Text = "Http请求";
+                    lblInfo.Text = "将当前内容当做一个网址进行请求并返回结果字符串";
                     currentFilter = new HttpRequestFilter();
                     break;
                 case "GetThumPic":
-                    SearchGroup.Text = "提取缩略图";
-                    SearchLabel.Text = "提取当前内容中的第一张图片";
+                    gbOperates.Text = "提取缩略图";
+                    lblInfo.Text = "提取当前内容中的第一张图片";
                     currentFilter = new GetThumPicFilter();
                     break;
                 case "GetTime":
-                    SearchGroup.Text = "智能提取时间";
-                    SearchLabel.Text = "智能提取当前内容中的时间，注意年份是4位数";
+                    gbOperates.Text = "智能提取时间";
+                    lblInfo.Text = "智能提取当前内容中的时间，注意年份是4位数";
                     currentFilter = new GetTimeFilter();
                     break;
                 case "RunCSharp":
-                    SearchGroup.Text = "运行C#代码";
-                    SearchLabel.Text = "当前采集值以txt参传入方法";
+                    gbOperates.Text = "运行C#代码";
+                    lblInfo.Text = "当前采集值以txt参传入方法";
                     currentFilter = new RunCSharpFilter();
                     break;
                 case "TimeFormat":
-                    SearchGroup.Text = "时间修正";
+                    gbOperates.Text = "时间修正";
                     System.DateTime now=System.DateTime.Now;
         
 
@@ -938,68 +938,68 @@ namespace App
                     now.AddSeconds(-40).ToString("yyyy-MM-dd HH:mm:ss" ));
 
 
-                    SearchLabel.Text = "将结果的时间进行修正准备的时间。案例如下\r\n" + RemarkBefore + RemarkAfter;
+                    lblInfo.Text = "将结果的时间进行修正准备的时间。案例如下\r\n" + RemarkBefore + RemarkAfter;
                     currentFilter = new TimeFormatFilter();
                     break;
                 case "GetEmail":
-                    SearchGroup.Text = "智能提取Email";
-                    SearchLabel.Text = "智能提取当前内容中的邮箱";
+                    gbOperates.Text = "智能提取Email";
+                    lblInfo.Text = "智能提取当前内容中的邮箱";
                     currentFilter = new EmailExtractFilter();
                     break;
                 case "GetPhone":
-                    SearchGroup.Text = "智能提取手机号码";
-                    SearchLabel.Text = "智能提取当前内容中的手机号码";
+                    gbOperates.Text = "智能提取手机号码";
+                    lblInfo.Text = "智能提取当前内容中的手机号码";
                     currentFilter = new GetPhoneFilter();
                     break;
                 case "GetTelPhone":
-                    SearchGroup.Text = "智能提取电话号码";
-                    SearchLabel.Text = "智能提取当前内容中的电话号码";
+                    gbOperates.Text = "智能提取电话号码";
+                    lblInfo.Text = "智能提取当前内容中的电话号码";
                     currentFilter = new GetTelPhoneFilter();
                     break;
             }
 
-            SubTabs.SelectedTab = SearchTab;
+            tbFilter.SelectedTab = tpNoUI;
 
             SaveConfig.Filter.Items.Add(currentFilter);
-            LogListBox.Items.Add(currentFilter);
-            LogListBox.SelectedIndex = LogListBox.Items.Count - 1;
+            lbOperates.Items.Add(currentFilter);
+            lbOperates.SelectedIndex = lbOperates.Items.Count - 1;
         }
         void OnFilterSelected(object sender, EventArgs e)
         {
-            if (LogListBox.SelectedIndex > -1)
+            if (lbOperates.SelectedIndex > -1)
             {
-                IFilter iFilterSet = LogListBox.SelectedItem as IFilter;
+                IFilter iFilterSet = lbOperates.SelectedItem as IFilter;
                 ApplyFilterSettings(iFilterSet.Name, iFilterSet);
                 currentFilter = iFilterSet;
-                LogListBox.Focus();
-                AboutListBox.ClearSelected();
+                lbOperates.Focus();
+                lsConstant.ClearSelected();
             }
 
         }
 
         void OnSelectionTabChanged(object sender, EventArgs e)
         {
-            if (AboutListBox.SelectedIndex > -1)
+            if (lsConstant.SelectedIndex > -1)
             {
-                if (AboutListBox.SelectedIndex == 0)
+                if (lsConstant.SelectedIndex == 0)
                 {
-                    SubTabs.SelectedTab = MonitorTab;
+                    tbFilter.SelectedTab = tpFileDownOption;
 
                 }
                 else
                 {
-                    SubTabs.SelectedTab = ExportTab;
+                    tbFilter.SelectedTab = tpContentRomove;
                 }
-                LogListBox.ClearSelected();
+                lbOperates.ClearSelected();
             }
         }
 
         void RemoveSelectedFilter(object sender, EventArgs e)
         {
-            if (LogListBox.SelectedIndex > -1)
+            if (lbOperates.SelectedIndex > -1)
             {
-                SaveConfig.Filter.Items.RemoveAt(LogListBox.SelectedIndex);
-                LogListBox.Items.RemoveAt(LogListBox.SelectedIndex);
+                SaveConfig.Filter.Items.RemoveAt(lbOperates.SelectedIndex);
+                lbOperates.Items.RemoveAt(lbOperates.SelectedIndex);
                 currentFilter = null;
             }
         }
@@ -1007,14 +1007,14 @@ namespace App
         void ClearFilters(object sender, EventArgs e)
         {
             SaveConfig.Filter.Items.Clear();
-            LogListBox.Items.Clear();
+            lbOperates.Items.Clear();
             currentFilter = null;
         }
 
         void MoveFilterUp(object sender, EventArgs e)
         {
 
-            if (LogListBox.SelectedItems.Count < 1)
+            if (lbOperates.SelectedItems.Count < 1)
             {
                 return;
             }
@@ -1022,12 +1022,12 @@ namespace App
             {
                 try
                 {
-                    object tmp = LogListBox.SelectedItem;
-                    int tmpi = LogListBox.SelectedIndex - 1;
+                    object tmp = lbOperates.SelectedItem;
+                    int tmpi = lbOperates.SelectedIndex - 1;
                     if (tmpi == -1) return;
-                    LogListBox.Items.RemoveAt(tmpi + 1);
-                    LogListBox.Items.Insert(tmpi, tmp);
-                    LogListBox.SetSelected(tmpi, true);
+                    lbOperates.Items.RemoveAt(tmpi + 1);
+                    lbOperates.Items.Insert(tmpi, tmp);
+                    lbOperates.SetSelected(tmpi, true);
                     SaveConfig.Filter.Items.Reverse(tmpi, 2);
                 }
                 catch (Exception ee)

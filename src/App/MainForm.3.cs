@@ -17,17 +17,17 @@ namespace App
     {
         private void MoveItemDown(object obj, EventArgs ea)
         {
-            if (LogListBox.SelectedItems.Count < 1)
+            if (lbOperates.SelectedItems.Count < 1)
                 return;
             try
             {
-                object selectedItem = LogListBox.SelectedItem;
-                int selectedIndex = LogListBox.SelectedIndex + 1;
-                if (selectedIndex == LogListBox.Items.Count)
+                object selectedItem = lbOperates.SelectedItem;
+                int selectedIndex = lbOperates.SelectedIndex + 1;
+                if (selectedIndex == lbOperates.Items.Count)
                     return;
-                LogListBox.Items.RemoveAt(selectedIndex - 1);
-                LogListBox.Items.Insert(selectedIndex, selectedItem);
-                LogListBox.SetSelected(selectedIndex, true);
+                lbOperates.Items.RemoveAt(selectedIndex - 1);
+                lbOperates.Items.Insert(selectedIndex, selectedItem);
+                lbOperates.SetSelected(selectedIndex, true);
                 SaveConfig.Filter.Items.Reverse(selectedIndex - 1, 2);
             }
             catch (Exception ex)
@@ -38,126 +38,126 @@ namespace App
 
         private void SelectPatternTabByMode(object obj, EventArgs ea)
         {
-            if (LogVerboseRadio.Checked)
-                DetailTabs.SelectedTab = HistoryTab;
+            if (rdInside.Checked)
+                tbgetData.SelectedTab = tpBetween;
             else
-                if (LogErrorsRadio.Checked)
-                    DetailTabs.SelectedTab = RegexTab;
+                if (rdRegex.Checked)
+                    tbgetData.SelectedTab = tpRegex;
                 else
-                    if (LogNoneRadio.Checked)
-                        DetailTabs.SelectedTab = AboutTab;
+                    if (rdXPath.Checked)
+                        tbgetData.SelectedTab = tpXPath;
                     else
-                        if (ShortcutOnRadio.Checked)
-                            DetailTabs.SelectedTab = ProfilesTab;
+                        if (rdTextRecognition.Checked)
+                            tbgetData.SelectedTab = tpTextRecognition;
                         else
-                            DetailTabs.SelectedTab = ShortcutsTab;
+                            tbgetData.SelectedTab = tpMerge;
         }
 
         private void SelectCheckedTab(object sender, System.EventArgs ea)
         {
-            if (LicenseAcceptRadio.Checked)
-                MainTabs.SelectedTab = GeneralTab;
+            if (rbSpiderGetData.Checked)
+                tbManulOrSpider.SelectedTab = tpSpider;
             else
-                MainTabs.SelectedTab = AdvancedTab;
+                tbManulOrSpider.SelectedTab = tpManual;
         }
 
         private void InsertPipeIntoSourceText(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            ExportAccentHighlight = Lv.UI.Text.ReplaceSelected(ExportAccentHighlight, "|");
-            ExportAccentHighlight.Focus();
+            txtLabelContentMust = Lv.UI.Text.ReplaceSelected(txtLabelContentMust, "|");
+            txtLabelContentMust.Focus();
         }
 
         private void InsertPipeIntoTargetText(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            ExportHighlight = Lv.UI.Text.ReplaceSelected(ExportHighlight, "|");
-            ExportHighlight.Focus();
+            txtLabelContentForbid = Lv.UI.Text.ReplaceSelected(txtLabelContentForbid, "|");
+            txtLabelContentForbid.Focus();
         }
 
         private void InsertCounterMarkerText(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            MonitorHighlight = Lv.UI.Text.ReplaceSelected(MonitorHighlight, "(*)");
-            MonitorHighlight.Focus();
+            hlFileUrlMust = Lv.UI.Text.ReplaceSelected(hlFileUrlMust, "(*)");
+            hlFileUrlMust.Focus();
         }
 
         private void InsertPipeIntoResultText(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            MonitorHighlight = Lv.UI.Text.ReplaceSelected(MonitorHighlight, "|");
-            MonitorHighlight.Focus();
+            hlFileUrlMust = Lv.UI.Text.ReplaceSelected(hlFileUrlMust, "|");
+            hlFileUrlMust.Focus();
         }
 
         private void InsertSsText(object sender, EventArgs ea)
         {
-            MonitorBarHighlight = Lv.UI.Text.ReplaceSelected(MonitorBarHighlight, "ss");
-            MonitorBarHighlight.Focus();
+            hlFileSaveFormat = Lv.UI.Text.ReplaceSelected(hlFileSaveFormat, "ss");
+            hlFileSaveFormat.Focus();
         }
 
         private void InsertRegexTemplate(object sender, LinkLabelLinkClickedEventArgs ea)
         {
-            HighlightTitle = Lv.UI.Text.ReplaceSelected(HighlightTitle, "前字符串(?<content>[\\s\\S]*?)后字符串 【注：[\\s\\S]* 可匹配任意字符，也可替换成您需要的正则】");
-            HighlightTitle.Focus();
+            txtRegexContent = Lv.UI.Text.ReplaceSelected(txtRegexContent, "前字符串(?<content>[\\s\\S]*?)后字符串 【注：[\\s\\S]* 可匹配任意字符，也可替换成您需要的正则】");
+            txtRegexContent.Focus();
         }
 
         private void InsertWildcardIntoFirstBox(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            ThemeHighlight = Lv.UI.Text.ReplaceSelected(ThemeHighlight, "(*)");
-            ThemeHighlight.Focus();
+            txtStartStr = Lv.UI.Text.ReplaceSelected(txtStartStr, "(*)");
+            txtStartStr.Focus();
         }
 
         private void InsertWildcardIntoAmtBox(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            AccentHighlight = Lv.UI.Text.ReplaceSelected(AccentHighlight, "(*)");
-            AccentHighlight.Focus();
+            txtEndStr = Lv.UI.Text.ReplaceSelected(txtEndStr, "(*)");
+            txtEndStr.Focus();
         }
 
         private void InsertParameterPlaceholder(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            HighlightTitle = Lv.UI.Text.ReplaceSelected(HighlightTitle, "[参数]");
-            HighlightTitle.Focus();
+            txtRegexContent = Lv.UI.Text.ReplaceSelected(txtRegexContent, "[参数]");
+            txtRegexContent.Focus();
         }
 
         private void AppendLinkTextToAvg(object sender, LinkLabelLinkClickedEventArgs e)
         {
             var lb = sender as LinkLabel;
-            ReportsHighlight = Lv.UI.Text.ReplaceSelected(ReportsHighlight, lb.Text);
-            ReportsHighlight.Focus();
+            txtIfEmptyRegexContent = Lv.UI.Text.ReplaceSelected(txtIfEmptyRegexContent, lb.Text);
+            txtIfEmptyRegexContent.Focus();
         }
 
         private void AppendLinkTextToAvn(object sender, LinkLabelLinkClickedEventArgs e)
         {
             var lb = sender as LinkLabel;
-            ReportsAccentHighlight = Lv.UI.Text.ReplaceSelected(ReportsAccentHighlight, lb.Text);
-            ReportsAccentHighlight.Focus();
+            txtIfEmptyRegexCombine = Lv.UI.Text.ReplaceSelected(txtIfEmptyRegexCombine, lb.Text);
+            txtIfEmptyRegexCombine.Focus();
         }
 
         private void InsertWildcardIntoAlp(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            HighlightTitle = Lv.UI.Text.ReplaceSelected(HighlightTitle, "(*)");
-            HighlightTitle.Focus();
+            txtRegexContent = Lv.UI.Text.ReplaceSelected(txtRegexContent, "(*)");
+            txtRegexContent.Focus();
         }
 
         private void InsertRegexGroupIntoAlp(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            HighlightTitle = Lv.UI.Text.ReplaceSelected(HighlightTitle, "(?<content>[\\s\\S]*?)");
-            HighlightTitle.Focus();
+            txtRegexContent = Lv.UI.Text.ReplaceSelected(txtRegexContent, "(?<content>[\\s\\S]*?)");
+            txtRegexContent.Focus();
         }
 
         private void InsertParam1Placeholder(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            HighlightSubtitle = Lv.UI.Text.ReplaceSelected(HighlightSubtitle, "[参数1]");
-            HighlightSubtitle.Focus();
+            txtRegexCombine = Lv.UI.Text.ReplaceSelected(txtRegexCombine, "[参数1]");
+            txtRegexCombine.Focus();
         }
 
 
         private void InsertParam2Placeholder(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            HighlightSubtitle = Lv.UI.Text.ReplaceSelected(HighlightSubtitle, "[参数2]");
-            HighlightSubtitle.Focus();
+            txtRegexCombine = Lv.UI.Text.ReplaceSelected(txtRegexCombine, "[参数2]");
+            txtRegexCombine.Focus();
         }
 
         private void InsertParamNPlaceholder(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            HighlightSubtitle = Lv.UI.Text.ReplaceSelected(HighlightSubtitle, "[参数N]");
-            HighlightSubtitle.Focus();
+            txtRegexCombine = Lv.UI.Text.ReplaceSelected(txtRegexCombine, "[参数N]");
+            txtRegexCombine.Focus();
         }
 
         private void ShowRegexHelp(object sender, EventArgs e)
@@ -170,22 +170,22 @@ namespace App
         {
             try
             {
-                if (CustomModeRadio.Checked)
-                    ServiceStatusLabel.Text = "测试结果:" + RetryCountBox.Text;
+                if (rbString.Checked)
+                    lblSpiderManualResult.Text = "测试结果:" + tbManualString.Text;
                 else
-                    if (NoneModeRadio.Checked)
-                        ServiceStatusLabel.Text = "测试结果:" + Lv.Text.ConvertTimeStyle("", TimeoutBox.Text, false);
+                    if (rbManualStyle2.Checked)
+                        lblSpiderManualResult.Text = "测试结果:" + Lv.Text.ConvertTimeStyle("", tbManualTimeStr.Text, false);
                     else
-                        if (ManualModeRadio.Checked)
-                            ServiceStatusLabel.Text = "测试结果:" + Lv.Text.MakeRandChars(PasswordBox.Text, int.Parse(UserNameBox.Text));
+                        if (rbRandomString.Checked)
+                            lblSpiderManualResult.Text = "测试结果:" + Lv.Text.MakeRandChars(tbManualRadomStringLib.Text, int.Parse(tbManualRadomStringNum.Text));
                         else
-                            if (AutoModeRadio.Checked)
-                                ServiceStatusLabel.Text = "测试结果:" + Lv.Text.RandNumsWithBothEnds(int.Parse(ProxyPortBox.Text), int.Parse(ProxyHostBox.Text));
+                            if (rbRamdonNum.Checked)
+                                lblSpiderManualResult.Text = "测试结果:" + Lv.Text.RandNumsWithBothEnds(int.Parse(tbManualRadomNumStart.Text), int.Parse(tbManualRadomNumEnd.Text));
                             else
-                                if (UseProxyRadio.Checked)
-                                    ServiceStatusLabel.Text = "测试结果:" + Lv.Text.RndUser(ServerAddressBox.Text);
+                                if (rbRadomStringLine.Checked)
+                                    lblSpiderManualResult.Text = "测试结果:" + Lv.Text.RndUser(tbManualRadomString.Text);
                                 else
-                                    ServiceStatusLabel.Text = "测试结果:" + Lv.Text.ConvertTimeStyle("", "", true);
+                                    lblSpiderManualResult.Text = "测试结果:" + Lv.Text.ConvertTimeStyle("", "", true);
             }
             catch (Exception ex)
             {
@@ -196,27 +196,27 @@ namespace App
 
         private void ToggleOptionAEnablesInput(object sender, EventArgs e)
         {
-            if (MonitorEnableCheck.Checked)
+            if (ckDownloadOtherFile.Checked)
             {
-                MonitorSoundCheck.Checked = false;
-                MonitorHighlight.Enabled = true;
+                ckOnlyFetchValidUrl.Checked = false;
+                hlFileUrlMust.Enabled = true;
             }
             else
             {
-                MonitorHighlight.Enabled = false;
+                hlFileUrlMust.Enabled = false;
             }
         }
 
         private void ToggleOptionBEnablesInput(object sender, EventArgs e)
         {
-            if (MonitorSoundCheck.Checked)
+            if (ckOnlyFetchValidUrl.Checked)
             {
-                MonitorEnableCheck.Checked = false;
-                MonitorHighlight.Enabled = true;
+                ckDownloadOtherFile.Checked = false;
+                hlFileUrlMust.Enabled = true;
             }
             else
             {
-                MonitorHighlight.Enabled = false;
+                hlFileUrlMust.Enabled = false;
             }
         }
 
@@ -237,19 +237,19 @@ namespace App
             switch (tsmi.Name)
             {
                 case "tsmi1":
-                    TimeoutBox.Text = "yyyy-MM-dd HH:mm:ss";
+                    tbManualTimeStr.Text = "yyyy-MM-dd HH:mm:ss";
                     break;
                 case "tsmi2":
-                    TimeoutBox.Text = "yyyy-MM-dd HH:mm";
+                    tbManualTimeStr.Text = "yyyy-MM-dd HH:mm";
                     break;
                 case "tsmi3":
-                    TimeoutBox.Text = "MM-dd";
+                    tbManualTimeStr.Text = "MM-dd";
                     break;
                 case "tsmi4":
-                    TimeoutBox.Text = "yyyy年MM月dd日";
+                    tbManualTimeStr.Text = "yyyy年MM月dd日";
                     break;
                 case "tsmi5":
-                    TimeoutBox.Text = "yyyy年MM月dd日 HH时mm分ss秒";
+                    tbManualTimeStr.Text = "yyyy年MM月dd日 HH时mm分ss秒";
                     break;
             }
         }
@@ -257,24 +257,24 @@ namespace App
         private void OpenXpathBrowser(object sender, EventArgs ee)
         {
             Lv.WebBrowser wb = new Lv.WebBrowser(Lv.WebBrowser.DataType.Html);
-            wb.SetXpath(false, tagTextCache, AboutNoteBox.Text);
+            wb.SetXpath(false, tagTextCache, txtXPath.Text);
             if (wb.ShowDialog() == DialogResult.OK)
             {
-                AboutNoteBox.Text = wb.XPath;
+                txtXPath.Text = wb.XPath;
                 SaveConfig.UseXpathArGuments = wb.XPathAttribue;
                 switch (wb.XPathAttribue)
                 {
                     case Lv.WebBrowser.EXPathAttribue.forHtml:
-                        CustomFontRadio.Checked = true;
+                        rdbInnerHtml.Checked = true;
                         break;
                     case Lv.WebBrowser.EXPathAttribue.forText:
-                        SmallFontRadio.Checked = true;
+                        rdbHref.Checked = true;
                         break;
                     case Lv.WebBrowser.EXPathAttribue.forValue:
-                        LargeFontRadio.Checked = true;
+                        rdbInnerText.Checked = true;
                         break;
                     case Lv.WebBrowser.EXPathAttribue.forHref:
-                        MediumFontRadio.Checked = true;
+                        rdbOuterHtml.Checked = true;
                         break;
                 }
             }
@@ -282,66 +282,66 @@ namespace App
 
         private void InsertSourceBoxText(object ob, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
-            FilterAccentHighlight = Lv.UI.Text.ReplaceSelected(FilterAccentHighlight, FilterApplyLink.Text);
-            FilterAccentHighlight.Focus();
+            tbRelaceNew = Lv.UI.Text.ReplaceSelected(tbRelaceNew, llRPVar2.Text);
+            tbRelaceNew.Focus();
         }
 
         private void InsertSecondBoxText(object ob, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
-            FilterAccentHighlight = Lv.UI.Text.ReplaceSelected(FilterAccentHighlight, FilterResetLink.Text);
-            FilterAccentHighlight.Focus();
+            tbRelaceNew = Lv.UI.Text.ReplaceSelected(tbRelaceNew, llRPVarN.Text);
+            tbRelaceNew.Focus();
         }
 
         private void InsertThirdBoxText(object ob, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
-            FilterAccentHighlight = Lv.UI.Text.ReplaceSelected(FilterAccentHighlight, FilterMoreLink.Text);
-            FilterAccentHighlight.Focus();
+            tbRelaceNew = Lv.UI.Text.ReplaceSelected(tbRelaceNew, llRPVar1.Text);
+            tbRelaceNew.Focus();
         }
 
         private void InsertFourthBoxText(object ob, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
-            FilterHighlight = Lv.UI.Text.ReplaceSelected(FilterHighlight, FilterHelpLink.Text);
-            FilterHighlight.Focus();
+            tbReplaceOld = Lv.UI.Text.ReplaceSelected(tbReplaceOld, llRPContent.Text);
+            tbReplaceOld.Focus();
         }
 
         private void InsertFifthBoxText(object ob, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
-            FilterHighlight = Lv.UI.Text.ReplaceSelected(FilterHighlight, FilterEditLink.Text);
-            FilterHighlight.Focus();
+            tbReplaceOld = Lv.UI.Text.ReplaceSelected(tbReplaceOld, llStartStar.Text);
+            tbReplaceOld.Focus();
         }
 
         private void LoadFormOptions(object sender, EventArgs e)
         {
-            SubTabs.SelectedTab = MonitorTab;
+            tbFilter.SelectedTab = tpFileDownOption;
             foreach (string n in Lv.Http.Static.EncodingsArr)
             {
-                EncodingCombo.Items.Add(n);
+                cbEncoding.Items.Add(n);
             }
-            EncodingCombo.SelectedIndex = 0;
+            cbEncoding.SelectedIndex = 0;
             List<string> fns = Static.GetExstantColFileNames();
             foreach (string f in fns)
             {
-                PluginsCombo.Items.Add(f);
+                cbSynonym.Items.Add(f);
             }
-            if (PluginsCombo.Items.Count > 0) PluginsCombo.SelectedIndex = 0;
+            if (cbSynonym.Items.Count > 0) cbSynonym.SelectedIndex = 0;
             if (EnableOption3)
-                ServiceRestartItem.Visible = false;
+                tsmiAutoWord.Visible = false;
             if (EnableOption1)
-                ProfileNewItem.Visible = false;
+                oCRToolStripMenuItem.Visible = false;
             if (EnableOption2)
-                LogSortItem.Visible = false;
+                tsmiAutoTranslate.Visible = false;
             if (EnableOption4)
-                LogNoneRadio.Checked = LogNoneRadio.Visible = false;
+                rdXPath.Checked = rdXPath.Visible = false;
             if (EnableOption5)
-                ShortcutOnRadio.Visible = false;
+                rdTextRecognition.Visible = false;
             if (EnableOption6)
-                DetailsPanel.Visible = false;
+                panelMultPage.Visible = false;
             if (EnableOption7)
-                AcceptTermsCheck.Visible = false;
+                ckLabelInCircle.Visible = false;
             if (EnableOption8)
-                ShowSplashCheck.Visible = false;
+                ckLabelInPages.Visible = false;
             if (EnableOption9)
-                DefaultThemeRadio.Checked = DefaultThemeRadio.Visible = false;
+                rdMerge.Checked = rdMerge.Visible = false;
         }
 
         private void InsertContextMenuTag(object sender, EventArgs e)
@@ -349,7 +349,7 @@ namespace App
             MenuItem mi = ((MenuItem)sender);
             ContextItem7.Visible = true;
             HightLight hl;
-            if (((Lv.UI.Select)((ContextMenu)mi.Parent).SourceControl).Name == "selectDir") hl = MonitorAccentHighlight; else hl = MonitorBarHighlight;
+            if (((Lv.UI.Select)((ContextMenu)mi.Parent).SourceControl).Name == "selectDir") hl = hlFileSaveDir; else hl = hlFileSaveFormat;
             if (mi.Tag != null)
             {
                 Lv.UI.Text.ReplaceSelected(hl, mi.Tag.ToString());
@@ -358,70 +358,70 @@ namespace App
 
         private void UpdateRadioStates(object sender, EventArgs e)
         {
-            LogNoneRadio.Enabled = ShortcutOnRadio.Enabled = DefaultThemeRadio.Enabled = !AutoUpdateCheck.Checked;
+            rdXPath.Enabled = rdTextRecognition.Enabled = rdMerge.Enabled = !cbdataFromUrl.Checked;
         }
 
         private void ShowMenuAtSourcePanel(object sender, EventArgs e)
         {
             ContextItem1.Visible = false;
             ContextItem7.Visible = false;
-            TrayContextMenu.Show(MonitorSelectorTwo, new Point(2, 2));
+            TrayContextMenu.Show(selectDir, new Point(2, 2));
         }
 
         private void ShowMenuAtTargetPanel(object sender, EventArgs e)
         {
             ContextItem1.Visible = true;
             ContextItem7.Visible = true;
-            TrayContextMenu.Show(MonitorSelectorOne, new Point(2, 2));
+            TrayContextMenu.Show(selectFileName, new Point(2, 2));
         }
 
         private void CheckAllListItems(object sender, EventArgs e)
         {
-            for (int i = 0; i < ExtrasCheckList.Items.Count; i++)
+            for (int i = 0; i < clbHtmlLabelTrim.Items.Count; i++)
             {
-                ExtrasCheckList.SetItemChecked(i, true);
+                clbHtmlLabelTrim.SetItemChecked(i, true);
             }
         }
 
         private void InvertListItemChecks(object sender, EventArgs e)
         {
-            for (int i = 0; i < ExtrasCheckList.Items.Count; i++)
+            for (int i = 0; i < clbHtmlLabelTrim.Items.Count; i++)
             {
-                ExtrasCheckList.SetItemChecked(i, !ExtrasCheckList.GetItemChecked(i));
+                clbHtmlLabelTrim.SetItemChecked(i, !clbHtmlLabelTrim.GetItemChecked(i));
             }
         }
 
         private void ShowProcessingHelp(object sender, EventArgs e)
         {
-            SearchLabel.Text = "将当前数据按照右侧列表框中的方式，从上到下依次进行处理，可通过列表款中的“上下按钮”进行处理顺序的调整，最后对处理的结果再进行“文件下载”和“内容过滤”处理，若“文件下载”和“内容处理”没有进行相关设置则不处理。";
-            SubTabs.SelectedTab = SearchTab;
+            lblInfo.Text = "将当前数据按照右侧列表框中的方式，从上到下依次进行处理，可通过列表款中的“上下按钮”进行处理顺序的调整，最后对处理的结果再进行“文件下载”和“内容过滤”处理，若“文件下载”和“内容处理”没有进行相关设置则不处理。";
+            tbFilter.SelectedTab = tpNoUI;
         }
 
         private void AddEncodingFilter(object sender, EventArgs e)
         {
             Encode_Decode_Type bt;
-            if (UpdatesBetaRadio.Checked) bt = Encode_Decode_Type.URLEncode;
-            else if (UpdatesStableRadio.Checked) bt = Encode_Decode_Type.URLDecode;
-            else if (ScheduleMonthlyRadio.Checked) bt = Encode_Decode_Type.HTMLEncode;
-            else if (ScheduleNeverRadio.Checked) bt = Encode_Decode_Type.HTMLDecode;
-            else if (ScheduleStartupRadio.Checked) bt = Encode_Decode_Type.ToBase64;
-            else if (ScheduleManualRadio.Checked) bt = Encode_Decode_Type.FromBase64;
-            else if (ScheduleWeeklyRadio.Checked) bt = Encode_Decode_Type.JSEncode;
+            if (rdURLEncode.Checked) bt = Encode_Decode_Type.URLEncode;
+            else if (rdURLDecode.Checked) bt = Encode_Decode_Type.URLDecode;
+            else if (rdHtmlEncode.Checked) bt = Encode_Decode_Type.HTMLEncode;
+            else if (rdHtmlDecode.Checked) bt = Encode_Decode_Type.HTMLDecode;
+            else if (rdToBase64.Checked) bt = Encode_Decode_Type.ToBase64;
+            else if (rdFromBase64.Checked) bt = Encode_Decode_Type.FromBase64;
+            else if (rdToJsString.Checked) bt = Encode_Decode_Type.JSEncode;
             else bt = Encode_Decode_Type.JSDecode;
             TextEncodeFilter fa;
             if (currentFilter != null)
             {
                 fa = currentFilter as TextEncodeFilter;
                 fa.CodeType = bt;
-                fa.CharsetName = EncodingCombo.Text;
+                fa.CharsetName = cbEncoding.Text;
             }
             else
             {
                 fa = new TextEncodeFilter();
                 fa.CodeType = bt;
-                fa.CharsetName = EncodingCombo.Text;
+                fa.CharsetName = cbEncoding.Text;
                 SaveConfig.Filter.Items.Add(fa);
-                LogListBox.Items.Add(fa);
+                lbOperates.Items.Add(fa);
             }
             ReturnToFilterList();
         }
@@ -429,10 +429,10 @@ namespace App
         private void AddHeadDataFilter(object sender, EventArgs e)
         {
             HttpHeaderFilter.EHeadData ehd;
-            if (SecurityCustomRadio.Checked) ehd = HttpHeaderFilter.EHeadData.Header;
-            else if (SecurityMediumRadio.Checked) ehd = HttpHeaderFilter.EHeadData.Location;
-            else if (SecurityHighRadio.Checked) ehd = HttpHeaderFilter.EHeadData.LastModified;
-            else if (PrivacyOptInRadio.Checked) ehd = HttpHeaderFilter.EHeadData.Html;
+            if (rdHeaderAll.Checked) ehd = HttpHeaderFilter.EHeadData.Header;
+            else if (rdHeaderLocation.Checked) ehd = HttpHeaderFilter.EHeadData.Location;
+            else if (rdHeaderLastModified.Checked) ehd = HttpHeaderFilter.EHeadData.LastModified;
+            else if (rdHeaderHtml.Checked) ehd = HttpHeaderFilter.EHeadData.Html;
             else ehd = HttpHeaderFilter.EHeadData.PageUrl;
             HttpHeaderFilter fa;
             if (currentFilter != null)
@@ -445,16 +445,16 @@ namespace App
                 fa = new HttpHeaderFilter();
                 fa.SelectedField = ehd;
                 SaveConfig.Filter.Items.Add(fa);
-                LogListBox.Items.Add(fa);
+                lbOperates.Items.Add(fa);
             }
             ReturnToFilterList();
         }
 
         private void AddItemSelectFilter(object sender, EventArgs e)
         {
-            if (ExtrasCheckList.CheckedItems.Count == 0)
+            if (clbHtmlLabelTrim.CheckedItems.Count == 0)
             {
-                ShowInputTip(ExtrasCheckList, "");
+                ShowInputTip(clbHtmlLabelTrim, "");
                 return;
             }
             RemoveHtmlFilter fa;
@@ -462,22 +462,22 @@ namespace App
             {
                 fa = currentFilter as RemoveHtmlFilter;
                 fa.Items.Clear();
-                for (int i = 0; i < ExtrasCheckList.Items.Count; i++)
+                for (int i = 0; i < clbHtmlLabelTrim.Items.Count; i++)
                 {
-                    if (ExtrasCheckList.GetItemChecked(i))
+                    if (clbHtmlLabelTrim.GetItemChecked(i))
                         fa.Items.Add(i);
                 }
             }
             else
             {
                 fa = new RemoveHtmlFilter();
-                for (int i = 0; i < ExtrasCheckList.Items.Count; i++)
+                for (int i = 0; i < clbHtmlLabelTrim.Items.Count; i++)
                 {
-                    if (ExtrasCheckList.GetItemChecked(i))
+                    if (clbHtmlLabelTrim.GetItemChecked(i))
                         fa.Items.Add(i);
                 }
                 SaveConfig.Filter.Items.Add(fa);
-                LogListBox.Items.Add(fa);
+                lbOperates.Items.Add(fa);
             }
             ReturnToFilterList();
         }
@@ -485,7 +485,7 @@ namespace App
         private void AddCharLengthFilter(object sender, EventArgs e)
         {
             int num;
-            if (!int.TryParse(BackupPathBox.Text, out num))
+            if (!int.TryParse(tbMaxLengh.Text, out num))
             {
                 MessageBox.Show(this, "请输入数字", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -494,14 +494,14 @@ namespace App
             if (currentFilter != null)
             {
                 fa = currentFilter as PinyinFilter;
-                fa.Separator = BackupNameBox.Text;
+                fa.Separator = txtPinYinSep.Text;
                 fa.MaxLength = num;
-                fa.OnlyFirst = BackupAutoCheck.Checked;
-                if (BackupMonthlyRadio.Checked)
+                fa.OnlyFirst = cbOnlyGetFirst.Checked;
+                if (rbFristUpper.Checked)
                 {
                     fa.UpperLowerType = 0;
                 }
-                else if (BackupWeeklyRadio.Checked)
+                else if (rbAllUpper.Checked)
                 {
                     fa.UpperLowerType = 1;
                 }
@@ -513,14 +513,14 @@ namespace App
             else
             {
                 fa = new PinyinFilter();
-                fa.Separator = BackupNameBox.Text;
+                fa.Separator = txtPinYinSep.Text;
                 fa.MaxLength = num;
-                fa.OnlyFirst = BackupAutoCheck.Checked;
-                if (BackupMonthlyRadio.Checked)
+                fa.OnlyFirst = cbOnlyGetFirst.Checked;
+                if (rbFristUpper.Checked)
                 {
                     fa.UpperLowerType = 0;
                 }
-                else if (BackupWeeklyRadio.Checked)
+                else if (rbAllUpper.Checked)
                 {
                     fa.UpperLowerType = 1;
                 }
@@ -529,7 +529,7 @@ namespace App
                     fa.UpperLowerType = 2;
                 }
                 SaveConfig.Filter.Items.Add(fa);
-                LogListBox.Items.Add(fa);
+                lbOperates.Items.Add(fa);
             }
             ReturnToFilterList();
         }
@@ -537,7 +537,7 @@ namespace App
         private void AddSkipFilter(object sender, EventArgs ev)
         {
             int num;
-            if (!int.TryParse(RestoreSourceBox.Text, out num))
+            if (!int.TryParse(txtSummeryLength.Text, out num))
             {
                 MessageBox.Show(this, "请输入数字", "提示",
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -554,22 +554,22 @@ namespace App
                 fa = new SummaryFilter();
                 fa.MaxLength = num;
                 SaveConfig.Filter.Items.Add(fa);
-                LogListBox.Items.Add(fa);
+                lbOperates.Items.Add(fa);
             }
             ReturnToFilterList();
         }
 
         private void AddDisplayCharsFilter(object sender, EventArgs ev)
         {
-            if (string.IsNullOrEmpty(ImportEncodingBox.Text))
+            if (string.IsNullOrEmpty(txtSplitWordSep.Text))
             {
                 MessageBox.Show(this, "请输入可显字符", "提示",
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            string chars = ImportEncodingBox.Text;
+            string chars = txtSplitWordSep.Text;
             int num;
-            if (!int.TryParse(ImportPathBox.Text, out num))
+            if (!int.TryParse(txtSplitWordNum.Text, out num))
             {
                 MessageBox.Show(this, "请输入数字", "提示",
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -588,39 +588,39 @@ namespace App
                 fa.MaxNum = num;
                 fa.Separator = chars;
                 SaveConfig.Filter.Items.Add(fa);
-                LogListBox.Items.Add(fa);
+                lbOperates.Items.Add(fa);
             }
             ReturnToFilterList();
         }
 
         private void AddRegexExtractFilter(object sender, EventArgs e)
         {
-            if (string.IsNullOrEmpty(FilterHighlight.Text))
+            if (string.IsNullOrEmpty(tbReplaceOld.Text))
             {
-                ShowInputTip(FilterHighlight, "");
+                ShowInputTip(tbReplaceOld, "");
                 return;
             }
             ReplaceFilter fa;
             if (currentFilter != null)
             {
                 fa = currentFilter as ReplaceFilter;
-                fa.NewText = FilterAccentHighlight.Text;
-                fa.OldText = FilterHighlight.Text;
+                fa.NewText = tbRelaceNew.Text;
+                fa.OldText = tbReplaceOld.Text;
             }
             else
             {
                 fa = new ReplaceFilter();
-                fa.NewText = FilterAccentHighlight.Text;
-                fa.OldText = FilterHighlight.Text;
+                fa.NewText = tbRelaceNew.Text;
+                fa.OldText = tbReplaceOld.Text;
                 SaveConfig.Filter.Items.Add(fa);
-                LogListBox.Items.Add(fa);
+                lbOperates.Items.Add(fa);
             }
             ReturnToFilterList();
         }
 
         private void AddRegexWrapFilter(object sender, EventArgs e)
         {
-            if (string.IsNullOrEmpty(NetworkPortBox.Text) && string.IsNullOrEmpty(NetworkHostBox.Text))
+            if (string.IsNullOrEmpty(tbPureRegexOld.Text) && string.IsNullOrEmpty(tbPureRegexNew.Text))
             {
                 MessageBox.Show("前后正则不得全为空");
                 return;
@@ -629,16 +629,16 @@ namespace App
             if (currentFilter != null)
             {
                 fa = currentFilter as RegexReplaceFilter;
-                fa.OldPattern = NetworkPortBox.Text;
-                fa.NewValue = NetworkHostBox.Text;
+                fa.OldPattern = tbPureRegexOld.Text;
+                fa.NewValue = tbPureRegexNew.Text;
             }
             else
             {
                 fa = new RegexReplaceFilter();
-                fa.OldPattern = NetworkPortBox.Text;
-                fa.NewValue = NetworkHostBox.Text;
+                fa.OldPattern = tbPureRegexOld.Text;
+                fa.NewValue = tbPureRegexNew.Text;
                 SaveConfig.Filter.Items.Add(fa);
-                LogListBox.Items.Add(fa);
+                lbOperates.Items.Add(fa);
             }
             ReturnToFilterList();
         }
@@ -646,26 +646,26 @@ namespace App
 
         private void ReturnToFilterList()
         {
-            SubTabs.SelectedTab = SearchTab;
+            tbFilter.SelectedTab = tpNoUI;
             if (currentFilter != null)
             {
                 //重设置选择项目
-                int x = LogListBox.SelectedIndex;
-                LogListBox.Items.RemoveAt(x);
-                LogListBox.Items.Insert(x, currentFilter);
+                int x = lbOperates.SelectedIndex;
+                lbOperates.Items.RemoveAt(x);
+                lbOperates.Items.Insert(x, currentFilter);
             }
             currentFilter = null;
         }
 
         private void ClearRegexBoxes(object sender, EventArgs e)
         {
-            FilterAccentHighlight.Text = "";
-            FilterHighlight.Text = "";
+            tbRelaceNew.Text = "";
+            tbReplaceOld.Text = "";
         }
 
         private void ShowAnnMenu(object sender, EventArgs e)
         {
-            AboutContextMenu.Show(ShortcutSelector, new Point(2, 2));
+            cmsTimeFormat.Show(select3, new Point(2, 2));
         }
 
         public void SetXpathSource(string s)
@@ -682,46 +682,46 @@ namespace App
             {
                 lastXml = Lv.IO.ReadFile(of.FileName, Encoding.UTF8);
                 System.IO.FileInfo fi = new System.IO.FileInfo(of.FileName);
-                DisplayScaleBox.Text = fi.Name;
+                txtOcrName.Text = fi.Name;
             }
 
         }
 
         private void AddOcrFilter(object s, EventArgs e)
         {
-            if (string.IsNullOrEmpty(DisplayScaleBox.Text))
+            if (string.IsNullOrEmpty(txtOcrName.Text))
             {
-                ShowInputTip(DisplayScaleBox, "");
+                ShowInputTip(txtOcrName, "");
                 return;
             }
             OcrFilter fa;
             if (currentFilter != null)
             {
                 fa = currentFilter as OcrFilter;
-                fa.FileName = DisplayScaleBox.Text;
+                fa.FileName = txtOcrName.Text;
                 fa.Project = OCRProject.LoadXml(lastXml);
             }
             else
             {
                 fa = new OcrFilter();
-                fa.FileName = DisplayScaleBox.Text;
+                fa.FileName = txtOcrName.Text;
                 fa.Project = OCRProject.LoadXml(lastXml);
                 SaveConfig.Filter.Items.Add(fa);
-                LogListBox.Items.Add(fa);
+                lbOperates.Items.Add(fa);
             }
             ReturnToFilterList();
         }
 
         private void InsertWildcardIntoAsn(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            NotifyAccentHighlight = Lv.UI.Text.ReplaceSelected(NotifyAccentHighlight, "(*)");
-            NotifyAccentHighlight.Focus();
+            hlSubEndFilter = Lv.UI.Text.ReplaceSelected(hlSubEndFilter, "(*)");
+            hlSubEndFilter.Focus();
         }
 
         private void InsertWildcardIntoAsm(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            NotifyHighlight = Lv.UI.Text.ReplaceSelected(NotifyHighlight, "(*)");
-            NotifyHighlight.Focus();
+            hlSubStartFilter = Lv.UI.Text.ReplaceSelected(hlSubStartFilter, "(*)");
+            hlSubStartFilter.Focus();
         }
 
         private void AddReplaceFilter(object sender, EventArgs e)
@@ -730,41 +730,41 @@ namespace App
             if (currentFilter != null)
             {
                 fa = currentFilter as SubstringFilter;
-                fa.StartText = NotifyHighlight.Text;
-                fa.EndText = NotifyAccentHighlight.Text;
+                fa.StartText = hlSubStartFilter.Text;
+                fa.EndText = hlSubEndFilter.Text;
             }
             else
             {
                 fa = new SubstringFilter();
-                fa.StartText = NotifyHighlight.Text;
-                fa.EndText = NotifyAccentHighlight.Text;
+                fa.StartText = hlSubStartFilter.Text;
+                fa.EndText = hlSubEndFilter.Text;
                 SaveConfig.Filter.Items.Add(fa);
-                LogListBox.Items.Add(fa);
+                lbOperates.Items.Add(fa);
             }
             ReturnToFilterList();
         }
 
         private void AddConvertFilter(object sender, EventArgs e)
         {
-            if (PluginsCombo.SelectedIndex == -1)
+            if (cbSynonym.SelectedIndex == -1)
             {
-                ShowInputTip(PluginsCombo, "");
+                ShowInputTip(cbSynonym, "");
                 return;
             }
             SynonymReplaceFilter fa;
             if (currentFilter != null)
             {
                 fa = currentFilter as SynonymReplaceFilter;
-                fa.OnlyReplaceFirst = !PluginsEnabledCheck.Checked;
-                fa.SynonymKey = PluginsCombo.Text;
+                fa.OnlyReplaceFirst = !chkIsReplaceAll.Checked;
+                fa.SynonymKey = cbSynonym.Text;
             }
             else
             {
                 fa = new SynonymReplaceFilter();
-                fa.OnlyReplaceFirst = !PluginsEnabledCheck.Checked;
-                fa.SynonymKey = PluginsCombo.Text;
+                fa.OnlyReplaceFirst = !chkIsReplaceAll.Checked;
+                fa.SynonymKey = cbSynonym.Text;
                 SaveConfig.Filter.Items.Add(fa);
-                LogListBox.Items.Add(fa);
+                lbOperates.Items.Add(fa);
             }
             ReturnToFilterList();
         }
@@ -775,14 +775,14 @@ namespace App
 
         private void ExportOcrConfig(object sender, EventArgs e)
         {
-            if (string.IsNullOrEmpty(DisplayScaleBox.Text))
+            if (string.IsNullOrEmpty(txtOcrName.Text))
             {
                 MessageBox.Show("没有配置文件可以导出!", "信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
             SaveFileDialog sf = new SaveFileDialog();
             sf.Filter = "ocr识别配置文件|*.ocr";
-            sf.FileName = DisplayScaleBox.Text;
+            sf.FileName = txtOcrName.Text;
             if (sf.ShowDialog() == DialogResult.OK)
             {
                 var os = lastXml;
@@ -793,33 +793,33 @@ namespace App
 
         private void InsertSelectedItemIntoAnm(object sender, EventArgs ea)
         {
-            if (ProfileListBox.SelectedIndex > -1)
+            if (listBoxLabels.SelectedIndex > -1)
             {
-                ShortcutHighlight = Lv.UI.Text.ReplaceSelected(ShortcutHighlight, ProfileListBox.SelectedItem.ToString());
+                hlMerge = Lv.UI.Text.ReplaceSelected(hlMerge, listBoxLabels.SelectedItem.ToString());
             }
         }
 
         private void ResizeRegexBoxFirst(object sender, EventArgs e)
         {
-            if (Regex.IsMatch(HighlightTitle.Text, @"\(\?<content>[\S\s]*?\)"))
+            if (Regex.IsMatch(txtRegexContent.Text, @"\(\?<content>[\S\s]*?\)"))
             {
-                HighlightTitle.Width = 551;
+                txtRegexContent.Width = 551;
             }
             else
             {
-                HighlightTitle.Width = 263;
+                txtRegexContent.Width = 263;
             }
         }
 
         private void ResizeRegexBoxAvg(object sender, EventArgs e)
         {
-            if (Regex.IsMatch(ReportsHighlight.Text, @"\(\?<content>[\S\s]*?\)"))
+            if (Regex.IsMatch(txtIfEmptyRegexContent.Text, @"\(\?<content>[\S\s]*?\)"))
             {
-                ReportsHighlight.Width = 379;
+                txtIfEmptyRegexContent.Width = 379;
             }
             else
             {
-                ReportsHighlight.Width = 179;
+                txtIfEmptyRegexContent.Width = 179;
             }
         }
 
@@ -837,23 +837,23 @@ namespace App
 
         private void AddUrlFilter(object sender, EventArgs ea)
         {
-            if (string.IsNullOrEmpty(CacheLocationBox.Text))
+            if (string.IsNullOrEmpty(tbFixData.Text))
             {
-                ShowInputTip(CacheLocationBox, "");
+                ShowInputTip(tbFixData, "");
                 return;
             }
             FillEmptyFilter fa;
             if (currentFilter != null)
             {
                 fa = currentFilter as FillEmptyFilter;
-                fa.DefaultValue = CacheLocationBox.Text;
+                fa.DefaultValue = tbFixData.Text;
             }
             else
             {
                 fa = new FillEmptyFilter();
-                fa.DefaultValue = CacheLocationBox.Text;
+                fa.DefaultValue = tbFixData.Text;
                 SaveConfig.Filter.Items.Add(fa);
-                LogListBox.Items.Add(fa);
+                lbOperates.Items.Add(fa);
             }
             ReturnToFilterList();
         }
@@ -861,27 +861,27 @@ namespace App
 
         private void AddTextRangeFilter(object sender, EventArgs ea)
         {
-            if (string.IsNullOrEmpty(PrivacyEmailBox.Text) && string.IsNullOrEmpty(PrivacyNameBox.Text))
+            if (string.IsNullOrEmpty(tbStart.Text) && string.IsNullOrEmpty(tbEnd.Text))
             {
-                ShowInputTip(PrivacyEmailBox, "");
+                ShowInputTip(tbStart, "");
                 return;
             }
             FillBothEndFilter fa;
             if (currentFilter != null)
             {
                 fa = currentFilter as FillBothEndFilter;
-                fa.Prefix = PrivacyEmailBox.Text;
-                fa.Suffix = PrivacyNameBox.Text;
-                fa.SkipEmpty = PrivacyTrackingCheck.Checked;
+                fa.Prefix = tbStart.Text;
+                fa.Suffix = tbEnd.Text;
+                fa.SkipEmpty = cbEmptyNotFill.Checked;
             }
             else
             {
                 fa = new FillBothEndFilter();
-                fa.Prefix = PrivacyEmailBox.Text;
-                fa.Suffix = PrivacyNameBox.Text;
-                fa.SkipEmpty = PrivacyTrackingCheck.Checked;
+                fa.Prefix = tbStart.Text;
+                fa.Suffix = tbEnd.Text;
+                fa.SkipEmpty = cbEmptyNotFill.Checked;
                 SaveConfig.Filter.Items.Add(fa);
-                LogListBox.Items.Add(fa);
+                lbOperates.Items.Add(fa);
             }
             ReturnToFilterList();
         }
@@ -892,88 +892,88 @@ namespace App
             of.Filter = "txt|*.txt|任意文件|*.*";
             if (of.ShowDialog() == DialogResult.OK)
             {
-                LimitsValueBox.Text = of.FileName;
+                txtRandomInsertSrcFile.Text = of.FileName;
             }
         }
 
         private void AddFileLineFilter(object sender, EventArgs e)
         {
-            if (string.IsNullOrEmpty(LimitsValueBox.Text))
+            if (string.IsNullOrEmpty(txtRandomInsertSrcFile.Text))
             {
-                ShowInputTip(LimitsValueBox, "");
+                ShowInputTip(txtRandomInsertSrcFile, "");
                 return;
             }
-            if (!System.IO.File.Exists(LimitsValueBox.Text))
+            if (!System.IO.File.Exists(txtRandomInsertSrcFile.Text))
             {
-                ShowInputTip(LimitsValueBox, "");
+                ShowInputTip(txtRandomInsertSrcFile, "");
                 return;
             }
             FileLineFilter fa;
             if (currentFilter != null)
             {
                 fa = currentFilter as FileLineFilter;
-                fa.FilePath = LimitsValueBox.Text;
-                fa.LineCount = (int)LimitsMaxSpin.Value;
-                fa.NotInTag = LimitsEnforceCheck.Checked;
-                fa.AfterText = LimitsNoteBox.Text;
-                fa.Together = LimitsNotifyCheck.Checked;
+                fa.FilePath = txtRandomInsertSrcFile.Text;
+                fa.LineCount = (int)numRandInsertRowNum.Value;
+                fa.NotInTag = chkRandomInsertNotInHtmlTag.Checked;
+                fa.AfterText = tbRandomInsertBeHind.Text;
+                fa.Together = chkRandomInsertAllowNextTo.Checked;
             }
             else
             {
                 //储存
                 fa = new FileLineFilter();
-                fa.FilePath = LimitsValueBox.Text;
-                fa.LineCount = (int)LimitsMaxSpin.Value;
-                fa.NotInTag = LimitsEnforceCheck.Checked;
-                fa.AfterText = LimitsNoteBox.Text;
-                fa.Together = LimitsNotifyCheck.Checked;
+                fa.FilePath = txtRandomInsertSrcFile.Text;
+                fa.LineCount = (int)numRandInsertRowNum.Value;
+                fa.NotInTag = chkRandomInsertNotInHtmlTag.Checked;
+                fa.AfterText = tbRandomInsertBeHind.Text;
+                fa.Together = chkRandomInsertAllowNextTo.Checked;
                 SaveConfig.Filter.Items.Add(fa);
-                LogListBox.Items.Add(fa);
+                lbOperates.Items.Add(fa);
             }
             ReturnToFilterList();
         }
 
         private void InsertUpArrowIntoSourceText(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            ExportAccentHighlight = Lv.UI.Text.ReplaceSelected(ExportAccentHighlight, "↑");
-            ExportAccentHighlight.Focus();
+            txtLabelContentMust = Lv.UI.Text.ReplaceSelected(txtLabelContentMust, "↑");
+            txtLabelContentMust.Focus();
         }
 
         private void InsertUpArrowIntoTargetText(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            ExportHighlight = Lv.UI.Text.ReplaceSelected(ExportHighlight, "↑");
-            ExportHighlight.Focus();
+            txtLabelContentForbid = Lv.UI.Text.ReplaceSelected(txtLabelContentForbid, "↑");
+            txtLabelContentForbid.Focus();
         }
 
         private void ToggleDependentControls(object sender, EventArgs e)
         {
-            LimitsUnitCombo.Enabled = LimitsMinSpin.Enabled = LimitsWarnCheck.Checked;
+            cmbLengthFiltOperator.Enabled = numLengthFiltValue.Enabled = chkLengthFilte.Checked;
         }
 
         private void ToggleHelpPanelVisibility(object sender, EventArgs ea)
         {
-            LimitsPanel.Visible = ProfileBetaRadio.Checked;
+            plTextRecognitionSetting.Visible = rbTrContent.Checked;
         }
 
         private void AddContentFilter(object sender, EventArgs e)
         {
-            if (string.IsNullOrEmpty(MiscInputBox.Text))
+            if (string.IsNullOrEmpty(tbRunCSharp.Text))
             {
-                ShowInputTip(MiscInputBox, "");
+                ShowInputTip(tbRunCSharp, "");
                 return;
             }
             RunCSharpFilter fa;
             if (currentFilter != null)
             {
                 fa = currentFilter as RunCSharpFilter;
-                fa.Code = MiscInputBox.Text;
+                fa.Code = tbRunCSharp.Text;
             }
             else
             {
                 fa = new RunCSharpFilter();
-                fa.Code = MiscInputBox.Text;
+                fa.Code = tbRunCSharp.Text;
                 SaveConfig.Filter.Items.Add(fa);
-                LogListBox.Items.Add(fa);
+                lbOperates.Items.Add(fa);
             }
             ReturnToFilterList();
         }

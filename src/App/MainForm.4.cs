@@ -18,16 +18,16 @@ namespace App
             if ( currentFilter != null )
             {
                 tz = currentFilter as App.Filters.IfEmptyDoFilter;
-                tz.Pattern = ReportsHighlight.Text;
-                tz.Result = ReportsAccentHighlight.Text;
+                tz.Pattern = txtIfEmptyRegexContent.Text;
+                tz.Result = txtIfEmptyRegexCombine.Text;
             }
             else
             {
                 tz = new App.Filters.IfEmptyDoFilter();
-                tz.Pattern = ReportsHighlight.Text;
-                tz.Result = ReportsAccentHighlight.Text;
+                tz.Pattern = txtIfEmptyRegexContent.Text;
+                tz.Result = txtIfEmptyRegexCombine.Text;
                 SaveConfig.Filter.Items.Add( tz );
-                LogListBox.Items.Add( tz );
+                lbOperates.Items.Add( tz );
             }
             ReturnToFilterList( );
         }
@@ -63,7 +63,7 @@ namespace App
 			cp.ReferencedAssemblies.Add("System.Deployment.dll");
 
 			string source = App.Filters.RunCSharpFilter.SourceTemplate;
-			string src = source.Replace("{classname}", className).Replace("{methodbody}", MiscInputBox.Text);
+			string src = source.Replace("{classname}", className).Replace("{methodbody}", tbRunCSharp.Text);
 			System.CodeDom.Compiler.CompilerResults cr = System.CodeDom.Compiler.CodeDomProvider.CreateProvider("CSharp").CompileAssemblyFromSource(cp, src);
 			if (cr.Errors.HasErrors)
 			{
@@ -85,14 +85,14 @@ namespace App
 				System.Windows.Forms.MessageBox.Show(errBuilder.ToString(), "编译失败", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 
 				int loc = Math.Max(column - 1, 0);
-				string[] codeLines = MiscInputBox.Lines;
+				string[] codeLines = tbRunCSharp.Lines;
 				for (int i = 0; i < line && i < codeLines.Length; i++)
 				{
 					loc += codeLines[i].Length + Environment.NewLine.Length;
 				}
-				MiscInputBox.Focus();
-				MiscInputBox.Select(loc, 0);
-				MiscInputBox.ScrollToCaret();
+				tbRunCSharp.Focus();
+				tbRunCSharp.Select(loc, 0);
+				tbRunCSharp.ScrollToCaret();
 			}
 			else
 			{

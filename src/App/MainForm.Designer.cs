@@ -9,19 +9,19 @@ namespace App
         {
             Components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
-            StatusLabel = new System.Windows.Forms.Label();
-            LicenseAcceptRadio = new System.Windows.Forms.RadioButton();
-            LicenseDeclineRadio = new System.Windows.Forms.RadioButton();
-            LicenseBox = new System.Windows.Forms.TextBox();
-            CancelButton = new System.Windows.Forms.Button();
-            OkButton = new System.Windows.Forms.Button();
-            ApplyButton = new System.Windows.Forms.Button();
+            label1 = new System.Windows.Forms.Label();
+            rbSpiderGetData = new System.Windows.Forms.RadioButton();
+            rbManualGetData = new System.Windows.Forms.RadioButton();
+            txtLabelName = new System.Windows.Forms.TextBox();
+            btnCancel = new System.Windows.Forms.Button();
+            btnOk = new System.Windows.Forms.Button();
+            btnSpiderManualTest = new System.Windows.Forms.Button();
             ToolTipHelper = new System.Windows.Forms.ToolTip(Components);
-            BasicGroup = new System.Windows.Forms.GroupBox();
-            AutoUpdateCheck = new System.Windows.Forms.CheckBox();
-            AcceptTermsCheck = new System.Windows.Forms.CheckBox();
-            LogoPicture = new System.Windows.Forms.PictureBox();
-            ShowSplashCheck = new System.Windows.Forms.CheckBox();
+            gbBasic = new System.Windows.Forms.GroupBox();
+            cbdataFromUrl = new System.Windows.Forms.CheckBox();
+            ckLabelInCircle = new System.Windows.Forms.CheckBox();
+            pbHelpLavble = new System.Windows.Forms.PictureBox();
+            ckLabelInPages = new System.Windows.Forms.CheckBox();
             TrayContextMenu = new System.Windows.Forms.ContextMenu();
             ContextItem1 = new System.Windows.Forms.MenuItem();
             ContextItem7 = new System.Windows.Forms.MenuItem();
@@ -38,461 +38,461 @@ namespace App
             ContextItem11 = new System.Windows.Forms.MenuItem();
             ContextItem12 = new System.Windows.Forms.MenuItem();
             ContextItem13 = new System.Windows.Forms.MenuItem();
-            MainTabs = new System.Windows.Forms.TabControl();
-            GeneralTab = new System.Windows.Forms.TabPage();
-            AboutListBox = new System.Windows.Forms.ListBox();
-            LogLevelGroup = new System.Windows.Forms.GroupBox();
-            HelpViewer = new Lv.UI.Help();
-            OpenLogButton = new System.Windows.Forms.Button();
-            ClearLogButton = new System.Windows.Forms.Button();
-            LogListBox = new System.Windows.Forms.ListBox();
-            SendTestButton = new System.Windows.Forms.Button();
-            ExportLogButton = new System.Windows.Forms.Button();
-            SubTabs = new System.Windows.Forms.TabControl();
-            SearchTab = new System.Windows.Forms.TabPage();
-            SearchGroup = new System.Windows.Forms.GroupBox();
-            SearchLabel = new System.Windows.Forms.Label();
-            FiltersTab = new System.Windows.Forms.TabPage();
-            FilterGroup = new System.Windows.Forms.GroupBox();
-            FilterResetLink = new System.Windows.Forms.LinkLabel();
-            FilterApplyLink = new System.Windows.Forms.LinkLabel();
-            FilterMoreLink = new System.Windows.Forms.LinkLabel();
-            FilterHelpLink = new System.Windows.Forms.LinkLabel();
-            FilterEditLink = new System.Windows.Forms.LinkLabel();
-            FilterLabel = new System.Windows.Forms.Label();
-            FilterRunButton = new System.Windows.Forms.Button();
-            FilterHighlight = new Lv.UI.HightLight();
-            FilterSaveButton = new System.Windows.Forms.Button();
-            FilterAccentHighlight = new Lv.UI.HightLight();
-            FilterHintLabel = new System.Windows.Forms.Label();
-            FilterStatusLabel = new System.Windows.Forms.Label();
-            ExtrasTab = new System.Windows.Forms.TabPage();
-            ExtrasGroup = new System.Windows.Forms.GroupBox();
-            ExtrasAddButton = new System.Windows.Forms.Button();
-            ExtrasRemoveButton = new System.Windows.Forms.Button();
-            ExtrasMoveButton = new System.Windows.Forms.Button();
-            ExtrasCheckList = new System.Windows.Forms.CheckedListBox();
-            BackupTab = new System.Windows.Forms.TabPage();
-            BackupGroup = new System.Windows.Forms.GroupBox();
-            BackupPathBox = new System.Windows.Forms.TextBox();
-            BackupPathLabel = new System.Windows.Forms.Label();
-            BackupAutoCheck = new System.Windows.Forms.CheckBox();
-            BackupDailyRadio = new System.Windows.Forms.RadioButton();
-            BackupWeeklyRadio = new System.Windows.Forms.RadioButton();
-            BackupMonthlyRadio = new System.Windows.Forms.RadioButton();
-            BackupIntervalLabel = new System.Windows.Forms.Label();
-            PinyinJoinLabel = new System.Windows.Forms.Label();
-            BackupBrowseButton = new System.Windows.Forms.Button();
-            BackupNameBox = new System.Windows.Forms.TextBox();
-            RestoreTab = new System.Windows.Forms.TabPage();
-            RestoreGroup = new System.Windows.Forms.GroupBox();
-            RestoreSourceBox = new System.Windows.Forms.TextBox();
-            RestoreBrowseButton = new System.Windows.Forms.Button();
-            SummaryPrefixLabel = new System.Windows.Forms.Label();
-            RestoreHintLabel = new System.Windows.Forms.Label();
-            ImportTab = new System.Windows.Forms.TabPage();
-            ImportGroup = new System.Windows.Forms.GroupBox();
-            ImportLabel = new System.Windows.Forms.Label();
-            ImportBrowseButton = new System.Windows.Forms.Button();
-            ImportPathBox = new System.Windows.Forms.TextBox();
-            ImportFormatLabel = new System.Windows.Forms.Label();
-            ImportEncodingLabel = new System.Windows.Forms.Label();
-            ImportEncodingBox = new System.Windows.Forms.TextBox();
-            ExportTab = new System.Windows.Forms.TabPage();
-            ExportGroup = new System.Windows.Forms.GroupBox();
-            LimitsWarnLabel = new System.Windows.Forms.Label();
-            LimitsMinSpin = new System.Windows.Forms.NumericUpDown();
-            LimitsUnitCombo = new System.Windows.Forms.ComboBox();
-            LimitsCountLabel = new System.Windows.Forms.Label();
-            LimitsHelpLink = new System.Windows.Forms.LinkLabel();
-            LimitsDetailsLink = new System.Windows.Forms.LinkLabel();
-            LimitsWarnCheck = new System.Windows.Forms.CheckBox();
-            ExportHeadersCheck = new System.Windows.Forms.CheckBox();
-            ExportQuotesCheck = new System.Windows.Forms.CheckBox();
-            ExportFolderLink = new System.Windows.Forms.LinkLabel();
-            ExportHighlight = new Lv.UI.HightLight();
-            ExportOpenLink = new System.Windows.Forms.LinkLabel();
-            ExportAccentHighlight = new Lv.UI.HightLight();
-            ExportFormatLabel = new System.Windows.Forms.Label();
-            ExportSizeLabel = new System.Windows.Forms.Label();
-            MonitorTab = new System.Windows.Forms.TabPage();
-            MonitorGroup = new System.Windows.Forms.GroupBox();
-            MonitorSelectorOne = new Lv.UI.Select();
-            MonitorSelectorTwo = new Lv.UI.Select();
-            MonitorEnableCheck = new System.Windows.Forms.CheckBox();
-            MonitorDetailsLink = new System.Windows.Forms.LinkLabel();
-            MonitorAlertCheck = new System.Windows.Forms.CheckBox();
-            MonitorHistoryLink = new System.Windows.Forms.LinkLabel();
-            MonitorHighlight = new Lv.UI.HightLight();
-            MonitorAccentHighlight = new Lv.UI.HightLight();
-            MonitorLabel = new System.Windows.Forms.Label();
-            MonitorSoundCheck = new System.Windows.Forms.CheckBox();
-            MonitorHintLabel = new System.Windows.Forms.Label();
-            MonitorBarHighlight = new Lv.UI.HightLight();
-            MonitorStatusLabel = new System.Windows.Forms.Label();
-            MonitorAutoStartCheck = new System.Windows.Forms.CheckBox();
-            NetworkTab = new System.Windows.Forms.TabPage();
-            NetworkGroup = new System.Windows.Forms.GroupBox();
-            NetworkTestButton = new System.Windows.Forms.Button();
-            NetworkHostLabel = new System.Windows.Forms.Label();
-            NetworkPortLabel = new System.Windows.Forms.Label();
-            NetworkHostBox = new System.Windows.Forms.TextBox();
-            NetworkPortBox = new System.Windows.Forms.TextBox();
-            HttpHeaderTab = new System.Windows.Forms.TabPage();
-            SecurityGroup = new System.Windows.Forms.GroupBox();
-            SecurityApplyButton = new System.Windows.Forms.Button();
-            PrivacyOptInRadio = new System.Windows.Forms.RadioButton();
-            SecurityLowRadio = new System.Windows.Forms.RadioButton();
-            SecurityMediumRadio = new System.Windows.Forms.RadioButton();
-            SecurityHighRadio = new System.Windows.Forms.RadioButton();
-            SecurityCustomRadio = new System.Windows.Forms.RadioButton();
-            UpdatesTab = new System.Windows.Forms.TabPage();
-            UpdatesGroup = new System.Windows.Forms.GroupBox();
-            UpdatesCheckButton = new System.Windows.Forms.Button();
-            UpdatesLabel = new System.Windows.Forms.Label();
-            EncodingCombo = new System.Windows.Forms.ComboBox();
-            UpdatesStableRadio = new System.Windows.Forms.RadioButton();
-            UpdatesBetaRadio = new System.Windows.Forms.RadioButton();
-            UpdatesScheduleGroup = new System.Windows.Forms.GroupBox();
-            ScheduleDailyRadio = new System.Windows.Forms.RadioButton();
-            ScheduleWeeklyRadio = new System.Windows.Forms.RadioButton();
-            ScheduleMonthlyRadio = new System.Windows.Forms.RadioButton();
-            ScheduleManualRadio = new System.Windows.Forms.RadioButton();
-            ScheduleStartupRadio = new System.Windows.Forms.RadioButton();
-            ScheduleNeverRadio = new System.Windows.Forms.RadioButton();
-            DisplayTab = new System.Windows.Forms.TabPage();
-            DisplayGroup = new System.Windows.Forms.GroupBox();
-            DisplayResetButton = new System.Windows.Forms.Button();
-            DisplayLabel = new System.Windows.Forms.Label();
-            DisplayPreviewButton = new System.Windows.Forms.Button();
-            DisplayFontButton = new System.Windows.Forms.Button();
-            DisplayScaleLabel = new System.Windows.Forms.Label();
-            DisplayScaleBox = new System.Windows.Forms.TextBox();
-            NotifyTab = new System.Windows.Forms.TabPage();
-            NotifyGroup = new System.Windows.Forms.GroupBox();
-            NotifyTestButton = new System.Windows.Forms.Button();
-            NotifyHighlight = new Lv.UI.HightLight();
-            NotifyAccentHighlight = new Lv.UI.HightLight();
-            NotifyMoreLink = new System.Windows.Forms.LinkLabel();
-            NotifyLabel = new System.Windows.Forms.Label();
-            NotifyHintLabel = new System.Windows.Forms.Label();
-            NotifyHelpLink = new System.Windows.Forms.LinkLabel();
-            PluginsTab = new System.Windows.Forms.TabPage();
-            PluginsGroup = new System.Windows.Forms.GroupBox();
-            MiscHelpLink = new System.Windows.Forms.LinkLabel();
-            PluginsHintLabel = new System.Windows.Forms.Label();
-            PluginsEnabledCheck = new System.Windows.Forms.CheckBox();
-            PluginsCombo = new System.Windows.Forms.ComboBox();
-            PluginsLoadButton = new System.Windows.Forms.Button();
-            PluginsLabel = new System.Windows.Forms.Label();
-            CacheTab = new System.Windows.Forms.TabPage();
-            CacheClearButton = new System.Windows.Forms.Button();
-            CacheSizeLabel = new System.Windows.Forms.Label();
-            CacheLocationBox = new System.Windows.Forms.TextBox();
-            PrivacyTab = new System.Windows.Forms.TabPage();
-            PrivacyDeleteButton = new System.Windows.Forms.Button();
-            PrivacyTrackingCheck = new System.Windows.Forms.CheckBox();
-            PrivacyNameBox = new System.Windows.Forms.TextBox();
-            PrivacyEmailBox = new System.Windows.Forms.TextBox();
-            PrivacyHintLabel = new System.Windows.Forms.Label();
-            PrivacyLabel = new System.Windows.Forms.Label();
-            LimitsTab = new System.Windows.Forms.TabPage();
-            LimitsNotifyCheck = new System.Windows.Forms.CheckBox();
-            LimitsEnforceCheck = new System.Windows.Forms.CheckBox();
-            LimitsApplyButton = new System.Windows.Forms.Button();
-            LimitsHintLabel = new System.Windows.Forms.Label();
-            LimitsMaxSpin = new System.Windows.Forms.NumericUpDown();
-            LimitsMinLabel = new System.Windows.Forms.Label();
-            LimitsNoteLabel = new System.Windows.Forms.Label();
-            LimitsMaxLabel = new System.Windows.Forms.Label();
-            LimitsUnitLabel = new System.Windows.Forms.Label();
-            LimitsResetButton = new System.Windows.Forms.Button();
-            LimitsNoteBox = new System.Windows.Forms.TextBox();
-            LimitsValueBox = new System.Windows.Forms.TextBox();
-            LimitsLabel = new System.Windows.Forms.Label();
-            MiscTab = new System.Windows.Forms.TabPage();
-            ReportsHelpViewer = new Lv.UI.Help();
-            ReportsCloseButton = new System.Windows.Forms.Button();
-            MiscFooterLabel = new System.Windows.Forms.Label();
-            MiscLabel = new System.Windows.Forms.Label();
-            MiscRunButton = new System.Windows.Forms.Button();
-            MiscInputBox = new System.Windows.Forms.TextBox();
-            ReportsTab = new System.Windows.Forms.TabPage();
-            ReportsDetailsLink = new System.Windows.Forms.LinkLabel();
-            ReportsRunButton = new System.Windows.Forms.Button();
-            ReportsLabel = new System.Windows.Forms.Label();
-            ReportsHighlight = new Lv.UI.HightLight();
-            ReportsExportLink = new System.Windows.Forms.LinkLabel();
-            ReportsHintLabel = new System.Windows.Forms.Label();
-            ReportsHelpLink = new System.Windows.Forms.LinkLabel();
-            ReportsOpenLink = new System.Windows.Forms.LinkLabel();
-            ReportsSourceLink = new System.Windows.Forms.LinkLabel();
-            ReportsCountLabel = new System.Windows.Forms.Label();
-            ReportsAccentHighlight = new Lv.UI.HightLight();
-            ReportsMoreLink = new System.Windows.Forms.LinkLabel();
-            RefreshLogButton = new System.Windows.Forms.Button();
-            LogContextMenu = new System.Windows.Forms.ContextMenuStrip(Components);
-            ReportsPrintItem = new System.Windows.Forms.ToolStripMenuItem();
-            LogCopyItem = new System.Windows.Forms.ToolStripMenuItem();
-            LogSaveItem = new System.Windows.Forms.ToolStripMenuItem();
-            ProfileDeleteItem = new System.Windows.Forms.ToolStripMenuItem();
-            ShortcutsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            LogFilterItem = new System.Windows.Forms.ToolStripMenuItem();
-            LogSortItem = new System.Windows.Forms.ToolStripMenuItem();
-            LogSearchItem = new System.Windows.Forms.ToolStripMenuItem();
-            LogWrapItem = new System.Windows.Forms.ToolStripMenuItem();
-            ServiceStatusItem = new System.Windows.Forms.ToolStripMenuItem();
-            LogHideItem = new System.Windows.Forms.ToolStripMenuItem();
-            MiscPasteItem = new System.Windows.Forms.ToolStripMenuItem();
-            MiscUndoItem = new System.Windows.Forms.ToolStripMenuItem();
-            MiscRedoItem = new System.Windows.Forms.ToolStripMenuItem();
-            MiscSelectAllItem = new System.Windows.Forms.ToolStripMenuItem();
-            MiscFindItem = new System.Windows.Forms.ToolStripMenuItem();
-            MiscReplaceItem = new System.Windows.Forms.ToolStripMenuItem();
-            MiscGoToItem = new System.Windows.Forms.ToolStripMenuItem();
-            ServiceStartItem = new System.Windows.Forms.ToolStripMenuItem();
-            ServiceStopItem = new System.Windows.Forms.ToolStripMenuItem();
-            ServiceRestartItem = new System.Windows.Forms.ToolStripMenuItem();
-            ShortcutCopyItem = new System.Windows.Forms.ToolStripMenuItem();
-            ProfileRenameItem = new System.Windows.Forms.ToolStripMenuItem();
-            ShortcutUndoItem = new System.Windows.Forms.ToolStripMenuItem();
-            SynonymMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            CacheOpenItem = new System.Windows.Forms.ToolStripMenuItem();
-            PrivacyExportItem = new System.Windows.Forms.ToolStripMenuItem();
-            LimitsExportItem = new System.Windows.Forms.ToolStripMenuItem();
-            MiscCopyItem = new System.Windows.Forms.ToolStripMenuItem();
-            ProfileSeparator = new System.Windows.Forms.ToolStripSeparator();
-            ProfileNewItem = new System.Windows.Forms.ToolStripMenuItem();
-            ShortcutPasteItem = new System.Windows.Forms.ToolStripMenuItem();
-            ModeGroup = new System.Windows.Forms.GroupBox();
-            ShortcutOnRadio = new System.Windows.Forms.RadioButton();
-            DefaultThemeRadio = new System.Windows.Forms.RadioButton();
-            DetailTabs = new System.Windows.Forms.TabControl();
-            HistoryTab = new System.Windows.Forms.TabPage();
-            HistoryPanel = new System.Windows.Forms.Panel();
-            HistoryMoreLink = new System.Windows.Forms.LinkLabel();
-            ThemeHighlight = new Lv.UI.HightLight();
-            HistoryCountLabel = new System.Windows.Forms.Label();
-            HistoryClearLink = new System.Windows.Forms.LinkLabel();
-            AccentHighlight = new Lv.UI.HightLight();
-            HistoryHintLabel = new System.Windows.Forms.Label();
-            RegexTab = new System.Windows.Forms.TabPage();
-            LinksPanel = new System.Windows.Forms.Panel();
-            HelpLink = new System.Windows.Forms.LinkLabel();
-            LinksIcon = new System.Windows.Forms.PictureBox();
-            HighlightTitle = new Lv.UI.HightLight();
-            LinksTitleLabel = new System.Windows.Forms.Label();
-            SupportLink = new System.Windows.Forms.LinkLabel();
-            ForumLink = new System.Windows.Forms.LinkLabel();
-            DocsLink = new System.Windows.Forms.LinkLabel();
-            LinksHintLabel = new System.Windows.Forms.Label();
-            ChangelogLink = new System.Windows.Forms.LinkLabel();
-            ReleaseLink = new System.Windows.Forms.LinkLabel();
-            HighlightSubtitle = new Lv.UI.HightLight();
-            AboutTab = new System.Windows.Forms.TabPage();
-            AboutPanel = new System.Windows.Forms.Panel();
-            ThemeGroup = new System.Windows.Forms.GroupBox();
-            AboutNoteBox = new System.Windows.Forms.TextBox();
-            FontGroup = new System.Windows.Forms.GroupBox();
-            SmallFontRadio = new System.Windows.Forms.RadioButton();
-            MediumFontRadio = new System.Windows.Forms.RadioButton();
-            LargeFontRadio = new System.Windows.Forms.RadioButton();
-            CustomFontRadio = new System.Windows.Forms.RadioButton();
-            AboutCheckButton = new System.Windows.Forms.Button();
-            ShortcutsTab = new System.Windows.Forms.TabPage();
-            ProfileListBox = new System.Windows.Forms.ListBox();
-            ProfileNameLabel = new System.Windows.Forms.Label();
-            ShortcutsLabel = new System.Windows.Forms.Label();
-            ShortcutHighlight = new Lv.UI.HightLight();
-            ProfilesTab = new System.Windows.Forms.TabPage();
-            LimitsPanel = new System.Windows.Forms.Panel();
-            LimitsHardRadio = new System.Windows.Forms.RadioButton();
-            LimitsSoftRadio = new System.Windows.Forms.RadioButton();
-            LimitsStrictCheck = new System.Windows.Forms.CheckBox();
-            ProfilesLabel = new System.Windows.Forms.Label();
-            ProfileAlphaRadio = new System.Windows.Forms.RadioButton();
-            ProfileBetaRadio = new System.Windows.Forms.RadioButton();
-            ProfileGammaRadio = new System.Windows.Forms.RadioButton();
-            LogNoneRadio = new System.Windows.Forms.RadioButton();
-            LogErrorsRadio = new System.Windows.Forms.RadioButton();
-            LogVerboseRadio = new System.Windows.Forms.RadioButton();
-            DetailsPanel = new System.Windows.Forms.Panel();
-            ThemeCombo = new System.Windows.Forms.ComboBox();
-            DetailsIcon = new System.Windows.Forms.PictureBox();
-            DetailsLabel = new System.Windows.Forms.Label();
-            AdvancedTab = new System.Windows.Forms.TabPage();
-            ShortcutSelector = new Lv.UI.Select();
-            AboutContextMenu = new System.Windows.Forms.ContextMenuStrip(Components);
-            AboutItem1 = new System.Windows.Forms.ToolStripMenuItem();
-            AboutItem2 = new System.Windows.Forms.ToolStripMenuItem();
-            AboutItem4 = new System.Windows.Forms.ToolStripMenuItem();
-            AboutItem3 = new System.Windows.Forms.ToolStripMenuItem();
-            AboutItem5 = new System.Windows.Forms.ToolStripMenuItem();
-            ProxyHostBox = new System.Windows.Forms.TextBox();
-            TimeoutBox = new System.Windows.Forms.TextBox();
-            UserNameBox = new System.Windows.Forms.TextBox();
-            ProxyPortBox = new System.Windows.Forms.TextBox();
-            ProxyHostLabel = new System.Windows.Forms.Label();
-            PasswordBox = new System.Windows.Forms.TextBox();
-            ProxyPortLabel = new System.Windows.Forms.Label();
-            AboutOptionRadio = new System.Windows.Forms.RadioButton();
-            UserNameLabel = new System.Windows.Forms.Label();
-            PasswordLabel = new System.Windows.Forms.Label();
-            TimeoutLabel = new System.Windows.Forms.Label();
-            ServiceStatusLabel = new System.Windows.Forms.Label();
-            ServerLabel = new System.Windows.Forms.Label();
-            ServerAddressBox = new System.Windows.Forms.TextBox();
-            UseProxyRadio = new System.Windows.Forms.RadioButton();
-            RetryCountBox = new System.Windows.Forms.TextBox();
-            AutoModeRadio = new System.Windows.Forms.RadioButton();
-            ManualModeRadio = new System.Windows.Forms.RadioButton();
-            NoneModeRadio = new System.Windows.Forms.RadioButton();
-            CustomModeRadio = new System.Windows.Forms.RadioButton();
-            LoggingTab = new System.Windows.Forms.TabPage();
-            ModeLabel = new System.Windows.Forms.Label();
-            ModeDescriptionLabel = new System.Windows.Forms.Label();
+            tbManulOrSpider = new System.Windows.Forms.TabControl();
+            tpSpider = new System.Windows.Forms.TabPage();
+            lsConstant = new System.Windows.Forms.ListBox();
+            groupBox9 = new System.Windows.Forms.GroupBox();
+            pbHelpDataOperate = new Lv.UI.Help();
+            btnUp = new System.Windows.Forms.Button();
+            btnDown = new System.Windows.Forms.Button();
+            lbOperates = new System.Windows.Forms.ListBox();
+            btnEmpty = new System.Windows.Forms.Button();
+            btnDelete = new System.Windows.Forms.Button();
+            tbFilter = new System.Windows.Forms.TabControl();
+            tpNoUI = new System.Windows.Forms.TabPage();
+            gbOperates = new System.Windows.Forms.GroupBox();
+            lblInfo = new System.Windows.Forms.Label();
+            tpReplace = new System.Windows.Forms.TabPage();
+            groupBox1 = new System.Windows.Forms.GroupBox();
+            llRPVarN = new System.Windows.Forms.LinkLabel();
+            llRPVar2 = new System.Windows.Forms.LinkLabel();
+            llRPVar1 = new System.Windows.Forms.LinkLabel();
+            llRPContent = new System.Windows.Forms.LinkLabel();
+            llStartStar = new System.Windows.Forms.LinkLabel();
+            label5 = new System.Windows.Forms.Label();
+            btnReplaceOk = new System.Windows.Forms.Button();
+            tbReplaceOld = new Lv.UI.HightLight();
+            btnReplaceClear = new System.Windows.Forms.Button();
+            tbRelaceNew = new Lv.UI.HightLight();
+            label37 = new System.Windows.Forms.Label();
+            label17 = new System.Windows.Forms.Label();
+            tpRemoveHtml = new System.Windows.Forms.TabPage();
+            groupBox3 = new System.Windows.Forms.GroupBox();
+            btnRomoveHtmlOk = new System.Windows.Forms.Button();
+            btnUnSelectAllHtmltag = new System.Windows.Forms.Button();
+            btnSelectAllHtmltag = new System.Windows.Forms.Button();
+            clbHtmlLabelTrim = new System.Windows.Forms.CheckedListBox();
+            tpPinyin = new System.Windows.Forms.TabPage();
+            groupBox6 = new System.Windows.Forms.GroupBox();
+            tbMaxLengh = new System.Windows.Forms.TextBox();
+            label10 = new System.Windows.Forms.Label();
+            cbOnlyGetFirst = new System.Windows.Forms.CheckBox();
+            rbAlllower = new System.Windows.Forms.RadioButton();
+            rbAllUpper = new System.Windows.Forms.RadioButton();
+            rbFristUpper = new System.Windows.Forms.RadioButton();
+            label26 = new System.Windows.Forms.Label();
+            label25 = new System.Windows.Forms.Label();
+            BtnToPinyinOk = new System.Windows.Forms.Button();
+            txtPinYinSep = new System.Windows.Forms.TextBox();
+            tpSummary = new System.Windows.Forms.TabPage();
+            groupBox8 = new System.Windows.Forms.GroupBox();
+            txtSummeryLength = new System.Windows.Forms.TextBox();
+            btnSummaryOk = new System.Windows.Forms.Button();
+            label21 = new System.Windows.Forms.Label();
+            label18 = new System.Windows.Forms.Label();
+            tpWordSeg = new System.Windows.Forms.TabPage();
+            groupBox10 = new System.Windows.Forms.GroupBox();
+            label20 = new System.Windows.Forms.Label();
+            btnWordSegOk = new System.Windows.Forms.Button();
+            txtSplitWordNum = new System.Windows.Forms.TextBox();
+            label22 = new System.Windows.Forms.Label();
+            label19 = new System.Windows.Forms.Label();
+            txtSplitWordSep = new System.Windows.Forms.TextBox();
+            tpContentRomove = new System.Windows.Forms.TabPage();
+            groupBox5 = new System.Windows.Forms.GroupBox();
+            label52 = new System.Windows.Forms.Label();
+            numLengthFiltValue = new System.Windows.Forms.NumericUpDown();
+            cmbLengthFiltOperator = new System.Windows.Forms.ComboBox();
+            label51 = new System.Windows.Forms.Label();
+            linkLabel2 = new System.Windows.Forms.LinkLabel();
+            linkLabel1 = new System.Windows.Forms.LinkLabel();
+            chkLengthFilte = new System.Windows.Forms.CheckBox();
+            ckLabelNotNull = new System.Windows.Forms.CheckBox();
+            ckLabelNotRepeat = new System.Windows.Forms.CheckBox();
+            llContentForbid = new System.Windows.Forms.LinkLabel();
+            txtLabelContentForbid = new Lv.UI.HightLight();
+            llContentMust = new System.Windows.Forms.LinkLabel();
+            txtLabelContentMust = new Lv.UI.HightLight();
+            label38 = new System.Windows.Forms.Label();
+            label29 = new System.Windows.Forms.Label();
+            tpFileDownOption = new System.Windows.Forms.TabPage();
+            groupBox2 = new System.Windows.Forms.GroupBox();
+            selectFileName = new Lv.UI.Select();
+            selectDir = new Lv.UI.Select();
+            ckDownloadOtherFile = new System.Windows.Forms.CheckBox();
+            llFileNameOr = new System.Windows.Forms.LinkLabel();
+            ckDownloadImage = new System.Windows.Forms.CheckBox();
+            llFileNameMust = new System.Windows.Forms.LinkLabel();
+            hlFileUrlMust = new Lv.UI.HightLight();
+            hlFileSaveDir = new Lv.UI.HightLight();
+            label23 = new System.Windows.Forms.Label();
+            ckOnlyFetchValidUrl = new System.Windows.Forms.CheckBox();
+            label24 = new System.Windows.Forms.Label();
+            hlFileSaveFormat = new Lv.UI.HightLight();
+            label35 = new System.Windows.Forms.Label();
+            ckFillRelativeUrl = new System.Windows.Forms.CheckBox();
+            tpPureRegex = new System.Windows.Forms.TabPage();
+            groupBox7 = new System.Windows.Forms.GroupBox();
+            btnPureRegexAdd = new System.Windows.Forms.Button();
+            label13 = new System.Windows.Forms.Label();
+            label12 = new System.Windows.Forms.Label();
+            tbPureRegexNew = new System.Windows.Forms.TextBox();
+            tbPureRegexOld = new System.Windows.Forms.TextBox();
+            tpHttpHeader = new System.Windows.Forms.TabPage();
+            groupBox13 = new System.Windows.Forms.GroupBox();
+            btnHttpHeaderOk = new System.Windows.Forms.Button();
+            rdHeaderHtml = new System.Windows.Forms.RadioButton();
+            rdHeaderPageUrl = new System.Windows.Forms.RadioButton();
+            rdHeaderLocation = new System.Windows.Forms.RadioButton();
+            rdHeaderLastModified = new System.Windows.Forms.RadioButton();
+            rdHeaderAll = new System.Windows.Forms.RadioButton();
+            tpTextEncode = new System.Windows.Forms.TabPage();
+            groupBox14 = new System.Windows.Forms.GroupBox();
+            btnTextEncodeOk = new System.Windows.Forms.Button();
+            label2 = new System.Windows.Forms.Label();
+            cbEncoding = new System.Windows.Forms.ComboBox();
+            rdURLDecode = new System.Windows.Forms.RadioButton();
+            rdURLEncode = new System.Windows.Forms.RadioButton();
+            groupBox4 = new System.Windows.Forms.GroupBox();
+            rdFromJsString = new System.Windows.Forms.RadioButton();
+            rdToJsString = new System.Windows.Forms.RadioButton();
+            rdHtmlEncode = new System.Windows.Forms.RadioButton();
+            rdFromBase64 = new System.Windows.Forms.RadioButton();
+            rdToBase64 = new System.Windows.Forms.RadioButton();
+            rdHtmlDecode = new System.Windows.Forms.RadioButton();
+            tpOcr = new System.Windows.Forms.TabPage();
+            groupBox15 = new System.Windows.Forms.GroupBox();
+            btnOcrExport = new System.Windows.Forms.Button();
+            label36 = new System.Windows.Forms.Label();
+            btnAddOcr = new System.Windows.Forms.Button();
+            btnAddOcrConfig = new System.Windows.Forms.Button();
+            label27 = new System.Windows.Forms.Label();
+            txtOcrName = new System.Windows.Forms.TextBox();
+            tpSubstring = new System.Windows.Forms.TabPage();
+            groupBox16 = new System.Windows.Forms.GroupBox();
+            btnSubStringOK = new System.Windows.Forms.Button();
+            hlSubStartFilter = new Lv.UI.HightLight();
+            hlSubEndFilter = new Lv.UI.HightLight();
+            llbSubEndFilter = new System.Windows.Forms.LinkLabel();
+            label40 = new System.Windows.Forms.Label();
+            label39 = new System.Windows.Forms.Label();
+            llbSubStartFilter = new System.Windows.Forms.LinkLabel();
+            tpSynonym = new System.Windows.Forms.TabPage();
+            groupBox17 = new System.Windows.Forms.GroupBox();
+            llbEditSynonym = new System.Windows.Forms.LinkLabel();
+            label42 = new System.Windows.Forms.Label();
+            chkIsReplaceAll = new System.Windows.Forms.CheckBox();
+            cbSynonym = new System.Windows.Forms.ComboBox();
+            btnAddSynonym = new System.Windows.Forms.Button();
+            label6 = new System.Windows.Forms.Label();
+            tpFillEmpty = new System.Windows.Forms.TabPage();
+            btnAddFillEmpty = new System.Windows.Forms.Button();
+            label43 = new System.Windows.Forms.Label();
+            tbFixData = new System.Windows.Forms.TextBox();
+            tpFillBothEnd = new System.Windows.Forms.TabPage();
+            btnFillBothEnd = new System.Windows.Forms.Button();
+            cbEmptyNotFill = new System.Windows.Forms.CheckBox();
+            tbEnd = new System.Windows.Forms.TextBox();
+            tbStart = new System.Windows.Forms.TextBox();
+            label45 = new System.Windows.Forms.Label();
+            label44 = new System.Windows.Forms.Label();
+            tpRandomInsert = new System.Windows.Forms.TabPage();
+            chkRandomInsertAllowNextTo = new System.Windows.Forms.CheckBox();
+            chkRandomInsertNotInHtmlTag = new System.Windows.Forms.CheckBox();
+            btnOKRandomInsert = new System.Windows.Forms.Button();
+            label50 = new System.Windows.Forms.Label();
+            numRandInsertRowNum = new System.Windows.Forms.NumericUpDown();
+            label49 = new System.Windows.Forms.Label();
+            label53 = new System.Windows.Forms.Label();
+            label48 = new System.Windows.Forms.Label();
+            label47 = new System.Windows.Forms.Label();
+            btnDlgOpenFile = new System.Windows.Forms.Button();
+            tbRandomInsertBeHind = new System.Windows.Forms.TextBox();
+            txtRandomInsertSrcFile = new System.Windows.Forms.TextBox();
+            label46 = new System.Windows.Forms.Label();
+            tpRunCSharp = new System.Windows.Forms.TabPage();
+            helpCSMethod = new Lv.UI.Help();
+            btnTestCompile = new System.Windows.Forms.Button();
+            label55 = new System.Windows.Forms.Label();
+            label54 = new System.Windows.Forms.Label();
+            btnRunCSharp = new System.Windows.Forms.Button();
+            tbRunCSharp = new System.Windows.Forms.TextBox();
+            tpIfEmptyDo = new System.Windows.Forms.TabPage();
+            linkLabel5 = new System.Windows.Forms.LinkLabel();
+            btnIfEmptyDo = new System.Windows.Forms.Button();
+            label56 = new System.Windows.Forms.Label();
+            txtIfEmptyRegexContent = new Lv.UI.HightLight();
+            linkLabel8 = new System.Windows.Forms.LinkLabel();
+            label57 = new System.Windows.Forms.Label();
+            linkLabel3 = new System.Windows.Forms.LinkLabel();
+            linkLabel7 = new System.Windows.Forms.LinkLabel();
+            linkLabel4 = new System.Windows.Forms.LinkLabel();
+            label58 = new System.Windows.Forms.Label();
+            txtIfEmptyRegexCombine = new Lv.UI.HightLight();
+            linkLabel6 = new System.Windows.Forms.LinkLabel();
+            btnAdd = new System.Windows.Forms.Button();
+            contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(Components);
+            ifEmptyDoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            tsmiReplace = new System.Windows.Forms.ToolStripMenuItem();
+            tsmiHtmlTrim = new System.Windows.Forms.ToolStripMenuItem();
+            tsmiGetInside = new System.Windows.Forms.ToolStripMenuItem();
+            tsmiPureRegex = new System.Windows.Forms.ToolStripMenuItem();
+            tsmiSeo = new System.Windows.Forms.ToolStripMenuItem();
+            tsmiAutoTranslate = new System.Windows.Forms.ToolStripMenuItem();
+            tsmiGbkToBig5 = new System.Windows.Forms.ToolStripMenuItem();
+            tsmiBig5ToGbk = new System.Windows.Forms.ToolStripMenuItem();
+            tsmiPinyin = new System.Windows.Forms.ToolStripMenuItem();
+            tsmiMarsText = new System.Windows.Forms.ToolStripMenuItem();
+            tsmiTimeChang = new System.Windows.Forms.ToolStripMenuItem();
+            智能提取ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            tsmiGetThumPic = new System.Windows.Forms.ToolStripMenuItem();
+            tsmiGetTime = new System.Windows.Forms.ToolStripMenuItem();
+            tsmiGetEmail = new System.Windows.Forms.ToolStripMenuItem();
+            tsmiGetPhone = new System.Windows.Forms.ToolStripMenuItem();
+            tsmiGetTelPhone = new System.Windows.Forms.ToolStripMenuItem();
+            tsmiOher = new System.Windows.Forms.ToolStripMenuItem();
+            tsmiSummary = new System.Windows.Forms.ToolStripMenuItem();
+            tsmiAutoWord = new System.Windows.Forms.ToolStripMenuItem();
+            tsmiHttpHeader = new System.Windows.Forms.ToolStripMenuItem();
+            tsmiHttp = new System.Windows.Forms.ToolStripMenuItem();
+            tsmiEncode = new System.Windows.Forms.ToolStripMenuItem();
+            tsmiSynonym = new System.Windows.Forms.ToolStripMenuItem();
+            tsmiFillempty = new System.Windows.Forms.ToolStripMenuItem();
+            tsmiFillBothEnd = new System.Windows.Forms.ToolStripMenuItem();
+            tsmiRandomInsert = new System.Windows.Forms.ToolStripMenuItem();
+            tsmiRunCSharp = new System.Windows.Forms.ToolStripMenuItem();
+            toolStripMenuItem1 = new System.Windows.Forms.ToolStripSeparator();
+            oCRToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            tsmiForceFillUrl = new System.Windows.Forms.ToolStripMenuItem();
+            gbRegexRegion = new System.Windows.Forms.GroupBox();
+            rdTextRecognition = new System.Windows.Forms.RadioButton();
+            rdMerge = new System.Windows.Forms.RadioButton();
+            tbgetData = new System.Windows.Forms.TabControl();
+            tpBetween = new System.Windows.Forms.TabPage();
+            panel10 = new System.Windows.Forms.Panel();
+            LblEndStar = new System.Windows.Forms.LinkLabel();
+            txtStartStr = new Lv.UI.HightLight();
+            label31 = new System.Windows.Forms.Label();
+            LblStartStar = new System.Windows.Forms.LinkLabel();
+            txtEndStr = new Lv.UI.HightLight();
+            label32 = new System.Windows.Forms.Label();
+            tpRegex = new System.Windows.Forms.TabPage();
+            gbStartEndStr = new System.Windows.Forms.Panel();
+            llYourContentRegex = new System.Windows.Forms.LinkLabel();
+            pbHelpRegex = new System.Windows.Forms.PictureBox();
+            txtRegexContent = new Lv.UI.HightLight();
+            label33 = new System.Windows.Forms.Label();
+            llVarsN = new System.Windows.Forms.LinkLabel();
+            llRegexContent = new System.Windows.Forms.LinkLabel();
+            llVars2 = new System.Windows.Forms.LinkLabel();
+            label34 = new System.Windows.Forms.Label();
+            llVars1 = new System.Windows.Forms.LinkLabel();
+            llRegexStar = new System.Windows.Forms.LinkLabel();
+            txtRegexCombine = new Lv.UI.HightLight();
+            tpXPath = new System.Windows.Forms.TabPage();
+            panel9 = new System.Windows.Forms.Panel();
+            groupBox12 = new System.Windows.Forms.GroupBox();
+            txtXPath = new System.Windows.Forms.TextBox();
+            groupBox11 = new System.Windows.Forms.GroupBox();
+            rdbHref = new System.Windows.Forms.RadioButton();
+            rdbOuterHtml = new System.Windows.Forms.RadioButton();
+            rdbInnerText = new System.Windows.Forms.RadioButton();
+            rdbInnerHtml = new System.Windows.Forms.RadioButton();
+            btnOpenXPathBrowser = new System.Windows.Forms.Button();
+            tpMerge = new System.Windows.Forms.TabPage();
+            listBoxLabels = new System.Windows.Forms.ListBox();
+            label41 = new System.Windows.Forms.Label();
+            label11 = new System.Windows.Forms.Label();
+            hlMerge = new Lv.UI.HightLight();
+            tpTextRecognition = new System.Windows.Forms.TabPage();
+            plTextRecognitionSetting = new System.Windows.Forms.Panel();
+            rdbNormalbody = new System.Windows.Forms.RadioButton();
+            rdbRawbody = new System.Windows.Forms.RadioButton();
+            chkTextRecognitionNewsTrueBbsFalse = new System.Windows.Forms.CheckBox();
+            label14 = new System.Windows.Forms.Label();
+            rbTrTime = new System.Windows.Forms.RadioButton();
+            rbTrContent = new System.Windows.Forms.RadioButton();
+            rbTrTitle = new System.Windows.Forms.RadioButton();
+            rdXPath = new System.Windows.Forms.RadioButton();
+            rdRegex = new System.Windows.Forms.RadioButton();
+            rdInside = new System.Windows.Forms.RadioButton();
+            panelMultPage = new System.Windows.Forms.Panel();
+            cbxBelongPage = new System.Windows.Forms.ComboBox();
+            pbViewHelpBelongPage = new System.Windows.Forms.PictureBox();
+            label30 = new System.Windows.Forms.Label();
+            tpManual = new System.Windows.Forms.TabPage();
+            select3 = new Lv.UI.Select();
+            cmsTimeFormat = new System.Windows.Forms.ContextMenuStrip(Components);
+            tsmi1 = new System.Windows.Forms.ToolStripMenuItem();
+            tsmi2 = new System.Windows.Forms.ToolStripMenuItem();
+            tsmi3 = new System.Windows.Forms.ToolStripMenuItem();
+            tsmi4 = new System.Windows.Forms.ToolStripMenuItem();
+            tsmi5 = new System.Windows.Forms.ToolStripMenuItem();
+            tbManualRadomNumEnd = new System.Windows.Forms.TextBox();
+            tbManualTimeStr = new System.Windows.Forms.TextBox();
+            tbManualRadomStringNum = new System.Windows.Forms.TextBox();
+            tbManualRadomNumStart = new System.Windows.Forms.TextBox();
+            label7 = new System.Windows.Forms.Label();
+            tbManualRadomStringLib = new System.Windows.Forms.TextBox();
+            label8 = new System.Windows.Forms.Label();
+            rdTimestamp = new System.Windows.Forms.RadioButton();
+            label9 = new System.Windows.Forms.Label();
+            label15 = new System.Windows.Forms.Label();
+            label16 = new System.Windows.Forms.Label();
+            lblSpiderManualResult = new System.Windows.Forms.Label();
+            label28 = new System.Windows.Forms.Label();
+            tbManualRadomString = new System.Windows.Forms.TextBox();
+            rbRadomStringLine = new System.Windows.Forms.RadioButton();
+            tbManualString = new System.Windows.Forms.TextBox();
+            rbRamdonNum = new System.Windows.Forms.RadioButton();
+            rbRandomString = new System.Windows.Forms.RadioButton();
+            rbManualStyle2 = new System.Windows.Forms.RadioButton();
+            rbString = new System.Windows.Forms.RadioButton();
+            tpHiden = new System.Windows.Forms.TabPage();
+            label3 = new System.Windows.Forms.Label();
+            label4 = new System.Windows.Forms.Label();
             AboutToolTip = new System.Windows.Forms.ToolTip(Components);
             ThemeToolTip = new System.Windows.Forms.ToolTip(Components);
-            ReportsFooterLabel = new System.Windows.Forms.Label();
-            BasicGroup.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(LogoPicture)).BeginInit();
-            MainTabs.SuspendLayout();
-            GeneralTab.SuspendLayout();
-            LogLevelGroup.SuspendLayout();
-            SubTabs.SuspendLayout();
-            SearchTab.SuspendLayout();
-            SearchGroup.SuspendLayout();
-            FiltersTab.SuspendLayout();
-            FilterGroup.SuspendLayout();
-            ExtrasTab.SuspendLayout();
-            ExtrasGroup.SuspendLayout();
-            BackupTab.SuspendLayout();
-            BackupGroup.SuspendLayout();
-            RestoreTab.SuspendLayout();
-            RestoreGroup.SuspendLayout();
-            ImportTab.SuspendLayout();
-            ImportGroup.SuspendLayout();
-            ExportTab.SuspendLayout();
-            ExportGroup.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(LimitsMinSpin)).BeginInit();
-            MonitorTab.SuspendLayout();
-            MonitorGroup.SuspendLayout();
-            NetworkTab.SuspendLayout();
-            NetworkGroup.SuspendLayout();
-            HttpHeaderTab.SuspendLayout();
-            SecurityGroup.SuspendLayout();
-            UpdatesTab.SuspendLayout();
-            UpdatesGroup.SuspendLayout();
-            DisplayTab.SuspendLayout();
-            DisplayGroup.SuspendLayout();
-            NotifyTab.SuspendLayout();
-            NotifyGroup.SuspendLayout();
-            PluginsTab.SuspendLayout();
-            PluginsGroup.SuspendLayout();
-            CacheTab.SuspendLayout();
-            PrivacyTab.SuspendLayout();
-            LimitsTab.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(LimitsMaxSpin)).BeginInit();
-            MiscTab.SuspendLayout();
-            ReportsTab.SuspendLayout();
-            LogContextMenu.SuspendLayout();
-            ModeGroup.SuspendLayout();
-            DetailTabs.SuspendLayout();
-            HistoryTab.SuspendLayout();
-            HistoryPanel.SuspendLayout();
-            RegexTab.SuspendLayout();
-            LinksPanel.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(LinksIcon)).BeginInit();
-            AboutTab.SuspendLayout();
-            AboutPanel.SuspendLayout();
-            ThemeGroup.SuspendLayout();
-            FontGroup.SuspendLayout();
-            ShortcutsTab.SuspendLayout();
-            ProfilesTab.SuspendLayout();
-            LimitsPanel.SuspendLayout();
-            DetailsPanel.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(DetailsIcon)).BeginInit();
-            AdvancedTab.SuspendLayout();
-            AboutContextMenu.SuspendLayout();
+            label59 = new System.Windows.Forms.Label();
+            gbBasic.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(pbHelpLavble)).BeginInit();
+            tbManulOrSpider.SuspendLayout();
+            tpSpider.SuspendLayout();
+            groupBox9.SuspendLayout();
+            tbFilter.SuspendLayout();
+            tpNoUI.SuspendLayout();
+            gbOperates.SuspendLayout();
+            tpReplace.SuspendLayout();
+            groupBox1.SuspendLayout();
+            tpRemoveHtml.SuspendLayout();
+            groupBox3.SuspendLayout();
+            tpPinyin.SuspendLayout();
+            groupBox6.SuspendLayout();
+            tpSummary.SuspendLayout();
+            groupBox8.SuspendLayout();
+            tpWordSeg.SuspendLayout();
+            groupBox10.SuspendLayout();
+            tpContentRomove.SuspendLayout();
+            groupBox5.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(numLengthFiltValue)).BeginInit();
+            tpFileDownOption.SuspendLayout();
+            groupBox2.SuspendLayout();
+            tpPureRegex.SuspendLayout();
+            groupBox7.SuspendLayout();
+            tpHttpHeader.SuspendLayout();
+            groupBox13.SuspendLayout();
+            tpTextEncode.SuspendLayout();
+            groupBox14.SuspendLayout();
+            tpOcr.SuspendLayout();
+            groupBox15.SuspendLayout();
+            tpSubstring.SuspendLayout();
+            groupBox16.SuspendLayout();
+            tpSynonym.SuspendLayout();
+            groupBox17.SuspendLayout();
+            tpFillEmpty.SuspendLayout();
+            tpFillBothEnd.SuspendLayout();
+            tpRandomInsert.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(numRandInsertRowNum)).BeginInit();
+            tpRunCSharp.SuspendLayout();
+            tpIfEmptyDo.SuspendLayout();
+            contextMenuStrip1.SuspendLayout();
+            gbRegexRegion.SuspendLayout();
+            tbgetData.SuspendLayout();
+            tpBetween.SuspendLayout();
+            panel10.SuspendLayout();
+            tpRegex.SuspendLayout();
+            gbStartEndStr.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(pbHelpRegex)).BeginInit();
+            tpXPath.SuspendLayout();
+            panel9.SuspendLayout();
+            groupBox12.SuspendLayout();
+            groupBox11.SuspendLayout();
+            tpMerge.SuspendLayout();
+            tpTextRecognition.SuspendLayout();
+            plTextRecognitionSetting.SuspendLayout();
+            panelMultPage.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(pbViewHelpBelongPage)).BeginInit();
+            tpManual.SuspendLayout();
+            cmsTimeFormat.SuspendLayout();
             this.SuspendLayout();
             // 
             // label1
             // 
-            StatusLabel.AutoSize = true;
-            StatusLabel.ForeColor = System.Drawing.Color.Maroon;
-            StatusLabel.Location = new System.Drawing.Point(8, 20);
-            StatusLabel.Name = "label1";
-            StatusLabel.Size = new System.Drawing.Size(53, 12);
-            StatusLabel.TabIndex = 58;
-            StatusLabel.Text = "标签名：";
+            label1.AutoSize = true;
+            label1.ForeColor = System.Drawing.Color.Maroon;
+            label1.Location = new System.Drawing.Point(8, 20);
+            label1.Name = "label1";
+            label1.Size = new System.Drawing.Size(53, 12);
+            label1.TabIndex = 58;
+            label1.Text = "标签名：";
             // 
             // rbSpiderGetData
             // 
-            LicenseAcceptRadio.AutoSize = true;
-            LicenseAcceptRadio.Checked = true;
-            LicenseAcceptRadio.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
-            LicenseAcceptRadio.ForeColor = System.Drawing.Color.Brown;
-            LicenseAcceptRadio.Location = new System.Drawing.Point(97, 55);
-            LicenseAcceptRadio.Name = "rbSpiderGetData";
-            LicenseAcceptRadio.Size = new System.Drawing.Size(146, 21);
-            LicenseAcceptRadio.TabIndex = 60;
-            LicenseAcceptRadio.TabStop = true;
-            LicenseAcceptRadio.Text = "通过采集得到数据";
-            LicenseAcceptRadio.UseVisualStyleBackColor = false;
-            LicenseAcceptRadio.CheckedChanged += new System.EventHandler(SelectCheckedTab);
+            rbSpiderGetData.AutoSize = true;
+            rbSpiderGetData.Checked = true;
+            rbSpiderGetData.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
+            rbSpiderGetData.ForeColor = System.Drawing.Color.Brown;
+            rbSpiderGetData.Location = new System.Drawing.Point(97, 55);
+            rbSpiderGetData.Name = "rbSpiderGetData";
+            rbSpiderGetData.Size = new System.Drawing.Size(146, 21);
+            rbSpiderGetData.TabIndex = 60;
+            rbSpiderGetData.TabStop = true;
+            rbSpiderGetData.Text = "通过采集得到数据";
+            rbSpiderGetData.UseVisualStyleBackColor = false;
+            rbSpiderGetData.CheckedChanged += new System.EventHandler(SelectCheckedTab);
             // 
             // rbManualGetData
             // 
-            LicenseDeclineRadio.AutoSize = true;
-            LicenseDeclineRadio.CheckAlign = System.Drawing.ContentAlignment.TopLeft;
-            LicenseDeclineRadio.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
-            LicenseDeclineRadio.ForeColor = System.Drawing.Color.Brown;
-            LicenseDeclineRadio.Location = new System.Drawing.Point(274, 55);
-            LicenseDeclineRadio.Name = "rbManualGetData";
-            LicenseDeclineRadio.Size = new System.Drawing.Size(176, 21);
-            LicenseDeclineRadio.TabIndex = 62;
-            LicenseDeclineRadio.Text = "自定义固定格式的数据";
-            LicenseDeclineRadio.UseVisualStyleBackColor = true;
-            LicenseDeclineRadio.CheckedChanged += new System.EventHandler(SelectCheckedTab);
+            rbManualGetData.AutoSize = true;
+            rbManualGetData.CheckAlign = System.Drawing.ContentAlignment.TopLeft;
+            rbManualGetData.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
+            rbManualGetData.ForeColor = System.Drawing.Color.Brown;
+            rbManualGetData.Location = new System.Drawing.Point(274, 55);
+            rbManualGetData.Name = "rbManualGetData";
+            rbManualGetData.Size = new System.Drawing.Size(176, 21);
+            rbManualGetData.TabIndex = 62;
+            rbManualGetData.Text = "自定义固定格式的数据";
+            rbManualGetData.UseVisualStyleBackColor = true;
+            rbManualGetData.CheckedChanged += new System.EventHandler(SelectCheckedTab);
             // 
             // txtLabelName
             // 
-            LicenseBox.Location = new System.Drawing.Point(63, 15);
-            LicenseBox.Name = "txtLabelName";
-            LicenseBox.Size = new System.Drawing.Size(124, 21);
-            LicenseBox.TabIndex = 64;
-            ToolTipHelper.SetToolTip(LicenseBox, "填写的标签可以通过[标签:这里填的标签名]的方式调用\r\n缩略图标签系统自动添加和删除，请不要使用该标签名");
+            txtLabelName.Location = new System.Drawing.Point(63, 15);
+            txtLabelName.Name = "txtLabelName";
+            txtLabelName.Size = new System.Drawing.Size(124, 21);
+            txtLabelName.TabIndex = 64;
+            ToolTipHelper.SetToolTip(txtLabelName, "填写的标签可以通过[标签:这里填的标签名]的方式调用\r\n缩略图标签系统自动添加和删除，请不要使用该标签名");
             // 
             // btnCancel
             // 
-            CancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            CancelButton.Location = new System.Drawing.Point(519, 430);
-            CancelButton.Name = "btnCancel";
-            CancelButton.Size = new System.Drawing.Size(77, 30);
-            CancelButton.TabIndex = 69;
-            CancelButton.Text = "取消";
-            CancelButton.UseVisualStyleBackColor = true;
-            CancelButton.Click += new System.EventHandler(OnCancel);
+            btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            btnCancel.Location = new System.Drawing.Point(519, 430);
+            btnCancel.Name = "btnCancel";
+            btnCancel.Size = new System.Drawing.Size(77, 30);
+            btnCancel.TabIndex = 69;
+            btnCancel.Text = "取消";
+            btnCancel.UseVisualStyleBackColor = true;
+            btnCancel.Click += new System.EventHandler(OnCancel);
             // 
             // btnOk
             // 
-            OkButton.Location = new System.Drawing.Point(433, 430);
-            OkButton.Name = "btnOk";
-            OkButton.Size = new System.Drawing.Size(77, 30);
-            OkButton.TabIndex = 68;
-            OkButton.Text = "确定";
-            OkButton.UseVisualStyleBackColor = true;
-            OkButton.Click += new System.EventHandler(ValidateAndSave);
+            btnOk.Location = new System.Drawing.Point(433, 430);
+            btnOk.Name = "btnOk";
+            btnOk.Size = new System.Drawing.Size(77, 30);
+            btnOk.TabIndex = 68;
+            btnOk.Text = "确定";
+            btnOk.UseVisualStyleBackColor = true;
+            btnOk.Click += new System.EventHandler(ValidateAndSave);
             // 
             // btnSpiderManualTest
             // 
-            ApplyButton.Location = new System.Drawing.Point(23, 290);
-            ApplyButton.Name = "btnSpiderManualTest";
-            ApplyButton.Size = new System.Drawing.Size(60, 23);
-            ApplyButton.TabIndex = 93;
-            ApplyButton.Text = "测试";
-            ApplyButton.UseVisualStyleBackColor = true;
-            ApplyButton.Click += new System.EventHandler(ApplyTestResult);
+            btnSpiderManualTest.Location = new System.Drawing.Point(23, 290);
+            btnSpiderManualTest.Name = "btnSpiderManualTest";
+            btnSpiderManualTest.Size = new System.Drawing.Size(60, 23);
+            btnSpiderManualTest.TabIndex = 93;
+            btnSpiderManualTest.Text = "测试";
+            btnSpiderManualTest.UseVisualStyleBackColor = true;
+            btnSpiderManualTest.Click += new System.EventHandler(ApplyTestResult);
             // 
             // ToolTipHelper
             // 
@@ -500,64 +500,64 @@ namespace App
             ToolTipHelper.ToolTipIcon = System.Windows.Forms.ToolTipIcon.Info;
             ToolTipHelper.ToolTipTitle = "动态提示/帮助";
             // 
-            // BasicGroup
+            // gbBasic
             // 
-            BasicGroup.Controls.Add(AutoUpdateCheck);
-            BasicGroup.Controls.Add(AcceptTermsCheck);
-            BasicGroup.Controls.Add(LogoPicture);
-            BasicGroup.Controls.Add(ShowSplashCheck);
-            BasicGroup.Controls.Add(LicenseBox);
-            BasicGroup.Controls.Add(StatusLabel);
-            BasicGroup.Location = new System.Drawing.Point(4, 6);
-            BasicGroup.Name = "gbBasic";
-            BasicGroup.Size = new System.Drawing.Size(597, 46);
-            BasicGroup.TabIndex = 110;
-            BasicGroup.TabStop = false;
+            gbBasic.Controls.Add(cbdataFromUrl);
+            gbBasic.Controls.Add(ckLabelInCircle);
+            gbBasic.Controls.Add(pbHelpLavble);
+            gbBasic.Controls.Add(ckLabelInPages);
+            gbBasic.Controls.Add(txtLabelName);
+            gbBasic.Controls.Add(label1);
+            gbBasic.Location = new System.Drawing.Point(4, 6);
+            gbBasic.Name = "gbBasic";
+            gbBasic.Size = new System.Drawing.Size(597, 46);
+            gbBasic.TabIndex = 110;
+            gbBasic.TabStop = false;
             // 
             // cbdataFromUrl
             // 
-            AutoUpdateCheck.AutoSize = true;
-            AutoUpdateCheck.Location = new System.Drawing.Point(455, 18);
-            AutoUpdateCheck.Name = "cbdataFromUrl";
-            AutoUpdateCheck.Size = new System.Drawing.Size(96, 16);
-            AutoUpdateCheck.TabIndex = 107;
-            AutoUpdateCheck.Text = "从网址中采集";
-            AutoUpdateCheck.UseVisualStyleBackColor = true;
-            AutoUpdateCheck.CheckedChanged += new System.EventHandler(UpdateRadioStates);
+            cbdataFromUrl.AutoSize = true;
+            cbdataFromUrl.Location = new System.Drawing.Point(455, 18);
+            cbdataFromUrl.Name = "cbdataFromUrl";
+            cbdataFromUrl.Size = new System.Drawing.Size(96, 16);
+            cbdataFromUrl.TabIndex = 107;
+            cbdataFromUrl.Text = "从网址中采集";
+            cbdataFromUrl.UseVisualStyleBackColor = true;
+            cbdataFromUrl.CheckedChanged += new System.EventHandler(UpdateRadioStates);
             // 
             // ckLabelInCircle
             // 
-            AcceptTermsCheck.AutoSize = true;
-            AcceptTermsCheck.Location = new System.Drawing.Point(203, 18);
-            AcceptTermsCheck.Name = "ckLabelInCircle";
-            AcceptTermsCheck.Size = new System.Drawing.Size(108, 16);
-            AcceptTermsCheck.TabIndex = 104;
-            AcceptTermsCheck.Text = "该标签循环匹配";
-            AcceptTermsCheck.UseVisualStyleBackColor = true;
+            ckLabelInCircle.AutoSize = true;
+            ckLabelInCircle.Location = new System.Drawing.Point(203, 18);
+            ckLabelInCircle.Name = "ckLabelInCircle";
+            ckLabelInCircle.Size = new System.Drawing.Size(108, 16);
+            ckLabelInCircle.TabIndex = 104;
+            ckLabelInCircle.Text = "该标签循环匹配";
+            ckLabelInCircle.UseVisualStyleBackColor = true;
             // 
             // pbHelpLavble
             // 
-            LogoPicture.Cursor = System.Windows.Forms.Cursors.Hand;
-            LogoPicture.Image = ((System.Drawing.Image)(resources.GetObject("pbHelpLavble.Image")));
-            LogoPicture.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            LogoPicture.Location = new System.Drawing.Point(573, 17);
-            LogoPicture.Name = "pbHelpLavble";
-            LogoPicture.Size = new System.Drawing.Size(16, 16);
-            LogoPicture.TabIndex = 107;
-            LogoPicture.TabStop = false;
-            LogoPicture.Click += new System.EventHandler(ShowTagHelp);
+            pbHelpLavble.Cursor = System.Windows.Forms.Cursors.Hand;
+            pbHelpLavble.Image = ((System.Drawing.Image)(resources.GetObject("pbHelpLavble.Image")));
+            pbHelpLavble.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            pbHelpLavble.Location = new System.Drawing.Point(573, 17);
+            pbHelpLavble.Name = "pbHelpLavble";
+            pbHelpLavble.Size = new System.Drawing.Size(16, 16);
+            pbHelpLavble.TabIndex = 107;
+            pbHelpLavble.TabStop = false;
+            pbHelpLavble.Click += new System.EventHandler(ShowTagHelp);
             // 
             // ckLabelInPages
             // 
-            ShowSplashCheck.AutoSize = true;
-            ShowSplashCheck.Checked = true;
-            ShowSplashCheck.CheckState = System.Windows.Forms.CheckState.Checked;
-            ShowSplashCheck.Location = new System.Drawing.Point(314, 18);
-            ShowSplashCheck.Name = "ckLabelInPages";
-            ShowSplashCheck.Size = new System.Drawing.Size(132, 16);
-            ShowSplashCheck.TabIndex = 106;
-            ShowSplashCheck.Text = "该标签在分页中匹配";
-            ShowSplashCheck.UseVisualStyleBackColor = true;
+            ckLabelInPages.AutoSize = true;
+            ckLabelInPages.Checked = true;
+            ckLabelInPages.CheckState = System.Windows.Forms.CheckState.Checked;
+            ckLabelInPages.Location = new System.Drawing.Point(314, 18);
+            ckLabelInPages.Name = "ckLabelInPages";
+            ckLabelInPages.Size = new System.Drawing.Size(132, 16);
+            ckLabelInPages.TabIndex = 106;
+            ckLabelInPages.Text = "该标签在分页中匹配";
+            ckLabelInPages.UseVisualStyleBackColor = true;
             // 
             // TrayContextMenu
             // 
@@ -681,412 +681,412 @@ namespace App
             // 
             // tbManulOrSpider
             // 
-            MainTabs.Appearance = System.Windows.Forms.TabAppearance.FlatButtons;
-            MainTabs.Controls.Add(GeneralTab);
-            MainTabs.Controls.Add(AdvancedTab);
-            MainTabs.Controls.Add(LoggingTab);
-            MainTabs.ItemSize = new System.Drawing.Size(96, 9);
-            MainTabs.Location = new System.Drawing.Point(-3, 73);
-            MainTabs.Name = "tbManulOrSpider";
-            MainTabs.Padding = new System.Drawing.Point(0, 0);
-            MainTabs.SelectedIndex = 0;
-            MainTabs.Size = new System.Drawing.Size(610, 351);
-            MainTabs.TabIndex = 111;
+            tbManulOrSpider.Appearance = System.Windows.Forms.TabAppearance.FlatButtons;
+            tbManulOrSpider.Controls.Add(tpSpider);
+            tbManulOrSpider.Controls.Add(tpManual);
+            tbManulOrSpider.Controls.Add(tpHiden);
+            tbManulOrSpider.ItemSize = new System.Drawing.Size(96, 9);
+            tbManulOrSpider.Location = new System.Drawing.Point(-3, 73);
+            tbManulOrSpider.Name = "tbManulOrSpider";
+            tbManulOrSpider.Padding = new System.Drawing.Point(0, 0);
+            tbManulOrSpider.SelectedIndex = 0;
+            tbManulOrSpider.Size = new System.Drawing.Size(610, 351);
+            tbManulOrSpider.TabIndex = 111;
             // 
             // tpSpider
             // 
-            GeneralTab.Controls.Add(AboutListBox);
-            GeneralTab.Controls.Add(LogLevelGroup);
-            GeneralTab.Controls.Add(ModeGroup);
-            GeneralTab.Location = new System.Drawing.Point(4, 13);
-            GeneralTab.Name = "tpSpider";
-            GeneralTab.Padding = new System.Windows.Forms.Padding(3);
-            GeneralTab.Size = new System.Drawing.Size(602, 334);
-            GeneralTab.TabIndex = 0;
-            GeneralTab.Text = "通过采集";
-            GeneralTab.UseVisualStyleBackColor = true;
+            tpSpider.Controls.Add(lsConstant);
+            tpSpider.Controls.Add(groupBox9);
+            tpSpider.Controls.Add(gbRegexRegion);
+            tpSpider.Location = new System.Drawing.Point(4, 13);
+            tpSpider.Name = "tpSpider";
+            tpSpider.Padding = new System.Windows.Forms.Padding(3);
+            tpSpider.Size = new System.Drawing.Size(602, 334);
+            tpSpider.TabIndex = 0;
+            tpSpider.Text = "通过采集";
+            tpSpider.UseVisualStyleBackColor = true;
             // 
             // lsConstant
             // 
-            AboutListBox.FormattingEnabled = true;
-            AboutListBox.ItemHeight = 12;
-            AboutListBox.Items.AddRange(new object[] {
+            lsConstant.FormattingEnabled = true;
+            lsConstant.ItemHeight = 12;
+            lsConstant.Items.AddRange(new object[] {
 												"文件下载",
 												"内容过滤"});
-            AboutListBox.Location = new System.Drawing.Point(78, 280);
-            AboutListBox.Name = "lsConstant";
-            AboutListBox.Size = new System.Drawing.Size(112, 28);
-            AboutListBox.TabIndex = 126;
-            AboutListBox.SelectedIndexChanged += new System.EventHandler(OnSelectionTabChanged);
+            lsConstant.Location = new System.Drawing.Point(78, 280);
+            lsConstant.Name = "lsConstant";
+            lsConstant.Size = new System.Drawing.Size(112, 28);
+            lsConstant.TabIndex = 126;
+            lsConstant.SelectedIndexChanged += new System.EventHandler(OnSelectionTabChanged);
             // 
             // groupBox9
             // 
-            LogLevelGroup.Controls.Add(HelpViewer);
-            LogLevelGroup.Controls.Add(OpenLogButton);
-            LogLevelGroup.Controls.Add(ClearLogButton);
-            LogLevelGroup.Controls.Add(LogListBox);
-            LogLevelGroup.Controls.Add(SendTestButton);
-            LogLevelGroup.Controls.Add(ExportLogButton);
-            LogLevelGroup.Controls.Add(SubTabs);
-            LogLevelGroup.Controls.Add(RefreshLogButton);
-            LogLevelGroup.Location = new System.Drawing.Point(6, 137);
-            LogLevelGroup.Name = "groupBox9";
-            LogLevelGroup.Size = new System.Drawing.Size(594, 194);
-            LogLevelGroup.TabIndex = 123;
-            LogLevelGroup.TabStop = false;
-            LogLevelGroup.Text = "数据处理";
+            groupBox9.Controls.Add(pbHelpDataOperate);
+            groupBox9.Controls.Add(btnUp);
+            groupBox9.Controls.Add(btnDown);
+            groupBox9.Controls.Add(lbOperates);
+            groupBox9.Controls.Add(btnEmpty);
+            groupBox9.Controls.Add(btnDelete);
+            groupBox9.Controls.Add(tbFilter);
+            groupBox9.Controls.Add(btnAdd);
+            groupBox9.Location = new System.Drawing.Point(6, 137);
+            groupBox9.Name = "groupBox9";
+            groupBox9.Size = new System.Drawing.Size(594, 194);
+            groupBox9.TabIndex = 123;
+            groupBox9.TabStop = false;
+            groupBox9.Text = "数据处理";
             // 
             // pbHelpDataOperate
             // 
-            HelpViewer.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("pbHelpDataOperate.BackgroundImage")));
-            HelpViewer.Location = new System.Drawing.Point(5, 158);
-            HelpViewer.Name = "pbHelpDataOperate";
-            HelpViewer.Size = new System.Drawing.Size(16, 16);
-            HelpViewer.TabIndex = 126;
-            HelpViewer.Click += new System.EventHandler(ShowProcessingHelp);
+            pbHelpDataOperate.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("pbHelpDataOperate.BackgroundImage")));
+            pbHelpDataOperate.Location = new System.Drawing.Point(5, 158);
+            pbHelpDataOperate.Name = "pbHelpDataOperate";
+            pbHelpDataOperate.Size = new System.Drawing.Size(16, 16);
+            pbHelpDataOperate.TabIndex = 126;
+            pbHelpDataOperate.Click += new System.EventHandler(ShowProcessingHelp);
             // 
             // btnUp
             // 
-            OpenLogButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            OpenLogButton.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            OpenLogButton.ImageAlign = System.Drawing.ContentAlignment.TopLeft;
-            OpenLogButton.Location = new System.Drawing.Point(38, 134);
-            OpenLogButton.Margin = new System.Windows.Forms.Padding(0);
-            OpenLogButton.Name = "btnUp";
-            OpenLogButton.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
-            OpenLogButton.Size = new System.Drawing.Size(27, 19);
-            OpenLogButton.TabIndex = 124;
-            OpenLogButton.Text = "↑";
-            OpenLogButton.UseVisualStyleBackColor = true;
-            OpenLogButton.Click += new System.EventHandler(MoveFilterUp);
+            btnUp.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            btnUp.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            btnUp.ImageAlign = System.Drawing.ContentAlignment.TopLeft;
+            btnUp.Location = new System.Drawing.Point(38, 134);
+            btnUp.Margin = new System.Windows.Forms.Padding(0);
+            btnUp.Name = "btnUp";
+            btnUp.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            btnUp.Size = new System.Drawing.Size(27, 19);
+            btnUp.TabIndex = 124;
+            btnUp.Text = "↑";
+            btnUp.UseVisualStyleBackColor = true;
+            btnUp.Click += new System.EventHandler(MoveFilterUp);
             // 
             // btnDown
             // 
-            ClearLogButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            ClearLogButton.Location = new System.Drawing.Point(38, 155);
-            ClearLogButton.Name = "btnDown";
-            ClearLogButton.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
-            ClearLogButton.Size = new System.Drawing.Size(27, 19);
-            ClearLogButton.TabIndex = 124;
-            ClearLogButton.Text = "↓";
-            ClearLogButton.UseVisualStyleBackColor = true;
-            ClearLogButton.Click += new System.EventHandler(MoveItemDown);
+            btnDown.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            btnDown.Location = new System.Drawing.Point(38, 155);
+            btnDown.Name = "btnDown";
+            btnDown.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            btnDown.Size = new System.Drawing.Size(27, 19);
+            btnDown.TabIndex = 124;
+            btnDown.Text = "↓";
+            btnDown.UseVisualStyleBackColor = true;
+            btnDown.Click += new System.EventHandler(MoveItemDown);
             // 
             // lbOperates
             // 
-            LogListBox.FormattingEnabled = true;
-            LogListBox.ItemHeight = 12;
-            LogListBox.Location = new System.Drawing.Point(72, 22);
-            LogListBox.Name = "lbOperates";
-            LogListBox.Size = new System.Drawing.Size(112, 124);
-            LogListBox.TabIndex = 125;
-            LogListBox.SelectedIndexChanged += new System.EventHandler(OnFilterSelected);
-            LogListBox.KeyDown += new System.Windows.Forms.KeyEventHandler(DeleteKeyRemovesFilter);
+            lbOperates.FormattingEnabled = true;
+            lbOperates.ItemHeight = 12;
+            lbOperates.Location = new System.Drawing.Point(72, 22);
+            lbOperates.Name = "lbOperates";
+            lbOperates.Size = new System.Drawing.Size(112, 124);
+            lbOperates.TabIndex = 125;
+            lbOperates.SelectedIndexChanged += new System.EventHandler(OnFilterSelected);
+            lbOperates.KeyDown += new System.Windows.Forms.KeyEventHandler(DeleteKeyRemovesFilter);
             // 
             // btnEmpty
             // 
-            SendTestButton.Location = new System.Drawing.Point(6, 79);
-            SendTestButton.Name = "btnEmpty";
-            SendTestButton.Size = new System.Drawing.Size(60, 23);
-            SendTestButton.TabIndex = 124;
-            SendTestButton.Text = "清空";
-            SendTestButton.UseVisualStyleBackColor = true;
-            SendTestButton.Click += new System.EventHandler(ClearFilters);
+            btnEmpty.Location = new System.Drawing.Point(6, 79);
+            btnEmpty.Name = "btnEmpty";
+            btnEmpty.Size = new System.Drawing.Size(60, 23);
+            btnEmpty.TabIndex = 124;
+            btnEmpty.Text = "清空";
+            btnEmpty.UseVisualStyleBackColor = true;
+            btnEmpty.Click += new System.EventHandler(ClearFilters);
             // 
             // btnDelete
             // 
-            ExportLogButton.Location = new System.Drawing.Point(6, 51);
-            ExportLogButton.Name = "btnDelete";
-            ExportLogButton.Size = new System.Drawing.Size(60, 23);
-            ExportLogButton.TabIndex = 124;
-            ExportLogButton.Text = "删除";
-            ExportLogButton.UseVisualStyleBackColor = true;
-            ExportLogButton.Click += new System.EventHandler(RemoveSelectedFilter);
+            btnDelete.Location = new System.Drawing.Point(6, 51);
+            btnDelete.Name = "btnDelete";
+            btnDelete.Size = new System.Drawing.Size(60, 23);
+            btnDelete.TabIndex = 124;
+            btnDelete.Text = "删除";
+            btnDelete.UseVisualStyleBackColor = true;
+            btnDelete.Click += new System.EventHandler(RemoveSelectedFilter);
             // 
             // tbFilter
             // 
-            SubTabs.Appearance = System.Windows.Forms.TabAppearance.FlatButtons;
-            SubTabs.Controls.Add(SearchTab);
-            SubTabs.Controls.Add(FiltersTab);
-            SubTabs.Controls.Add(ExtrasTab);
-            SubTabs.Controls.Add(BackupTab);
-            SubTabs.Controls.Add(RestoreTab);
-            SubTabs.Controls.Add(ImportTab);
-            SubTabs.Controls.Add(ExportTab);
-            SubTabs.Controls.Add(MonitorTab);
-            SubTabs.Controls.Add(NetworkTab);
-            SubTabs.Controls.Add(HttpHeaderTab);
-            SubTabs.Controls.Add(UpdatesTab);
-            SubTabs.Controls.Add(DisplayTab);
-            SubTabs.Controls.Add(NotifyTab);
-            SubTabs.Controls.Add(PluginsTab);
-            SubTabs.Controls.Add(CacheTab);
-            SubTabs.Controls.Add(PrivacyTab);
-            SubTabs.Controls.Add(LimitsTab);
-            SubTabs.Controls.Add(MiscTab);
-            SubTabs.Controls.Add(ReportsTab);
-            SubTabs.ItemSize = new System.Drawing.Size(48, 10);
-            SubTabs.Location = new System.Drawing.Point(188, 8);
-            SubTabs.Name = "tbFilter";
-            SubTabs.SelectedIndex = 0;
-            SubTabs.Size = new System.Drawing.Size(401, 180);
-            SubTabs.TabIndex = 123;
+            tbFilter.Appearance = System.Windows.Forms.TabAppearance.FlatButtons;
+            tbFilter.Controls.Add(tpNoUI);
+            tbFilter.Controls.Add(tpReplace);
+            tbFilter.Controls.Add(tpRemoveHtml);
+            tbFilter.Controls.Add(tpPinyin);
+            tbFilter.Controls.Add(tpSummary);
+            tbFilter.Controls.Add(tpWordSeg);
+            tbFilter.Controls.Add(tpContentRomove);
+            tbFilter.Controls.Add(tpFileDownOption);
+            tbFilter.Controls.Add(tpPureRegex);
+            tbFilter.Controls.Add(tpHttpHeader);
+            tbFilter.Controls.Add(tpTextEncode);
+            tbFilter.Controls.Add(tpOcr);
+            tbFilter.Controls.Add(tpSubstring);
+            tbFilter.Controls.Add(tpSynonym);
+            tbFilter.Controls.Add(tpFillEmpty);
+            tbFilter.Controls.Add(tpFillBothEnd);
+            tbFilter.Controls.Add(tpRandomInsert);
+            tbFilter.Controls.Add(tpRunCSharp);
+            tbFilter.Controls.Add(tpIfEmptyDo);
+            tbFilter.ItemSize = new System.Drawing.Size(48, 10);
+            tbFilter.Location = new System.Drawing.Point(188, 8);
+            tbFilter.Name = "tbFilter";
+            tbFilter.SelectedIndex = 0;
+            tbFilter.Size = new System.Drawing.Size(401, 180);
+            tbFilter.TabIndex = 123;
             // 
             // tpNoUI
             // 
-            SearchTab.Controls.Add(SearchGroup);
-            SearchTab.Location = new System.Drawing.Point(4, 14);
-            SearchTab.Name = "tpNoUI";
-            SearchTab.Padding = new System.Windows.Forms.Padding(3);
-            SearchTab.Size = new System.Drawing.Size(393, 162);
-            SearchTab.TabIndex = 4;
-            SearchTab.Text = "NO";
-            SearchTab.UseVisualStyleBackColor = true;
+            tpNoUI.Controls.Add(gbOperates);
+            tpNoUI.Location = new System.Drawing.Point(4, 14);
+            tpNoUI.Name = "tpNoUI";
+            tpNoUI.Padding = new System.Windows.Forms.Padding(3);
+            tpNoUI.Size = new System.Drawing.Size(393, 162);
+            tpNoUI.TabIndex = 4;
+            tpNoUI.Text = "NO";
+            tpNoUI.UseVisualStyleBackColor = true;
             // 
             // gbOperates
             // 
-            SearchGroup.Controls.Add(SearchLabel);
-            SearchGroup.Dock = System.Windows.Forms.DockStyle.Fill;
-            SearchGroup.Location = new System.Drawing.Point(3, 3);
-            SearchGroup.Name = "gbOperates";
-            SearchGroup.Size = new System.Drawing.Size(387, 156);
-            SearchGroup.TabIndex = 113;
-            SearchGroup.TabStop = false;
-            SearchGroup.Text = "请添加处理操作";
-            SearchGroup.Enter += new System.EventHandler(HandleSpacerClick);
+            gbOperates.Controls.Add(lblInfo);
+            gbOperates.Dock = System.Windows.Forms.DockStyle.Fill;
+            gbOperates.Location = new System.Drawing.Point(3, 3);
+            gbOperates.Name = "gbOperates";
+            gbOperates.Size = new System.Drawing.Size(387, 156);
+            gbOperates.TabIndex = 113;
+            gbOperates.TabStop = false;
+            gbOperates.Text = "请添加处理操作";
+            gbOperates.Enter += new System.EventHandler(HandleSpacerClick);
             // 
             // lblInfo
             // 
-            SearchLabel.ForeColor = System.Drawing.Color.ForestGreen;
-            SearchLabel.Location = new System.Drawing.Point(29, 27);
-            SearchLabel.Name = "lblInfo";
-            SearchLabel.Size = new System.Drawing.Size(293, 104);
-            SearchLabel.TabIndex = 0;
-            SearchLabel.Text = "提示：\r\n数据处理按照左侧列表框中的步骤 \"从上往下\" 的顺序来处理。\r\n\r\n上个步骤处理的结果作为下个步骤的参数。步骤的顺序可通过 \'↑\' \'↓\'来调整。\r\n\r\n文件下载和内容过滤不进行具体设置就没有效果。\r\n\r\n";
+            lblInfo.ForeColor = System.Drawing.Color.ForestGreen;
+            lblInfo.Location = new System.Drawing.Point(29, 27);
+            lblInfo.Name = "lblInfo";
+            lblInfo.Size = new System.Drawing.Size(293, 104);
+            lblInfo.TabIndex = 0;
+            lblInfo.Text = "提示：\r\n数据处理按照左侧列表框中的步骤 \"从上往下\" 的顺序来处理。\r\n\r\n上个步骤处理的结果作为下个步骤的参数。步骤的顺序可通过 \'↑\' \'↓\'来调整。\r\n\r\n文件下载和内容过滤不进行具体设置就没有效果。\r\n\r\n";
             // 
             // tpReplace
             // 
-            FiltersTab.Controls.Add(FilterGroup);
-            FiltersTab.Location = new System.Drawing.Point(4, 14);
-            FiltersTab.Name = "tpReplace";
-            FiltersTab.Padding = new System.Windows.Forms.Padding(3);
-            FiltersTab.Size = new System.Drawing.Size(393, 162);
-            FiltersTab.TabIndex = 1;
-            FiltersTab.Text = "替换";
-            FiltersTab.UseVisualStyleBackColor = true;
+            tpReplace.Controls.Add(groupBox1);
+            tpReplace.Location = new System.Drawing.Point(4, 14);
+            tpReplace.Name = "tpReplace";
+            tpReplace.Padding = new System.Windows.Forms.Padding(3);
+            tpReplace.Size = new System.Drawing.Size(393, 162);
+            tpReplace.TabIndex = 1;
+            tpReplace.Text = "替换";
+            tpReplace.UseVisualStyleBackColor = true;
             // 
             // groupBox1
             // 
-            FilterGroup.Controls.Add(FilterResetLink);
-            FilterGroup.Controls.Add(FilterApplyLink);
-            FilterGroup.Controls.Add(FilterMoreLink);
-            FilterGroup.Controls.Add(FilterHelpLink);
-            FilterGroup.Controls.Add(FilterEditLink);
-            FilterGroup.Controls.Add(FilterLabel);
-            FilterGroup.Controls.Add(FilterRunButton);
-            FilterGroup.Controls.Add(FilterHighlight);
-            FilterGroup.Controls.Add(FilterSaveButton);
-            FilterGroup.Controls.Add(FilterAccentHighlight);
-            FilterGroup.Controls.Add(FilterHintLabel);
-            FilterGroup.Controls.Add(FilterStatusLabel);
-            FilterGroup.Location = new System.Drawing.Point(3, 4);
-            FilterGroup.Name = "groupBox1";
-            FilterGroup.Size = new System.Drawing.Size(390, 156);
-            FilterGroup.TabIndex = 112;
-            FilterGroup.TabStop = false;
-            FilterGroup.Text = "内容替换";
+            groupBox1.Controls.Add(llRPVarN);
+            groupBox1.Controls.Add(llRPVar2);
+            groupBox1.Controls.Add(llRPVar1);
+            groupBox1.Controls.Add(llRPContent);
+            groupBox1.Controls.Add(llStartStar);
+            groupBox1.Controls.Add(label5);
+            groupBox1.Controls.Add(btnReplaceOk);
+            groupBox1.Controls.Add(tbReplaceOld);
+            groupBox1.Controls.Add(btnReplaceClear);
+            groupBox1.Controls.Add(tbRelaceNew);
+            groupBox1.Controls.Add(label37);
+            groupBox1.Controls.Add(label17);
+            groupBox1.Location = new System.Drawing.Point(3, 4);
+            groupBox1.Name = "groupBox1";
+            groupBox1.Size = new System.Drawing.Size(390, 156);
+            groupBox1.TabIndex = 112;
+            groupBox1.TabStop = false;
+            groupBox1.Text = "内容替换";
             // 
             // llRPVarN
             // 
-            FilterResetLink.AutoSize = true;
-            FilterResetLink.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            FilterResetLink.Location = new System.Drawing.Point(281, 138);
-            FilterResetLink.Name = "llRPVarN";
-            FilterResetLink.Size = new System.Drawing.Size(47, 12);
-            FilterResetLink.TabIndex = 79;
-            FilterResetLink.TabStop = true;
-            FilterResetLink.Text = "[参数N]";
-            FilterResetLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertSecondBoxText);
+            llRPVarN.AutoSize = true;
+            llRPVarN.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            llRPVarN.Location = new System.Drawing.Point(281, 138);
+            llRPVarN.Name = "llRPVarN";
+            llRPVarN.Size = new System.Drawing.Size(47, 12);
+            llRPVarN.TabIndex = 79;
+            llRPVarN.TabStop = true;
+            llRPVarN.Text = "[参数N]";
+            llRPVarN.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertSecondBoxText);
             // 
             // llRPVar2
             // 
-            FilterApplyLink.AutoSize = true;
-            FilterApplyLink.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            FilterApplyLink.Location = new System.Drawing.Point(229, 138);
-            FilterApplyLink.Name = "llRPVar2";
-            FilterApplyLink.Size = new System.Drawing.Size(47, 12);
-            FilterApplyLink.TabIndex = 78;
-            FilterApplyLink.TabStop = true;
-            FilterApplyLink.Text = "[参数2]";
-            FilterApplyLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertSourceBoxText);
+            llRPVar2.AutoSize = true;
+            llRPVar2.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            llRPVar2.Location = new System.Drawing.Point(229, 138);
+            llRPVar2.Name = "llRPVar2";
+            llRPVar2.Size = new System.Drawing.Size(47, 12);
+            llRPVar2.TabIndex = 78;
+            llRPVar2.TabStop = true;
+            llRPVar2.Text = "[参数2]";
+            llRPVar2.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertSourceBoxText);
             // 
             // llRPVar1
             // 
-            FilterMoreLink.AutoSize = true;
-            FilterMoreLink.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            FilterMoreLink.Location = new System.Drawing.Point(176, 138);
-            FilterMoreLink.Name = "llRPVar1";
-            FilterMoreLink.Size = new System.Drawing.Size(47, 12);
-            FilterMoreLink.TabIndex = 77;
-            FilterMoreLink.TabStop = true;
-            FilterMoreLink.Text = "[参数1]";
-            FilterMoreLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertThirdBoxText);
+            llRPVar1.AutoSize = true;
+            llRPVar1.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            llRPVar1.Location = new System.Drawing.Point(176, 138);
+            llRPVar1.Name = "llRPVar1";
+            llRPVar1.Size = new System.Drawing.Size(47, 12);
+            llRPVar1.TabIndex = 77;
+            llRPVar1.TabStop = true;
+            llRPVar1.Text = "[参数1]";
+            llRPVar1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertThirdBoxText);
             // 
             // llRPContent
             // 
-            FilterHelpLink.AutoSize = true;
-            FilterHelpLink.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            FilterHelpLink.Location = new System.Drawing.Point(112, 138);
-            FilterHelpLink.Name = "llRPContent";
-            FilterHelpLink.Size = new System.Drawing.Size(41, 12);
-            FilterHelpLink.TabIndex = 73;
-            FilterHelpLink.TabStop = true;
-            FilterHelpLink.Text = "[参数]";
-            FilterHelpLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertFourthBoxText);
+            llRPContent.AutoSize = true;
+            llRPContent.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            llRPContent.Location = new System.Drawing.Point(112, 138);
+            llRPContent.Name = "llRPContent";
+            llRPContent.Size = new System.Drawing.Size(41, 12);
+            llRPContent.TabIndex = 73;
+            llRPContent.TabStop = true;
+            llRPContent.Text = "[参数]";
+            llRPContent.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertFourthBoxText);
             // 
             // llStartStar
             // 
-            FilterEditLink.AutoSize = true;
-            FilterEditLink.Font = new System.Drawing.Font("宋体", 9F);
-            FilterEditLink.Location = new System.Drawing.Point(83, 138);
-            FilterEditLink.Name = "llStartStar";
-            FilterEditLink.Size = new System.Drawing.Size(23, 12);
-            FilterEditLink.TabIndex = 72;
-            FilterEditLink.TabStop = true;
-            FilterEditLink.Text = "(*)";
-            FilterEditLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertFifthBoxText);
+            llStartStar.AutoSize = true;
+            llStartStar.Font = new System.Drawing.Font("宋体", 9F);
+            llStartStar.Location = new System.Drawing.Point(83, 138);
+            llStartStar.Name = "llStartStar";
+            llStartStar.Size = new System.Drawing.Size(23, 12);
+            llStartStar.TabIndex = 72;
+            llStartStar.TabStop = true;
+            llStartStar.Text = "(*)";
+            llStartStar.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertFifthBoxText);
             // 
             // label5
             // 
-            FilterLabel.AutoSize = true;
-            FilterLabel.Location = new System.Drawing.Point(18, 138);
-            FilterLabel.Name = "label5";
-            FilterLabel.Size = new System.Drawing.Size(59, 12);
-            FilterLabel.TabIndex = 71;
-            FilterLabel.Text = "可用标签:";
+            label5.AutoSize = true;
+            label5.Location = new System.Drawing.Point(18, 138);
+            label5.Name = "label5";
+            label5.Size = new System.Drawing.Size(59, 12);
+            label5.TabIndex = 71;
+            label5.Text = "可用标签:";
             // 
             // btnReplaceOk
             // 
-            FilterRunButton.Location = new System.Drawing.Point(320, 110);
-            FilterRunButton.Name = "btnReplaceOk";
-            FilterRunButton.Size = new System.Drawing.Size(60, 23);
-            FilterRunButton.TabIndex = 3;
-            FilterRunButton.Text = "确定";
-            FilterRunButton.UseVisualStyleBackColor = true;
-            FilterRunButton.Click += new System.EventHandler(AddRegexExtractFilter);
+            btnReplaceOk.Location = new System.Drawing.Point(320, 110);
+            btnReplaceOk.Name = "btnReplaceOk";
+            btnReplaceOk.Size = new System.Drawing.Size(60, 23);
+            btnReplaceOk.TabIndex = 3;
+            btnReplaceOk.Text = "确定";
+            btnReplaceOk.UseVisualStyleBackColor = true;
+            btnReplaceOk.Click += new System.EventHandler(AddRegexExtractFilter);
             // 
             // tbReplaceOld
             // 
-            FilterHighlight.CommonHighlightStrs = "(*)%|%[参数]";
-            FilterHighlight.DetectUrls = false;
-            FilterHighlight.HighlightColor = System.Drawing.Color.Green;
-            FilterHighlight.IsBold = true;
-            FilterHighlight.Location = new System.Drawing.Point(29, 19);
-            FilterHighlight.Name = "tbReplaceOld";
-            FilterHighlight.RegexStrs = "";
-            FilterHighlight.Size = new System.Drawing.Size(127, 114);
-            FilterHighlight.TabIndex = 1;
-            FilterHighlight.Text = "";
-            FilterHighlight.TransferedStrs = "";
+            tbReplaceOld.CommonHighlightStrs = "(*)%|%[参数]";
+            tbReplaceOld.DetectUrls = false;
+            tbReplaceOld.HighlightColor = System.Drawing.Color.Green;
+            tbReplaceOld.IsBold = true;
+            tbReplaceOld.Location = new System.Drawing.Point(29, 19);
+            tbReplaceOld.Name = "tbReplaceOld";
+            tbReplaceOld.RegexStrs = "";
+            tbReplaceOld.Size = new System.Drawing.Size(127, 114);
+            tbReplaceOld.TabIndex = 1;
+            tbReplaceOld.Text = "";
+            tbReplaceOld.TransferedStrs = "";
             // 
             // btnReplaceClear
             // 
-            FilterSaveButton.Location = new System.Drawing.Point(320, 18);
-            FilterSaveButton.Name = "btnReplaceClear";
-            FilterSaveButton.Size = new System.Drawing.Size(60, 23);
-            FilterSaveButton.TabIndex = 3;
-            FilterSaveButton.Text = "清空";
-            FilterSaveButton.UseVisualStyleBackColor = true;
-            FilterSaveButton.Click += new System.EventHandler(ClearRegexBoxes);
+            btnReplaceClear.Location = new System.Drawing.Point(320, 18);
+            btnReplaceClear.Name = "btnReplaceClear";
+            btnReplaceClear.Size = new System.Drawing.Size(60, 23);
+            btnReplaceClear.TabIndex = 3;
+            btnReplaceClear.Text = "清空";
+            btnReplaceClear.UseVisualStyleBackColor = true;
+            btnReplaceClear.Click += new System.EventHandler(ClearRegexBoxes);
             // 
             // tbRelaceNew
             // 
-            FilterAccentHighlight.CommonHighlightStrs = "";
-            FilterAccentHighlight.DetectUrls = false;
-            FilterAccentHighlight.HighlightColor = System.Drawing.Color.Green;
-            FilterAccentHighlight.IsBold = true;
-            FilterAccentHighlight.Location = new System.Drawing.Point(180, 18);
-            FilterAccentHighlight.Name = "tbRelaceNew";
-            FilterAccentHighlight.RegexStrs = "\\[参数[\\d]+\\]";
-            FilterAccentHighlight.Size = new System.Drawing.Size(127, 115);
-            FilterAccentHighlight.TabIndex = 1;
-            FilterAccentHighlight.Text = "";
-            FilterAccentHighlight.TransferedStrs = "";
+            tbRelaceNew.CommonHighlightStrs = "";
+            tbRelaceNew.DetectUrls = false;
+            tbRelaceNew.HighlightColor = System.Drawing.Color.Green;
+            tbRelaceNew.IsBold = true;
+            tbRelaceNew.Location = new System.Drawing.Point(180, 18);
+            tbRelaceNew.Name = "tbRelaceNew";
+            tbRelaceNew.RegexStrs = "\\[参数[\\d]+\\]";
+            tbRelaceNew.Size = new System.Drawing.Size(127, 115);
+            tbRelaceNew.TabIndex = 1;
+            tbRelaceNew.Text = "";
+            tbRelaceNew.TransferedStrs = "";
             // 
             // label37
             // 
-            FilterHintLabel.Location = new System.Drawing.Point(162, 18);
-            FilterHintLabel.Name = "label37";
-            FilterHintLabel.Size = new System.Drawing.Size(15, 51);
-            FilterHintLabel.TabIndex = 2;
-            FilterHintLabel.Text = "替换为";
+            label37.Location = new System.Drawing.Point(162, 18);
+            label37.Name = "label37";
+            label37.Size = new System.Drawing.Size(15, 51);
+            label37.TabIndex = 2;
+            label37.Text = "替换为";
             // 
             // label17
             // 
-            FilterStatusLabel.Location = new System.Drawing.Point(8, 18);
-            FilterStatusLabel.Name = "label17";
-            FilterStatusLabel.Size = new System.Drawing.Size(15, 51);
-            FilterStatusLabel.TabIndex = 2;
-            FilterStatusLabel.Text = "将字符串";
+            label17.Location = new System.Drawing.Point(8, 18);
+            label17.Name = "label17";
+            label17.Size = new System.Drawing.Size(15, 51);
+            label17.TabIndex = 2;
+            label17.Text = "将字符串";
             // 
             // tpRemoveHtml
             // 
-            ExtrasTab.Controls.Add(ExtrasGroup);
-            ExtrasTab.Location = new System.Drawing.Point(4, 14);
-            ExtrasTab.Name = "tpRemoveHtml";
-            ExtrasTab.Size = new System.Drawing.Size(393, 162);
-            ExtrasTab.TabIndex = 2;
-            ExtrasTab.Text = "Html过滤";
-            ExtrasTab.UseVisualStyleBackColor = true;
+            tpRemoveHtml.Controls.Add(groupBox3);
+            tpRemoveHtml.Location = new System.Drawing.Point(4, 14);
+            tpRemoveHtml.Name = "tpRemoveHtml";
+            tpRemoveHtml.Size = new System.Drawing.Size(393, 162);
+            tpRemoveHtml.TabIndex = 2;
+            tpRemoveHtml.Text = "Html过滤";
+            tpRemoveHtml.UseVisualStyleBackColor = true;
             // 
             // groupBox3
             // 
-            ExtrasGroup.Controls.Add(ExtrasAddButton);
-            ExtrasGroup.Controls.Add(ExtrasRemoveButton);
-            ExtrasGroup.Controls.Add(ExtrasMoveButton);
-            ExtrasGroup.Controls.Add(ExtrasCheckList);
-            ExtrasGroup.Location = new System.Drawing.Point(3, 4);
-            ExtrasGroup.Name = "groupBox3";
-            ExtrasGroup.Size = new System.Drawing.Size(390, 156);
-            ExtrasGroup.TabIndex = 112;
-            ExtrasGroup.TabStop = false;
-            ExtrasGroup.Text = "Html标签过滤";
+            groupBox3.Controls.Add(btnRomoveHtmlOk);
+            groupBox3.Controls.Add(btnUnSelectAllHtmltag);
+            groupBox3.Controls.Add(btnSelectAllHtmltag);
+            groupBox3.Controls.Add(clbHtmlLabelTrim);
+            groupBox3.Location = new System.Drawing.Point(3, 4);
+            groupBox3.Name = "groupBox3";
+            groupBox3.Size = new System.Drawing.Size(390, 156);
+            groupBox3.TabIndex = 112;
+            groupBox3.TabStop = false;
+            groupBox3.Text = "Html标签过滤";
             // 
             // btnRomoveHtmlOk
             // 
-            ExtrasAddButton.Location = new System.Drawing.Point(334, 123);
-            ExtrasAddButton.Name = "btnRomoveHtmlOk";
-            ExtrasAddButton.Size = new System.Drawing.Size(49, 23);
-            ExtrasAddButton.TabIndex = 6;
-            ExtrasAddButton.Text = "确定";
-            ExtrasAddButton.UseVisualStyleBackColor = true;
-            ExtrasAddButton.Click += new System.EventHandler(AddItemSelectFilter);
+            btnRomoveHtmlOk.Location = new System.Drawing.Point(334, 123);
+            btnRomoveHtmlOk.Name = "btnRomoveHtmlOk";
+            btnRomoveHtmlOk.Size = new System.Drawing.Size(49, 23);
+            btnRomoveHtmlOk.TabIndex = 6;
+            btnRomoveHtmlOk.Text = "确定";
+            btnRomoveHtmlOk.UseVisualStyleBackColor = true;
+            btnRomoveHtmlOk.Click += new System.EventHandler(AddItemSelectFilter);
             // 
             // btnUnSelectAllHtmltag
             // 
-            ExtrasRemoveButton.Location = new System.Drawing.Point(334, 43);
-            ExtrasRemoveButton.Name = "btnUnSelectAllHtmltag";
-            ExtrasRemoveButton.Size = new System.Drawing.Size(49, 23);
-            ExtrasRemoveButton.TabIndex = 8;
-            ExtrasRemoveButton.Text = "反选";
-            ExtrasRemoveButton.UseVisualStyleBackColor = true;
-            ExtrasRemoveButton.Click += new System.EventHandler(InvertListItemChecks);
+            btnUnSelectAllHtmltag.Location = new System.Drawing.Point(334, 43);
+            btnUnSelectAllHtmltag.Name = "btnUnSelectAllHtmltag";
+            btnUnSelectAllHtmltag.Size = new System.Drawing.Size(49, 23);
+            btnUnSelectAllHtmltag.TabIndex = 8;
+            btnUnSelectAllHtmltag.Text = "反选";
+            btnUnSelectAllHtmltag.UseVisualStyleBackColor = true;
+            btnUnSelectAllHtmltag.Click += new System.EventHandler(InvertListItemChecks);
             // 
             // btnSelectAllHtmltag
             // 
-            ExtrasMoveButton.Location = new System.Drawing.Point(334, 17);
-            ExtrasMoveButton.Name = "btnSelectAllHtmltag";
-            ExtrasMoveButton.Size = new System.Drawing.Size(49, 23);
-            ExtrasMoveButton.TabIndex = 7;
-            ExtrasMoveButton.Text = "全选";
-            ExtrasMoveButton.UseVisualStyleBackColor = true;
-            ExtrasMoveButton.Click += new System.EventHandler(CheckAllListItems);
+            btnSelectAllHtmltag.Location = new System.Drawing.Point(334, 17);
+            btnSelectAllHtmltag.Name = "btnSelectAllHtmltag";
+            btnSelectAllHtmltag.Size = new System.Drawing.Size(49, 23);
+            btnSelectAllHtmltag.TabIndex = 7;
+            btnSelectAllHtmltag.Text = "全选";
+            btnSelectAllHtmltag.UseVisualStyleBackColor = true;
+            btnSelectAllHtmltag.Click += new System.EventHandler(CheckAllListItems);
             // 
             // clbHtmlLabelTrim
             // 
-            ExtrasCheckList.CheckOnClick = true;
-            ExtrasCheckList.FormattingEnabled = true;
-            ExtrasCheckList.Items.AddRange(new object[] {
+            clbHtmlLabelTrim.CheckOnClick = true;
+            clbHtmlLabelTrim.FormattingEnabled = true;
+            clbHtmlLabelTrim.Items.AddRange(new object[] {
 												"链接 <a",
 												"表格 <table",
 												"表格行 <tr",
@@ -1111,1451 +1111,1451 @@ namespace App
 												"框架 <iframe",
 												"上下标<sub<sup",
 												"所有标签<"});
-            ExtrasCheckList.Location = new System.Drawing.Point(6, 18);
-            ExtrasCheckList.MultiColumn = true;
-            ExtrasCheckList.Name = "clbHtmlLabelTrim";
-            ExtrasCheckList.Size = new System.Drawing.Size(322, 132);
-            ExtrasCheckList.TabIndex = 5;
+            clbHtmlLabelTrim.Location = new System.Drawing.Point(6, 18);
+            clbHtmlLabelTrim.MultiColumn = true;
+            clbHtmlLabelTrim.Name = "clbHtmlLabelTrim";
+            clbHtmlLabelTrim.Size = new System.Drawing.Size(322, 132);
+            clbHtmlLabelTrim.TabIndex = 5;
             // 
             // tpPinyin
             // 
-            BackupTab.Controls.Add(BackupGroup);
-            BackupTab.Location = new System.Drawing.Point(4, 14);
-            BackupTab.Name = "tpPinyin";
-            BackupTab.Padding = new System.Windows.Forms.Padding(3);
-            BackupTab.Size = new System.Drawing.Size(393, 162);
-            BackupTab.TabIndex = 3;
-            BackupTab.Text = "拼音";
-            BackupTab.UseVisualStyleBackColor = true;
+            tpPinyin.Controls.Add(groupBox6);
+            tpPinyin.Location = new System.Drawing.Point(4, 14);
+            tpPinyin.Name = "tpPinyin";
+            tpPinyin.Padding = new System.Windows.Forms.Padding(3);
+            tpPinyin.Size = new System.Drawing.Size(393, 162);
+            tpPinyin.TabIndex = 3;
+            tpPinyin.Text = "拼音";
+            tpPinyin.UseVisualStyleBackColor = true;
             // 
             // groupBox6
             // 
-            BackupGroup.Controls.Add(BackupPathBox);
-            BackupGroup.Controls.Add(BackupPathLabel);
-            BackupGroup.Controls.Add(BackupAutoCheck);
-            BackupGroup.Controls.Add(BackupDailyRadio);
-            BackupGroup.Controls.Add(BackupWeeklyRadio);
-            BackupGroup.Controls.Add(BackupMonthlyRadio);
-            BackupGroup.Controls.Add(BackupIntervalLabel);
-            BackupGroup.Controls.Add(PinyinJoinLabel);
-            BackupGroup.Controls.Add(BackupBrowseButton);
-            BackupGroup.Controls.Add(BackupNameBox);
-            BackupGroup.Location = new System.Drawing.Point(3, 4);
-            BackupGroup.Name = "groupBox6";
-            BackupGroup.Size = new System.Drawing.Size(390, 156);
-            BackupGroup.TabIndex = 145;
-            BackupGroup.TabStop = false;
-            BackupGroup.Text = "转成拼音";
+            groupBox6.Controls.Add(tbMaxLengh);
+            groupBox6.Controls.Add(label10);
+            groupBox6.Controls.Add(cbOnlyGetFirst);
+            groupBox6.Controls.Add(rbAlllower);
+            groupBox6.Controls.Add(rbAllUpper);
+            groupBox6.Controls.Add(rbFristUpper);
+            groupBox6.Controls.Add(label26);
+            groupBox6.Controls.Add(label25);
+            groupBox6.Controls.Add(BtnToPinyinOk);
+            groupBox6.Controls.Add(txtPinYinSep);
+            groupBox6.Location = new System.Drawing.Point(3, 4);
+            groupBox6.Name = "groupBox6";
+            groupBox6.Size = new System.Drawing.Size(390, 156);
+            groupBox6.TabIndex = 145;
+            groupBox6.TabStop = false;
+            groupBox6.Text = "转成拼音";
             // 
             // tbMaxLengh
             // 
-            BackupPathBox.Location = new System.Drawing.Point(133, 102);
-            BackupPathBox.Name = "tbMaxLengh";
-            BackupPathBox.Size = new System.Drawing.Size(64, 21);
-            BackupPathBox.TabIndex = 148;
+            tbMaxLengh.Location = new System.Drawing.Point(133, 102);
+            tbMaxLengh.Name = "tbMaxLengh";
+            tbMaxLengh.Size = new System.Drawing.Size(64, 21);
+            tbMaxLengh.TabIndex = 148;
             // 
             // label10
             // 
-            BackupPathLabel.AutoSize = true;
-            BackupPathLabel.Location = new System.Drawing.Point(26, 106);
-            BackupPathLabel.Name = "label10";
-            BackupPathLabel.Size = new System.Drawing.Size(101, 12);
-            BackupPathLabel.TabIndex = 147;
-            BackupPathLabel.Text = "拼音结果最大长度";
+            label10.AutoSize = true;
+            label10.Location = new System.Drawing.Point(26, 106);
+            label10.Name = "label10";
+            label10.Size = new System.Drawing.Size(101, 12);
+            label10.TabIndex = 147;
+            label10.Text = "拼音结果最大长度";
             // 
             // cbOnlyGetFirst
             // 
-            BackupAutoCheck.AutoSize = true;
-            BackupAutoCheck.Location = new System.Drawing.Point(28, 78);
-            BackupAutoCheck.Name = "cbOnlyGetFirst";
-            BackupAutoCheck.Size = new System.Drawing.Size(96, 16);
-            BackupAutoCheck.TabIndex = 146;
-            BackupAutoCheck.Text = "只获取首字母";
-            BackupAutoCheck.UseVisualStyleBackColor = true;
+            cbOnlyGetFirst.AutoSize = true;
+            cbOnlyGetFirst.Location = new System.Drawing.Point(28, 78);
+            cbOnlyGetFirst.Name = "cbOnlyGetFirst";
+            cbOnlyGetFirst.Size = new System.Drawing.Size(96, 16);
+            cbOnlyGetFirst.TabIndex = 146;
+            cbOnlyGetFirst.Text = "只获取首字母";
+            cbOnlyGetFirst.UseVisualStyleBackColor = true;
             // 
             // rbAlllower
             // 
-            BackupDailyRadio.AutoSize = true;
-            BackupDailyRadio.Checked = true;
-            BackupDailyRadio.Location = new System.Drawing.Point(187, 54);
-            BackupDailyRadio.Name = "rbAlllower";
-            BackupDailyRadio.Size = new System.Drawing.Size(71, 16);
-            BackupDailyRadio.TabIndex = 145;
-            BackupDailyRadio.TabStop = true;
-            BackupDailyRadio.Text = "全部小写";
-            BackupDailyRadio.UseVisualStyleBackColor = true;
+            rbAlllower.AutoSize = true;
+            rbAlllower.Checked = true;
+            rbAlllower.Location = new System.Drawing.Point(187, 54);
+            rbAlllower.Name = "rbAlllower";
+            rbAlllower.Size = new System.Drawing.Size(71, 16);
+            rbAlllower.TabIndex = 145;
+            rbAlllower.TabStop = true;
+            rbAlllower.Text = "全部小写";
+            rbAlllower.UseVisualStyleBackColor = true;
             // 
             // rbAllUpper
             // 
-            BackupWeeklyRadio.AutoSize = true;
-            BackupWeeklyRadio.Location = new System.Drawing.Point(112, 53);
-            BackupWeeklyRadio.Name = "rbAllUpper";
-            BackupWeeklyRadio.Size = new System.Drawing.Size(71, 16);
-            BackupWeeklyRadio.TabIndex = 145;
-            BackupWeeklyRadio.Text = "全部大写";
-            BackupWeeklyRadio.UseVisualStyleBackColor = true;
+            rbAllUpper.AutoSize = true;
+            rbAllUpper.Location = new System.Drawing.Point(112, 53);
+            rbAllUpper.Name = "rbAllUpper";
+            rbAllUpper.Size = new System.Drawing.Size(71, 16);
+            rbAllUpper.TabIndex = 145;
+            rbAllUpper.Text = "全部大写";
+            rbAllUpper.UseVisualStyleBackColor = true;
             // 
             // rbFristUpper
             // 
-            BackupMonthlyRadio.AutoSize = true;
-            BackupMonthlyRadio.Location = new System.Drawing.Point(26, 53);
-            BackupMonthlyRadio.Name = "rbFristUpper";
-            BackupMonthlyRadio.Size = new System.Drawing.Size(83, 16);
-            BackupMonthlyRadio.TabIndex = 145;
-            BackupMonthlyRadio.Text = "首字母大写";
-            BackupMonthlyRadio.UseVisualStyleBackColor = true;
+            rbFristUpper.AutoSize = true;
+            rbFristUpper.Location = new System.Drawing.Point(26, 53);
+            rbFristUpper.Name = "rbFristUpper";
+            rbFristUpper.Size = new System.Drawing.Size(83, 16);
+            rbFristUpper.TabIndex = 145;
+            rbFristUpper.Text = "首字母大写";
+            rbFristUpper.UseVisualStyleBackColor = true;
             // 
             // label26
             // 
-            BackupIntervalLabel.AutoSize = true;
-            BackupIntervalLabel.Font = new System.Drawing.Font("Tahoma", 8F);
-            BackupIntervalLabel.Location = new System.Drawing.Point(23, 24);
-            BackupIntervalLabel.Name = "label26";
-            BackupIntervalLabel.Size = new System.Drawing.Size(151, 13);
-            BackupIntervalLabel.TabIndex = 142;
-            BackupIntervalLabel.Text = "汉字转换为拼音后用分隔符";
+            label26.AutoSize = true;
+            label26.Font = new System.Drawing.Font("Tahoma", 8F);
+            label26.Location = new System.Drawing.Point(23, 24);
+            label26.Name = "label26";
+            label26.Size = new System.Drawing.Size(151, 13);
+            label26.TabIndex = 142;
+            label26.Text = "汉字转换为拼音后用分隔符";
             // 
             // label25
             // 
-            PinyinJoinLabel.AutoSize = true;
-            PinyinJoinLabel.Font = new System.Drawing.Font("Tahoma", 8F);
-            PinyinJoinLabel.Location = new System.Drawing.Point(211, 24);
-            PinyinJoinLabel.Name = "label25";
-            PinyinJoinLabel.Size = new System.Drawing.Size(31, 13);
-            PinyinJoinLabel.TabIndex = 144;
-            PinyinJoinLabel.Text = "连接";
+            label25.AutoSize = true;
+            label25.Font = new System.Drawing.Font("Tahoma", 8F);
+            label25.Location = new System.Drawing.Point(211, 24);
+            label25.Name = "label25";
+            label25.Size = new System.Drawing.Size(31, 13);
+            label25.TabIndex = 144;
+            label25.Text = "连接";
             // 
             // BtnToPinyinOk
             // 
-            BackupBrowseButton.Location = new System.Drawing.Point(304, 117);
-            BackupBrowseButton.Name = "BtnToPinyinOk";
-            BackupBrowseButton.Size = new System.Drawing.Size(60, 23);
-            BackupBrowseButton.TabIndex = 139;
-            BackupBrowseButton.Text = "确定";
-            BackupBrowseButton.UseVisualStyleBackColor = true;
-            BackupBrowseButton.Click += new System.EventHandler(AddCharLengthFilter);
+            BtnToPinyinOk.Location = new System.Drawing.Point(304, 117);
+            BtnToPinyinOk.Name = "BtnToPinyinOk";
+            BtnToPinyinOk.Size = new System.Drawing.Size(60, 23);
+            BtnToPinyinOk.TabIndex = 139;
+            BtnToPinyinOk.Text = "确定";
+            BtnToPinyinOk.UseVisualStyleBackColor = true;
+            BtnToPinyinOk.Click += new System.EventHandler(AddCharLengthFilter);
             // 
             // txtPinYinSep
             // 
-            BackupNameBox.Location = new System.Drawing.Point(182, 19);
-            BackupNameBox.Name = "txtPinYinSep";
-            BackupNameBox.Size = new System.Drawing.Size(23, 21);
-            BackupNameBox.TabIndex = 143;
-            BackupNameBox.Text = "-";
+            txtPinYinSep.Location = new System.Drawing.Point(182, 19);
+            txtPinYinSep.Name = "txtPinYinSep";
+            txtPinYinSep.Size = new System.Drawing.Size(23, 21);
+            txtPinYinSep.TabIndex = 143;
+            txtPinYinSep.Text = "-";
             // 
             // tpSummary
             // 
-            RestoreTab.Controls.Add(RestoreGroup);
-            RestoreTab.Location = new System.Drawing.Point(4, 14);
-            RestoreTab.Name = "tpSummary";
-            RestoreTab.Padding = new System.Windows.Forms.Padding(3);
-            RestoreTab.Size = new System.Drawing.Size(393, 162);
-            RestoreTab.TabIndex = 5;
-            RestoreTab.Text = "摘要";
-            RestoreTab.UseVisualStyleBackColor = true;
+            tpSummary.Controls.Add(groupBox8);
+            tpSummary.Location = new System.Drawing.Point(4, 14);
+            tpSummary.Name = "tpSummary";
+            tpSummary.Padding = new System.Windows.Forms.Padding(3);
+            tpSummary.Size = new System.Drawing.Size(393, 162);
+            tpSummary.TabIndex = 5;
+            tpSummary.Text = "摘要";
+            tpSummary.UseVisualStyleBackColor = true;
             // 
             // groupBox8
             // 
-            RestoreGroup.Controls.Add(RestoreSourceBox);
-            RestoreGroup.Controls.Add(RestoreBrowseButton);
-            RestoreGroup.Controls.Add(SummaryPrefixLabel);
-            RestoreGroup.Controls.Add(RestoreHintLabel);
-            RestoreGroup.Location = new System.Drawing.Point(3, 4);
-            RestoreGroup.Name = "groupBox8";
-            RestoreGroup.Size = new System.Drawing.Size(390, 156);
-            RestoreGroup.TabIndex = 141;
-            RestoreGroup.TabStop = false;
-            RestoreGroup.Text = "生成摘要";
+            groupBox8.Controls.Add(txtSummeryLength);
+            groupBox8.Controls.Add(btnSummaryOk);
+            groupBox8.Controls.Add(label21);
+            groupBox8.Controls.Add(label18);
+            groupBox8.Location = new System.Drawing.Point(3, 4);
+            groupBox8.Name = "groupBox8";
+            groupBox8.Size = new System.Drawing.Size(390, 156);
+            groupBox8.TabIndex = 141;
+            groupBox8.TabStop = false;
+            groupBox8.Text = "生成摘要";
             // 
             // txtSummeryLength
             // 
-            RestoreSourceBox.Location = new System.Drawing.Point(131, 20);
-            RestoreSourceBox.Name = "txtSummeryLength";
-            RestoreSourceBox.Size = new System.Drawing.Size(54, 21);
-            RestoreSourceBox.TabIndex = 133;
-            RestoreSourceBox.Text = "1000";
+            txtSummeryLength.Location = new System.Drawing.Point(131, 20);
+            txtSummeryLength.Name = "txtSummeryLength";
+            txtSummeryLength.Size = new System.Drawing.Size(54, 21);
+            txtSummeryLength.TabIndex = 133;
+            txtSummeryLength.Text = "1000";
             // 
             // btnSummaryOk
             // 
-            RestoreBrowseButton.Location = new System.Drawing.Point(252, 56);
-            RestoreBrowseButton.Name = "btnSummaryOk";
-            RestoreBrowseButton.Size = new System.Drawing.Size(60, 23);
-            RestoreBrowseButton.TabIndex = 140;
-            RestoreBrowseButton.Text = "确定";
-            RestoreBrowseButton.UseVisualStyleBackColor = true;
-            RestoreBrowseButton.Click += new System.EventHandler(AddSkipFilter);
+            btnSummaryOk.Location = new System.Drawing.Point(252, 56);
+            btnSummaryOk.Name = "btnSummaryOk";
+            btnSummaryOk.Size = new System.Drawing.Size(60, 23);
+            btnSummaryOk.TabIndex = 140;
+            btnSummaryOk.Text = "确定";
+            btnSummaryOk.UseVisualStyleBackColor = true;
+            btnSummaryOk.Click += new System.EventHandler(AddSkipFilter);
             // 
             // label21
             // 
-            SummaryPrefixLabel.AutoSize = true;
-            SummaryPrefixLabel.Font = new System.Drawing.Font("Tahoma", 8F);
-            SummaryPrefixLabel.Location = new System.Drawing.Point(22, 25);
-            SummaryPrefixLabel.Name = "label21";
-            SummaryPrefixLabel.Size = new System.Drawing.Size(103, 13);
-            SummaryPrefixLabel.TabIndex = 131;
-            SummaryPrefixLabel.Text = "生成摘要时截取前";
+            label21.AutoSize = true;
+            label21.Font = new System.Drawing.Font("Tahoma", 8F);
+            label21.Location = new System.Drawing.Point(22, 25);
+            label21.Name = "label21";
+            label21.Size = new System.Drawing.Size(103, 13);
+            label21.TabIndex = 131;
+            label21.Text = "生成摘要时截取前";
             // 
             // label18
             // 
-            RestoreHintLabel.AutoSize = true;
-            RestoreHintLabel.Font = new System.Drawing.Font("Tahoma", 8F);
-            RestoreHintLabel.Location = new System.Drawing.Point(192, 25);
-            RestoreHintLabel.Name = "label18";
-            RestoreHintLabel.Size = new System.Drawing.Size(31, 13);
-            RestoreHintLabel.TabIndex = 135;
-            RestoreHintLabel.Text = "字符";
+            label18.AutoSize = true;
+            label18.Font = new System.Drawing.Font("Tahoma", 8F);
+            label18.Location = new System.Drawing.Point(192, 25);
+            label18.Name = "label18";
+            label18.Size = new System.Drawing.Size(31, 13);
+            label18.TabIndex = 135;
+            label18.Text = "字符";
             // 
             // tpWordSeg
             // 
-            ImportTab.Controls.Add(ImportGroup);
-            ImportTab.Location = new System.Drawing.Point(4, 14);
-            ImportTab.Name = "tpWordSeg";
-            ImportTab.Padding = new System.Windows.Forms.Padding(3);
-            ImportTab.Size = new System.Drawing.Size(393, 162);
-            ImportTab.TabIndex = 6;
-            ImportTab.Text = "分词";
-            ImportTab.UseVisualStyleBackColor = true;
+            tpWordSeg.Controls.Add(groupBox10);
+            tpWordSeg.Location = new System.Drawing.Point(4, 14);
+            tpWordSeg.Name = "tpWordSeg";
+            tpWordSeg.Padding = new System.Windows.Forms.Padding(3);
+            tpWordSeg.Size = new System.Drawing.Size(393, 162);
+            tpWordSeg.TabIndex = 6;
+            tpWordSeg.Text = "分词";
+            tpWordSeg.UseVisualStyleBackColor = true;
             // 
             // groupBox10
             // 
-            ImportGroup.Controls.Add(ImportLabel);
-            ImportGroup.Controls.Add(ImportBrowseButton);
-            ImportGroup.Controls.Add(ImportPathBox);
-            ImportGroup.Controls.Add(ImportFormatLabel);
-            ImportGroup.Controls.Add(ImportEncodingLabel);
-            ImportGroup.Controls.Add(ImportEncodingBox);
-            ImportGroup.Location = new System.Drawing.Point(3, 4);
-            ImportGroup.Name = "groupBox10";
-            ImportGroup.Size = new System.Drawing.Size(390, 156);
-            ImportGroup.TabIndex = 145;
-            ImportGroup.TabStop = false;
-            ImportGroup.Text = "分词处理";
+            groupBox10.Controls.Add(label20);
+            groupBox10.Controls.Add(btnWordSegOk);
+            groupBox10.Controls.Add(txtSplitWordNum);
+            groupBox10.Controls.Add(label22);
+            groupBox10.Controls.Add(label19);
+            groupBox10.Controls.Add(txtSplitWordSep);
+            groupBox10.Location = new System.Drawing.Point(3, 4);
+            groupBox10.Name = "groupBox10";
+            groupBox10.Size = new System.Drawing.Size(390, 156);
+            groupBox10.TabIndex = 145;
+            groupBox10.TabStop = false;
+            groupBox10.Text = "分词处理";
             // 
             // label20
             // 
-            ImportLabel.AutoSize = true;
-            ImportLabel.Font = new System.Drawing.Font("Tahoma", 8F);
-            ImportLabel.Location = new System.Drawing.Point(20, 24);
-            ImportLabel.Name = "label20";
-            ImportLabel.Size = new System.Drawing.Size(115, 13);
-            ImportLabel.TabIndex = 139;
-            ImportLabel.Text = "分词处理后用分隔符";
+            label20.AutoSize = true;
+            label20.Font = new System.Drawing.Font("Tahoma", 8F);
+            label20.Location = new System.Drawing.Point(20, 24);
+            label20.Name = "label20";
+            label20.Size = new System.Drawing.Size(115, 13);
+            label20.TabIndex = 139;
+            label20.Text = "分词处理后用分隔符";
             // 
             // btnWordSegOk
             // 
-            ImportBrowseButton.Location = new System.Drawing.Point(252, 56);
-            ImportBrowseButton.Name = "btnWordSegOk";
-            ImportBrowseButton.Size = new System.Drawing.Size(60, 23);
-            ImportBrowseButton.TabIndex = 144;
-            ImportBrowseButton.Text = "确定";
-            ImportBrowseButton.UseVisualStyleBackColor = true;
-            ImportBrowseButton.Click += new System.EventHandler(AddDisplayCharsFilter);
+            btnWordSegOk.Location = new System.Drawing.Point(252, 56);
+            btnWordSegOk.Name = "btnWordSegOk";
+            btnWordSegOk.Size = new System.Drawing.Size(60, 23);
+            btnWordSegOk.TabIndex = 144;
+            btnWordSegOk.Text = "确定";
+            btnWordSegOk.UseVisualStyleBackColor = true;
+            btnWordSegOk.Click += new System.EventHandler(AddDisplayCharsFilter);
             // 
             // txtSplitWordNum
             // 
-            ImportPathBox.Location = new System.Drawing.Point(212, 19);
-            ImportPathBox.Name = "txtSplitWordNum";
-            ImportPathBox.Size = new System.Drawing.Size(25, 21);
-            ImportPathBox.TabIndex = 143;
-            ImportPathBox.Text = "5";
+            txtSplitWordNum.Location = new System.Drawing.Point(212, 19);
+            txtSplitWordNum.Name = "txtSplitWordNum";
+            txtSplitWordNum.Size = new System.Drawing.Size(25, 21);
+            txtSplitWordNum.TabIndex = 143;
+            txtSplitWordNum.Text = "5";
             // 
             // label22
             // 
-            ImportFormatLabel.AutoSize = true;
-            ImportFormatLabel.Font = new System.Drawing.Font("Tahoma", 8F);
-            ImportFormatLabel.Location = new System.Drawing.Point(242, 24);
-            ImportFormatLabel.Name = "label22";
-            ImportFormatLabel.Size = new System.Drawing.Size(67, 13);
-            ImportFormatLabel.TabIndex = 142;
-            ImportFormatLabel.Text = "个最高频词";
+            label22.AutoSize = true;
+            label22.Font = new System.Drawing.Font("Tahoma", 8F);
+            label22.Location = new System.Drawing.Point(242, 24);
+            label22.Name = "label22";
+            label22.Size = new System.Drawing.Size(67, 13);
+            label22.TabIndex = 142;
+            label22.Text = "个最高频词";
             // 
             // label19
             // 
-            ImportEncodingLabel.AutoSize = true;
-            ImportEncodingLabel.Font = new System.Drawing.Font("Tahoma", 8F);
-            ImportEncodingLabel.Location = new System.Drawing.Point(165, 24);
-            ImportEncodingLabel.Name = "label19";
-            ImportEncodingLabel.Size = new System.Drawing.Size(43, 13);
-            ImportEncodingLabel.TabIndex = 141;
-            ImportEncodingLabel.Text = "连接前";
+            label19.AutoSize = true;
+            label19.Font = new System.Drawing.Font("Tahoma", 8F);
+            label19.Location = new System.Drawing.Point(165, 24);
+            label19.Name = "label19";
+            label19.Size = new System.Drawing.Size(43, 13);
+            label19.TabIndex = 141;
+            label19.Text = "连接前";
             // 
             // txtSplitWordSep
             // 
-            ImportEncodingBox.Location = new System.Drawing.Point(137, 19);
-            ImportEncodingBox.Name = "txtSplitWordSep";
-            ImportEncodingBox.Size = new System.Drawing.Size(22, 21);
-            ImportEncodingBox.TabIndex = 140;
-            ImportEncodingBox.Text = "|";
+            txtSplitWordSep.Location = new System.Drawing.Point(137, 19);
+            txtSplitWordSep.Name = "txtSplitWordSep";
+            txtSplitWordSep.Size = new System.Drawing.Size(22, 21);
+            txtSplitWordSep.TabIndex = 140;
+            txtSplitWordSep.Text = "|";
             // 
             // tpContentRomove
             // 
-            ExportTab.Controls.Add(ExportGroup);
-            ExportTab.Location = new System.Drawing.Point(4, 14);
-            ExportTab.Name = "tpContentRomove";
-            ExportTab.Padding = new System.Windows.Forms.Padding(3);
-            ExportTab.Size = new System.Drawing.Size(393, 162);
-            ExportTab.TabIndex = 7;
-            ExportTab.Text = "内容过滤删除";
-            ExportTab.UseVisualStyleBackColor = true;
+            tpContentRomove.Controls.Add(groupBox5);
+            tpContentRomove.Location = new System.Drawing.Point(4, 14);
+            tpContentRomove.Name = "tpContentRomove";
+            tpContentRomove.Padding = new System.Windows.Forms.Padding(3);
+            tpContentRomove.Size = new System.Drawing.Size(393, 162);
+            tpContentRomove.TabIndex = 7;
+            tpContentRomove.Text = "内容过滤删除";
+            tpContentRomove.UseVisualStyleBackColor = true;
             // 
             // groupBox5
             // 
-            ExportGroup.Controls.Add(LimitsWarnLabel);
-            ExportGroup.Controls.Add(LimitsMinSpin);
-            ExportGroup.Controls.Add(LimitsUnitCombo);
-            ExportGroup.Controls.Add(LimitsCountLabel);
-            ExportGroup.Controls.Add(LimitsHelpLink);
-            ExportGroup.Controls.Add(LimitsDetailsLink);
-            ExportGroup.Controls.Add(LimitsWarnCheck);
-            ExportGroup.Controls.Add(ExportHeadersCheck);
-            ExportGroup.Controls.Add(ExportQuotesCheck);
-            ExportGroup.Controls.Add(ExportFolderLink);
-            ExportGroup.Controls.Add(ExportHighlight);
-            ExportGroup.Controls.Add(ExportOpenLink);
-            ExportGroup.Controls.Add(ExportAccentHighlight);
-            ExportGroup.Controls.Add(ExportFormatLabel);
-            ExportGroup.Controls.Add(ExportSizeLabel);
-            ExportGroup.Location = new System.Drawing.Point(3, 4);
-            ExportGroup.Name = "groupBox5";
-            ExportGroup.Size = new System.Drawing.Size(390, 156);
-            ExportGroup.TabIndex = 119;
-            ExportGroup.TabStop = false;
-            ExportGroup.Text = "内容过滤删除";
+            groupBox5.Controls.Add(label52);
+            groupBox5.Controls.Add(numLengthFiltValue);
+            groupBox5.Controls.Add(cmbLengthFiltOperator);
+            groupBox5.Controls.Add(label51);
+            groupBox5.Controls.Add(linkLabel2);
+            groupBox5.Controls.Add(linkLabel1);
+            groupBox5.Controls.Add(chkLengthFilte);
+            groupBox5.Controls.Add(ckLabelNotNull);
+            groupBox5.Controls.Add(ckLabelNotRepeat);
+            groupBox5.Controls.Add(llContentForbid);
+            groupBox5.Controls.Add(txtLabelContentForbid);
+            groupBox5.Controls.Add(llContentMust);
+            groupBox5.Controls.Add(txtLabelContentMust);
+            groupBox5.Controls.Add(label38);
+            groupBox5.Controls.Add(label29);
+            groupBox5.Location = new System.Drawing.Point(3, 4);
+            groupBox5.Name = "groupBox5";
+            groupBox5.Size = new System.Drawing.Size(390, 156);
+            groupBox5.TabIndex = 119;
+            groupBox5.TabStop = false;
+            groupBox5.Text = "内容过滤删除";
             // 
             // label52
             // 
-            LimitsWarnLabel.AutoSize = true;
-            LimitsWarnLabel.Location = new System.Drawing.Point(243, 122);
-            LimitsWarnLabel.Name = "label52";
-            LimitsWarnLabel.Size = new System.Drawing.Size(41, 12);
-            LimitsWarnLabel.TabIndex = 127;
-            LimitsWarnLabel.Text = "时过滤";
+            label52.AutoSize = true;
+            label52.Location = new System.Drawing.Point(243, 122);
+            label52.Name = "label52";
+            label52.Size = new System.Drawing.Size(41, 12);
+            label52.TabIndex = 127;
+            label52.Text = "时过滤";
             // 
             // numLengthFiltValue
             // 
-            LimitsMinSpin.Enabled = false;
-            LimitsMinSpin.Location = new System.Drawing.Point(182, 117);
-            LimitsMinSpin.Maximum = new decimal(new int[] {
+            numLengthFiltValue.Enabled = false;
+            numLengthFiltValue.Location = new System.Drawing.Point(182, 117);
+            numLengthFiltValue.Maximum = new decimal(new int[] {
 														100000000,
 														0,
 														0,
 														0});
-            LimitsMinSpin.Name = "numLengthFiltValue";
-            LimitsMinSpin.Size = new System.Drawing.Size(57, 21);
-            LimitsMinSpin.TabIndex = 126;
+            numLengthFiltValue.Name = "numLengthFiltValue";
+            numLengthFiltValue.Size = new System.Drawing.Size(57, 21);
+            numLengthFiltValue.TabIndex = 126;
             // 
             // cmbLengthFiltOperator
             // 
-            LimitsUnitCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            LimitsUnitCombo.Enabled = false;
-            LimitsUnitCombo.FormattingEnabled = true;
-            LimitsUnitCombo.Items.AddRange(new object[] {
+            cmbLengthFiltOperator.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            cmbLengthFiltOperator.Enabled = false;
+            cmbLengthFiltOperator.FormattingEnabled = true;
+            cmbLengthFiltOperator.Items.AddRange(new object[] {
 												"大于",
 												"小于",
 												"等于",
 												"不等于"});
-            LimitsUnitCombo.Location = new System.Drawing.Point(102, 117);
-            LimitsUnitCombo.Name = "cmbLengthFiltOperator";
-            LimitsUnitCombo.Size = new System.Drawing.Size(62, 20);
-            LimitsUnitCombo.TabIndex = 125;
+            cmbLengthFiltOperator.Location = new System.Drawing.Point(102, 117);
+            cmbLengthFiltOperator.Name = "cmbLengthFiltOperator";
+            cmbLengthFiltOperator.Size = new System.Drawing.Size(62, 20);
+            cmbLengthFiltOperator.TabIndex = 125;
             // 
             // label51
             // 
-            LimitsCountLabel.Location = new System.Drawing.Point(304, 24);
-            LimitsCountLabel.Name = "label51";
-            LimitsCountLabel.Size = new System.Drawing.Size(78, 84);
-            LimitsCountLabel.TabIndex = 124;
-            LimitsCountLabel.Text = "| 为只包含多个中的一个即可，↑为多个条件必须都包含。两个标记不能同时使用";
+            label51.Location = new System.Drawing.Point(304, 24);
+            label51.Name = "label51";
+            label51.Size = new System.Drawing.Size(78, 84);
+            label51.TabIndex = 124;
+            label51.Text = "| 为只包含多个中的一个即可，↑为多个条件必须都包含。两个标记不能同时使用";
             // 
             // linkLabel2
             // 
-            LimitsHelpLink.AutoSize = true;
-            LimitsHelpLink.Location = new System.Drawing.Point(284, 57);
-            LimitsHelpLink.Name = "linkLabel2";
-            LimitsHelpLink.Size = new System.Drawing.Size(17, 12);
-            LimitsHelpLink.TabIndex = 123;
-            LimitsHelpLink.TabStop = true;
-            LimitsHelpLink.Text = "↑";
-            LimitsHelpLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertUpArrowIntoTargetText);
+            linkLabel2.AutoSize = true;
+            linkLabel2.Location = new System.Drawing.Point(284, 57);
+            linkLabel2.Name = "linkLabel2";
+            linkLabel2.Size = new System.Drawing.Size(17, 12);
+            linkLabel2.TabIndex = 123;
+            linkLabel2.TabStop = true;
+            linkLabel2.Text = "↑";
+            linkLabel2.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertUpArrowIntoTargetText);
             // 
             // linkLabel1
             // 
-            LimitsDetailsLink.AutoSize = true;
-            LimitsDetailsLink.Location = new System.Drawing.Point(284, 28);
-            LimitsDetailsLink.Name = "linkLabel1";
-            LimitsDetailsLink.Size = new System.Drawing.Size(17, 12);
-            LimitsDetailsLink.TabIndex = 123;
-            LimitsDetailsLink.TabStop = true;
-            LimitsDetailsLink.Text = "↑";
-            LimitsDetailsLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertUpArrowIntoSourceText);
+            linkLabel1.AutoSize = true;
+            linkLabel1.Location = new System.Drawing.Point(284, 28);
+            linkLabel1.Name = "linkLabel1";
+            linkLabel1.Size = new System.Drawing.Size(17, 12);
+            linkLabel1.TabIndex = 123;
+            linkLabel1.TabStop = true;
+            linkLabel1.Text = "↑";
+            linkLabel1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertUpArrowIntoSourceText);
             // 
             // chkLengthFilte
             // 
-            LimitsWarnCheck.AutoSize = true;
-            LimitsWarnCheck.Location = new System.Drawing.Point(12, 120);
-            LimitsWarnCheck.Name = "chkLengthFilte";
-            LimitsWarnCheck.Size = new System.Drawing.Size(84, 16);
-            LimitsWarnCheck.TabIndex = 121;
-            LimitsWarnCheck.Text = "当内容长度";
-            LimitsWarnCheck.UseVisualStyleBackColor = true;
-            LimitsWarnCheck.CheckedChanged += new System.EventHandler(ToggleDependentControls);
+            chkLengthFilte.AutoSize = true;
+            chkLengthFilte.Location = new System.Drawing.Point(12, 120);
+            chkLengthFilte.Name = "chkLengthFilte";
+            chkLengthFilte.Size = new System.Drawing.Size(84, 16);
+            chkLengthFilte.TabIndex = 121;
+            chkLengthFilte.Text = "当内容长度";
+            chkLengthFilte.UseVisualStyleBackColor = true;
+            chkLengthFilte.CheckedChanged += new System.EventHandler(ToggleDependentControls);
             // 
             // ckLabelNotNull
             // 
-            ExportHeadersCheck.AutoSize = true;
-            ExportHeadersCheck.Location = new System.Drawing.Point(12, 90);
-            ExportHeadersCheck.Name = "ckLabelNotNull";
-            ExportHeadersCheck.Size = new System.Drawing.Size(120, 16);
-            ExportHeadersCheck.TabIndex = 121;
-            ExportHeadersCheck.Text = "采集结果不得为空";
-            ExportHeadersCheck.UseVisualStyleBackColor = true;
+            ckLabelNotNull.AutoSize = true;
+            ckLabelNotNull.Location = new System.Drawing.Point(12, 90);
+            ckLabelNotNull.Name = "ckLabelNotNull";
+            ckLabelNotNull.Size = new System.Drawing.Size(120, 16);
+            ckLabelNotNull.TabIndex = 121;
+            ckLabelNotNull.Text = "采集结果不得为空";
+            ckLabelNotNull.UseVisualStyleBackColor = true;
             // 
             // ckLabelNotRepeat
             // 
-            ExportQuotesCheck.AutoSize = true;
-            ExportQuotesCheck.Location = new System.Drawing.Point(153, 90);
-            ExportQuotesCheck.Name = "ckLabelNotRepeat";
-            ExportQuotesCheck.Size = new System.Drawing.Size(120, 16);
-            ExportQuotesCheck.TabIndex = 122;
-            ExportQuotesCheck.Text = "采集结果不得重复";
-            ExportQuotesCheck.UseVisualStyleBackColor = true;
+            ckLabelNotRepeat.AutoSize = true;
+            ckLabelNotRepeat.Location = new System.Drawing.Point(153, 90);
+            ckLabelNotRepeat.Name = "ckLabelNotRepeat";
+            ckLabelNotRepeat.Size = new System.Drawing.Size(120, 16);
+            ckLabelNotRepeat.TabIndex = 122;
+            ckLabelNotRepeat.Text = "采集结果不得重复";
+            ckLabelNotRepeat.UseVisualStyleBackColor = true;
             // 
             // llContentForbid
             // 
-            ExportFolderLink.AutoSize = true;
-            ExportFolderLink.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            ExportFolderLink.Location = new System.Drawing.Point(270, 58);
-            ExportFolderLink.Name = "llContentForbid";
-            ExportFolderLink.Size = new System.Drawing.Size(11, 12);
-            ExportFolderLink.TabIndex = 34;
-            ExportFolderLink.TabStop = true;
-            ExportFolderLink.Text = "|";
-            ExportFolderLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertPipeIntoTargetText);
+            llContentForbid.AutoSize = true;
+            llContentForbid.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            llContentForbid.Location = new System.Drawing.Point(270, 58);
+            llContentForbid.Name = "llContentForbid";
+            llContentForbid.Size = new System.Drawing.Size(11, 12);
+            llContentForbid.TabIndex = 34;
+            llContentForbid.TabStop = true;
+            llContentForbid.Text = "|";
+            llContentForbid.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertPipeIntoTargetText);
             // 
             // txtLabelContentForbid
             // 
-            ExportHighlight.CommonHighlightStrs = "";
-            ExportHighlight.DetectUrls = false;
-            ExportHighlight.Font = new System.Drawing.Font("宋体", 9F);
-            ExportHighlight.HighlightColor = System.Drawing.Color.Green;
-            ExportHighlight.IsBold = true;
-            ExportHighlight.Location = new System.Drawing.Point(93, 54);
-            ExportHighlight.Name = "txtLabelContentForbid";
-            ExportHighlight.RegexStrs = "(?<!\\\\)\\|%|%(?<!\\\\)\\↑";
-            ExportHighlight.ScrollBars = System.Windows.Forms.RichTextBoxScrollBars.None;
-            ExportHighlight.Size = new System.Drawing.Size(170, 21);
-            ExportHighlight.TabIndex = 36;
-            ExportHighlight.Text = "";
-            ExportHighlight.TransferedStrs = "";
-            ExportHighlight.WordWrap = false;
+            txtLabelContentForbid.CommonHighlightStrs = "";
+            txtLabelContentForbid.DetectUrls = false;
+            txtLabelContentForbid.Font = new System.Drawing.Font("宋体", 9F);
+            txtLabelContentForbid.HighlightColor = System.Drawing.Color.Green;
+            txtLabelContentForbid.IsBold = true;
+            txtLabelContentForbid.Location = new System.Drawing.Point(93, 54);
+            txtLabelContentForbid.Name = "txtLabelContentForbid";
+            txtLabelContentForbid.RegexStrs = "(?<!\\\\)\\|%|%(?<!\\\\)\\↑";
+            txtLabelContentForbid.ScrollBars = System.Windows.Forms.RichTextBoxScrollBars.None;
+            txtLabelContentForbid.Size = new System.Drawing.Size(170, 21);
+            txtLabelContentForbid.TabIndex = 36;
+            txtLabelContentForbid.Text = "";
+            txtLabelContentForbid.TransferedStrs = "";
+            txtLabelContentForbid.WordWrap = false;
             // 
             // llContentMust
             // 
-            ExportOpenLink.AutoSize = true;
-            ExportOpenLink.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            ExportOpenLink.Location = new System.Drawing.Point(269, 28);
-            ExportOpenLink.Name = "llContentMust";
-            ExportOpenLink.Size = new System.Drawing.Size(11, 12);
-            ExportOpenLink.TabIndex = 31;
-            ExportOpenLink.TabStop = true;
-            ExportOpenLink.Text = "|";
-            ExportOpenLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertPipeIntoSourceText);
+            llContentMust.AutoSize = true;
+            llContentMust.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            llContentMust.Location = new System.Drawing.Point(269, 28);
+            llContentMust.Name = "llContentMust";
+            llContentMust.Size = new System.Drawing.Size(11, 12);
+            llContentMust.TabIndex = 31;
+            llContentMust.TabStop = true;
+            llContentMust.Text = "|";
+            llContentMust.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertPipeIntoSourceText);
             // 
             // txtLabelContentMust
             // 
-            ExportAccentHighlight.CommonHighlightStrs = "";
-            ExportAccentHighlight.DetectUrls = false;
-            ExportAccentHighlight.Font = new System.Drawing.Font("宋体", 9F);
-            ExportAccentHighlight.HighlightColor = System.Drawing.Color.Green;
-            ExportAccentHighlight.IsBold = true;
-            ExportAccentHighlight.Location = new System.Drawing.Point(93, 23);
-            ExportAccentHighlight.Name = "txtLabelContentMust";
-            ExportAccentHighlight.RegexStrs = "(?<!\\\\)\\|%|%(?<!\\\\)\\↑";
-            ExportAccentHighlight.ScrollBars = System.Windows.Forms.RichTextBoxScrollBars.None;
-            ExportAccentHighlight.Size = new System.Drawing.Size(171, 21);
-            ExportAccentHighlight.TabIndex = 33;
-            ExportAccentHighlight.Text = "";
-            ExportAccentHighlight.TransferedStrs = "";
-            ExportAccentHighlight.WordWrap = false;
+            txtLabelContentMust.CommonHighlightStrs = "";
+            txtLabelContentMust.DetectUrls = false;
+            txtLabelContentMust.Font = new System.Drawing.Font("宋体", 9F);
+            txtLabelContentMust.HighlightColor = System.Drawing.Color.Green;
+            txtLabelContentMust.IsBold = true;
+            txtLabelContentMust.Location = new System.Drawing.Point(93, 23);
+            txtLabelContentMust.Name = "txtLabelContentMust";
+            txtLabelContentMust.RegexStrs = "(?<!\\\\)\\|%|%(?<!\\\\)\\↑";
+            txtLabelContentMust.ScrollBars = System.Windows.Forms.RichTextBoxScrollBars.None;
+            txtLabelContentMust.Size = new System.Drawing.Size(171, 21);
+            txtLabelContentMust.TabIndex = 33;
+            txtLabelContentMust.Text = "";
+            txtLabelContentMust.TransferedStrs = "";
+            txtLabelContentMust.WordWrap = false;
             // 
             // label38
             // 
-            ExportFormatLabel.AutoSize = true;
-            ExportFormatLabel.Location = new System.Drawing.Point(10, 59);
-            ExportFormatLabel.Name = "label38";
-            ExportFormatLabel.Size = new System.Drawing.Size(77, 12);
-            ExportFormatLabel.TabIndex = 120;
-            ExportFormatLabel.Text = "内容不得包含";
+            label38.AutoSize = true;
+            label38.Location = new System.Drawing.Point(10, 59);
+            label38.Name = "label38";
+            label38.Size = new System.Drawing.Size(77, 12);
+            label38.TabIndex = 120;
+            label38.Text = "内容不得包含";
             // 
             // label29
             // 
-            ExportSizeLabel.AutoSize = true;
-            ExportSizeLabel.Location = new System.Drawing.Point(10, 28);
-            ExportSizeLabel.Name = "label29";
-            ExportSizeLabel.Size = new System.Drawing.Size(77, 12);
-            ExportSizeLabel.TabIndex = 120;
-            ExportSizeLabel.Text = "内容必须包含";
+            label29.AutoSize = true;
+            label29.Location = new System.Drawing.Point(10, 28);
+            label29.Name = "label29";
+            label29.Size = new System.Drawing.Size(77, 12);
+            label29.TabIndex = 120;
+            label29.Text = "内容必须包含";
             // 
             // tpFileDownOption
             // 
-            MonitorTab.Controls.Add(MonitorGroup);
-            MonitorTab.Location = new System.Drawing.Point(4, 14);
-            MonitorTab.Name = "tpFileDownOption";
-            MonitorTab.Padding = new System.Windows.Forms.Padding(3);
-            MonitorTab.Size = new System.Drawing.Size(393, 162);
-            MonitorTab.TabIndex = 8;
-            MonitorTab.Text = "文件下载";
-            MonitorTab.UseVisualStyleBackColor = true;
+            tpFileDownOption.Controls.Add(groupBox2);
+            tpFileDownOption.Location = new System.Drawing.Point(4, 14);
+            tpFileDownOption.Name = "tpFileDownOption";
+            tpFileDownOption.Padding = new System.Windows.Forms.Padding(3);
+            tpFileDownOption.Size = new System.Drawing.Size(393, 162);
+            tpFileDownOption.TabIndex = 8;
+            tpFileDownOption.Text = "文件下载";
+            tpFileDownOption.UseVisualStyleBackColor = true;
             // 
             // groupBox2
             // 
-            MonitorGroup.Controls.Add(MonitorSelectorOne);
-            MonitorGroup.Controls.Add(MonitorSelectorTwo);
-            MonitorGroup.Controls.Add(MonitorEnableCheck);
-            MonitorGroup.Controls.Add(MonitorDetailsLink);
-            MonitorGroup.Controls.Add(MonitorAlertCheck);
-            MonitorGroup.Controls.Add(MonitorHistoryLink);
-            MonitorGroup.Controls.Add(MonitorHighlight);
-            MonitorGroup.Controls.Add(MonitorAccentHighlight);
-            MonitorGroup.Controls.Add(MonitorLabel);
-            MonitorGroup.Controls.Add(MonitorSoundCheck);
-            MonitorGroup.Controls.Add(MonitorHintLabel);
-            MonitorGroup.Controls.Add(MonitorBarHighlight);
-            MonitorGroup.Controls.Add(MonitorStatusLabel);
-            MonitorGroup.Controls.Add(MonitorAutoStartCheck);
-            MonitorGroup.Location = new System.Drawing.Point(3, 4);
-            MonitorGroup.Name = "groupBox2";
-            MonitorGroup.Size = new System.Drawing.Size(390, 156);
-            MonitorGroup.TabIndex = 122;
-            MonitorGroup.TabStop = false;
-            MonitorGroup.Text = "文件下载选项";
+            groupBox2.Controls.Add(selectFileName);
+            groupBox2.Controls.Add(selectDir);
+            groupBox2.Controls.Add(ckDownloadOtherFile);
+            groupBox2.Controls.Add(llFileNameOr);
+            groupBox2.Controls.Add(ckDownloadImage);
+            groupBox2.Controls.Add(llFileNameMust);
+            groupBox2.Controls.Add(hlFileUrlMust);
+            groupBox2.Controls.Add(hlFileSaveDir);
+            groupBox2.Controls.Add(label23);
+            groupBox2.Controls.Add(ckOnlyFetchValidUrl);
+            groupBox2.Controls.Add(label24);
+            groupBox2.Controls.Add(hlFileSaveFormat);
+            groupBox2.Controls.Add(label35);
+            groupBox2.Controls.Add(ckFillRelativeUrl);
+            groupBox2.Location = new System.Drawing.Point(3, 4);
+            groupBox2.Name = "groupBox2";
+            groupBox2.Size = new System.Drawing.Size(390, 156);
+            groupBox2.TabIndex = 122;
+            groupBox2.TabStop = false;
+            groupBox2.Text = "文件下载选项";
             // 
             // selectFileName
             // 
-            MonitorSelectorOne.BackColor = System.Drawing.Color.Transparent;
-            MonitorSelectorOne.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("selectFileName.BackgroundImage")));
-            MonitorSelectorOne.Location = new System.Drawing.Point(321, 129);
-            MonitorSelectorOne.Name = "selectFileName";
-            MonitorSelectorOne.Size = new System.Drawing.Size(10, 11);
-            MonitorSelectorOne.TabIndex = 75;
-            MonitorSelectorOne.Click += new System.EventHandler(ShowMenuAtTargetPanel);
+            selectFileName.BackColor = System.Drawing.Color.Transparent;
+            selectFileName.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("selectFileName.BackgroundImage")));
+            selectFileName.Location = new System.Drawing.Point(321, 129);
+            selectFileName.Name = "selectFileName";
+            selectFileName.Size = new System.Drawing.Size(10, 11);
+            selectFileName.TabIndex = 75;
+            selectFileName.Click += new System.EventHandler(ShowMenuAtTargetPanel);
             // 
             // selectDir
             // 
-            MonitorSelectorTwo.BackColor = System.Drawing.Color.Transparent;
-            MonitorSelectorTwo.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("selectDir.BackgroundImage")));
-            MonitorSelectorTwo.Location = new System.Drawing.Point(321, 102);
-            MonitorSelectorTwo.Name = "selectDir";
-            MonitorSelectorTwo.Size = new System.Drawing.Size(10, 11);
-            MonitorSelectorTwo.TabIndex = 74;
-            MonitorSelectorTwo.Click += new System.EventHandler(ShowMenuAtSourcePanel);
+            selectDir.BackColor = System.Drawing.Color.Transparent;
+            selectDir.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("selectDir.BackgroundImage")));
+            selectDir.Location = new System.Drawing.Point(321, 102);
+            selectDir.Name = "selectDir";
+            selectDir.Size = new System.Drawing.Size(10, 11);
+            selectDir.TabIndex = 74;
+            selectDir.Click += new System.EventHandler(ShowMenuAtSourcePanel);
             // 
             // ckDownloadOtherFile
             // 
-            MonitorEnableCheck.AutoSize = true;
-            MonitorEnableCheck.Location = new System.Drawing.Point(216, 44);
-            MonitorEnableCheck.Name = "ckDownloadOtherFile";
-            MonitorEnableCheck.Size = new System.Drawing.Size(108, 16);
-            MonitorEnableCheck.TabIndex = 2;
-            MonitorEnableCheck.Text = "探测文件并下载";
-            MonitorEnableCheck.UseVisualStyleBackColor = true;
-            MonitorEnableCheck.CheckedChanged += new System.EventHandler(ToggleOptionAEnablesInput);
+            ckDownloadOtherFile.AutoSize = true;
+            ckDownloadOtherFile.Location = new System.Drawing.Point(216, 44);
+            ckDownloadOtherFile.Name = "ckDownloadOtherFile";
+            ckDownloadOtherFile.Size = new System.Drawing.Size(108, 16);
+            ckDownloadOtherFile.TabIndex = 2;
+            ckDownloadOtherFile.Text = "探测文件并下载";
+            ckDownloadOtherFile.UseVisualStyleBackColor = true;
+            ckDownloadOtherFile.CheckedChanged += new System.EventHandler(ToggleOptionAEnablesInput);
             // 
             // llFileNameOr
             // 
-            MonitorDetailsLink.AutoSize = true;
-            MonitorDetailsLink.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            MonitorDetailsLink.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
-            MonitorDetailsLink.Location = new System.Drawing.Point(340, 76);
-            MonitorDetailsLink.Name = "llFileNameOr";
-            MonitorDetailsLink.Size = new System.Drawing.Size(11, 12);
-            MonitorDetailsLink.TabIndex = 67;
-            MonitorDetailsLink.TabStop = true;
-            MonitorDetailsLink.Text = "|";
-            MonitorDetailsLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertPipeIntoResultText);
+            llFileNameOr.AutoSize = true;
+            llFileNameOr.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            llFileNameOr.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
+            llFileNameOr.Location = new System.Drawing.Point(340, 76);
+            llFileNameOr.Name = "llFileNameOr";
+            llFileNameOr.Size = new System.Drawing.Size(11, 12);
+            llFileNameOr.TabIndex = 67;
+            llFileNameOr.TabStop = true;
+            llFileNameOr.Text = "|";
+            llFileNameOr.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertPipeIntoResultText);
             // 
             // ckDownloadImage
             // 
-            MonitorAlertCheck.AutoSize = true;
-            MonitorAlertCheck.Location = new System.Drawing.Point(216, 21);
-            MonitorAlertCheck.Name = "ckDownloadImage";
-            MonitorAlertCheck.Size = new System.Drawing.Size(72, 16);
-            MonitorAlertCheck.TabIndex = 0;
-            MonitorAlertCheck.Text = "下载图片";
-            MonitorAlertCheck.UseVisualStyleBackColor = true;
+            ckDownloadImage.AutoSize = true;
+            ckDownloadImage.Location = new System.Drawing.Point(216, 21);
+            ckDownloadImage.Name = "ckDownloadImage";
+            ckDownloadImage.Size = new System.Drawing.Size(72, 16);
+            ckDownloadImage.TabIndex = 0;
+            ckDownloadImage.Text = "下载图片";
+            ckDownloadImage.UseVisualStyleBackColor = true;
             // 
             // llFileNameMust
             // 
-            MonitorHistoryLink.AutoSize = true;
-            MonitorHistoryLink.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            MonitorHistoryLink.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
-            MonitorHistoryLink.Location = new System.Drawing.Point(318, 76);
-            MonitorHistoryLink.Name = "llFileNameMust";
-            MonitorHistoryLink.Size = new System.Drawing.Size(23, 12);
-            MonitorHistoryLink.TabIndex = 66;
-            MonitorHistoryLink.TabStop = true;
-            MonitorHistoryLink.Text = "(*)";
-            MonitorHistoryLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertCounterMarkerText);
+            llFileNameMust.AutoSize = true;
+            llFileNameMust.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            llFileNameMust.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
+            llFileNameMust.Location = new System.Drawing.Point(318, 76);
+            llFileNameMust.Name = "llFileNameMust";
+            llFileNameMust.Size = new System.Drawing.Size(23, 12);
+            llFileNameMust.TabIndex = 66;
+            llFileNameMust.TabStop = true;
+            llFileNameMust.Text = "(*)";
+            llFileNameMust.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertCounterMarkerText);
             // 
             // hlFileUrlMust
             // 
-            MonitorHighlight.CommonHighlightStrs = "(*)%|%|";
-            MonitorHighlight.DetectUrls = false;
-            MonitorHighlight.HighlightColor = System.Drawing.Color.Green;
-            MonitorHighlight.IsBold = true;
-            MonitorHighlight.Location = new System.Drawing.Point(98, 71);
-            MonitorHighlight.Name = "hlFileUrlMust";
-            MonitorHighlight.RegexStrs = "";
-            MonitorHighlight.ScrollBars = System.Windows.Forms.RichTextBoxScrollBars.None;
-            MonitorHighlight.Size = new System.Drawing.Size(208, 21);
-            MonitorHighlight.TabIndex = 65;
-            MonitorHighlight.Text = "";
-            MonitorHighlight.TransferedStrs = "";
-            MonitorHighlight.WordWrap = false;
+            hlFileUrlMust.CommonHighlightStrs = "(*)%|%|";
+            hlFileUrlMust.DetectUrls = false;
+            hlFileUrlMust.HighlightColor = System.Drawing.Color.Green;
+            hlFileUrlMust.IsBold = true;
+            hlFileUrlMust.Location = new System.Drawing.Point(98, 71);
+            hlFileUrlMust.Name = "hlFileUrlMust";
+            hlFileUrlMust.RegexStrs = "";
+            hlFileUrlMust.ScrollBars = System.Windows.Forms.RichTextBoxScrollBars.None;
+            hlFileUrlMust.Size = new System.Drawing.Size(208, 21);
+            hlFileUrlMust.TabIndex = 65;
+            hlFileUrlMust.Text = "";
+            hlFileUrlMust.TransferedStrs = "";
+            hlFileUrlMust.WordWrap = false;
             // 
             // hlFileSaveDir
             // 
-            MonitorAccentHighlight.CommonHighlightStrs = "[原文件名]%|%[自增ID]%|%[自增ID]%|%[任务名]%|%d%|%M%|%y%|%g%|%h%|%H%|%s%|%m%|%f%|%t%|%z%|%F%|%K%|%[文件扩展名]";
-            MonitorAccentHighlight.DetectUrls = false;
-            MonitorAccentHighlight.HighlightColor = System.Drawing.Color.Green;
-            MonitorAccentHighlight.IsBold = true;
-            MonitorAccentHighlight.Location = new System.Drawing.Point(98, 98);
-            MonitorAccentHighlight.Name = "hlFileSaveDir";
-            MonitorAccentHighlight.RegexStrs = "\\[标签:[^/:,\\*\\?\\+<>\\|\\\\[\\]\"]+\\]";
-            MonitorAccentHighlight.ScrollBars = System.Windows.Forms.RichTextBoxScrollBars.None;
-            MonitorAccentHighlight.Size = new System.Drawing.Size(208, 21);
-            MonitorAccentHighlight.TabIndex = 73;
-            MonitorAccentHighlight.Text = "";
-            MonitorAccentHighlight.TransferedStrs = "%|%d%|%M%|%y%|%g%|%h%|%H%|%s%|%m%|%f%|%t%|%z%|%F%|%K";
-            MonitorAccentHighlight.WordWrap = false;
+            hlFileSaveDir.CommonHighlightStrs = "[原文件名]%|%[自增ID]%|%[自增ID]%|%[任务名]%|%d%|%M%|%y%|%g%|%h%|%H%|%s%|%m%|%f%|%t%|%z%|%F%|%K%|%[文件扩展名]";
+            hlFileSaveDir.DetectUrls = false;
+            hlFileSaveDir.HighlightColor = System.Drawing.Color.Green;
+            hlFileSaveDir.IsBold = true;
+            hlFileSaveDir.Location = new System.Drawing.Point(98, 98);
+            hlFileSaveDir.Name = "hlFileSaveDir";
+            hlFileSaveDir.RegexStrs = "\\[标签:[^/:,\\*\\?\\+<>\\|\\\\[\\]\"]+\\]";
+            hlFileSaveDir.ScrollBars = System.Windows.Forms.RichTextBoxScrollBars.None;
+            hlFileSaveDir.Size = new System.Drawing.Size(208, 21);
+            hlFileSaveDir.TabIndex = 73;
+            hlFileSaveDir.Text = "";
+            hlFileSaveDir.TransferedStrs = "%|%d%|%M%|%y%|%g%|%h%|%H%|%s%|%m%|%f%|%t%|%z%|%F%|%K";
+            hlFileSaveDir.WordWrap = false;
             // 
             // label23
             // 
-            MonitorLabel.AutoSize = true;
-            MonitorLabel.Location = new System.Drawing.Point(14, 101);
-            MonitorLabel.Name = "label23";
-            MonitorLabel.Size = new System.Drawing.Size(77, 12);
-            MonitorLabel.TabIndex = 72;
-            MonitorLabel.Text = "文件保存目录";
+            label23.AutoSize = true;
+            label23.Location = new System.Drawing.Point(14, 101);
+            label23.Name = "label23";
+            label23.Size = new System.Drawing.Size(77, 12);
+            label23.TabIndex = 72;
+            label23.Text = "文件保存目录";
             // 
             // ckOnlyFetchValidUrl
             // 
-            MonitorSoundCheck.AutoSize = true;
-            MonitorSoundCheck.Location = new System.Drawing.Point(16, 46);
-            MonitorSoundCheck.Name = "ckOnlyFetchValidUrl";
-            MonitorSoundCheck.Size = new System.Drawing.Size(168, 16);
-            MonitorSoundCheck.TabIndex = 3;
-            MonitorSoundCheck.Text = "探测文件真实地址但不下载";
-            MonitorSoundCheck.UseVisualStyleBackColor = true;
-            MonitorSoundCheck.CheckedChanged += new System.EventHandler(ToggleOptionBEnablesInput);
+            ckOnlyFetchValidUrl.AutoSize = true;
+            ckOnlyFetchValidUrl.Location = new System.Drawing.Point(16, 46);
+            ckOnlyFetchValidUrl.Name = "ckOnlyFetchValidUrl";
+            ckOnlyFetchValidUrl.Size = new System.Drawing.Size(168, 16);
+            ckOnlyFetchValidUrl.TabIndex = 3;
+            ckOnlyFetchValidUrl.Text = "探测文件真实地址但不下载";
+            ckOnlyFetchValidUrl.UseVisualStyleBackColor = true;
+            ckOnlyFetchValidUrl.CheckedChanged += new System.EventHandler(ToggleOptionBEnablesInput);
             // 
             // label24
             // 
-            MonitorHintLabel.AutoSize = true;
-            MonitorHintLabel.Font = new System.Drawing.Font("Tahoma", 8F);
-            MonitorHintLabel.ForeColor = System.Drawing.Color.Black;
-            MonitorHintLabel.Location = new System.Drawing.Point(12, 73);
-            MonitorHintLabel.Name = "label24";
-            MonitorHintLabel.Size = new System.Drawing.Size(79, 13);
-            MonitorHintLabel.TabIndex = 53;
-            MonitorHintLabel.Text = "文件地址必含";
+            label24.AutoSize = true;
+            label24.Font = new System.Drawing.Font("Tahoma", 8F);
+            label24.ForeColor = System.Drawing.Color.Black;
+            label24.Location = new System.Drawing.Point(12, 73);
+            label24.Name = "label24";
+            label24.Size = new System.Drawing.Size(79, 13);
+            label24.TabIndex = 53;
+            label24.Text = "文件地址必含";
             // 
             // hlFileSaveFormat
             // 
-            MonitorBarHighlight.CommonHighlightStrs = "[随机文件名]%|%[原文件名]%|%[自增ID]%|%[自增ID]%|%[任务名]%|%d%|%M%|%y%|%g%|%h%|%H%|%s%|%m%|%f%|%t%|%z%|%F%|%K%|%[文件扩展名]";
-            MonitorBarHighlight.DetectUrls = false;
-            MonitorBarHighlight.HighlightColor = System.Drawing.Color.Green;
-            MonitorBarHighlight.IsBold = true;
-            MonitorBarHighlight.Location = new System.Drawing.Point(98, 124);
-            MonitorBarHighlight.Name = "hlFileSaveFormat";
-            MonitorBarHighlight.RegexStrs = "\\[标签:[^/:,\\*\\?\\+<>\\|\\\\[\\]\"]+\\]";
-            MonitorBarHighlight.ScrollBars = System.Windows.Forms.RichTextBoxScrollBars.None;
-            MonitorBarHighlight.Size = new System.Drawing.Size(208, 21);
-            MonitorBarHighlight.TabIndex = 70;
-            MonitorBarHighlight.Text = "";
-            MonitorBarHighlight.TransferedStrs = "d%|%M%|%y%|%g%|%h%|%H%|%s%|%m%|%f%|%t%|%z%|%F%|%K";
-            MonitorBarHighlight.WordWrap = false;
+            hlFileSaveFormat.CommonHighlightStrs = "[随机文件名]%|%[原文件名]%|%[自增ID]%|%[自增ID]%|%[任务名]%|%d%|%M%|%y%|%g%|%h%|%H%|%s%|%m%|%f%|%t%|%z%|%F%|%K%|%[文件扩展名]";
+            hlFileSaveFormat.DetectUrls = false;
+            hlFileSaveFormat.HighlightColor = System.Drawing.Color.Green;
+            hlFileSaveFormat.IsBold = true;
+            hlFileSaveFormat.Location = new System.Drawing.Point(98, 124);
+            hlFileSaveFormat.Name = "hlFileSaveFormat";
+            hlFileSaveFormat.RegexStrs = "\\[标签:[^/:,\\*\\?\\+<>\\|\\\\[\\]\"]+\\]";
+            hlFileSaveFormat.ScrollBars = System.Windows.Forms.RichTextBoxScrollBars.None;
+            hlFileSaveFormat.Size = new System.Drawing.Size(208, 21);
+            hlFileSaveFormat.TabIndex = 70;
+            hlFileSaveFormat.Text = "";
+            hlFileSaveFormat.TransferedStrs = "d%|%M%|%y%|%g%|%h%|%H%|%s%|%m%|%f%|%t%|%z%|%F%|%K";
+            hlFileSaveFormat.WordWrap = false;
             // 
             // label35
             // 
-            MonitorStatusLabel.AutoSize = true;
-            MonitorStatusLabel.Location = new System.Drawing.Point(14, 128);
-            MonitorStatusLabel.Name = "label35";
-            MonitorStatusLabel.Size = new System.Drawing.Size(77, 12);
-            MonitorStatusLabel.TabIndex = 69;
-            MonitorStatusLabel.Text = "文件保存格式";
+            label35.AutoSize = true;
+            label35.Location = new System.Drawing.Point(14, 128);
+            label35.Name = "label35";
+            label35.Size = new System.Drawing.Size(77, 12);
+            label35.TabIndex = 69;
+            label35.Text = "文件保存格式";
             // 
             // ckFillRelativeUrl
             // 
-            MonitorAutoStartCheck.AutoSize = true;
-            MonitorAutoStartCheck.Location = new System.Drawing.Point(16, 21);
-            MonitorAutoStartCheck.Name = "ckFillRelativeUrl";
-            MonitorAutoStartCheck.Size = new System.Drawing.Size(168, 16);
-            MonitorAutoStartCheck.TabIndex = 4;
-            MonitorAutoStartCheck.Text = "将相对地址补全为绝对地址";
-            MonitorAutoStartCheck.UseVisualStyleBackColor = true;
+            ckFillRelativeUrl.AutoSize = true;
+            ckFillRelativeUrl.Location = new System.Drawing.Point(16, 21);
+            ckFillRelativeUrl.Name = "ckFillRelativeUrl";
+            ckFillRelativeUrl.Size = new System.Drawing.Size(168, 16);
+            ckFillRelativeUrl.TabIndex = 4;
+            ckFillRelativeUrl.Text = "将相对地址补全为绝对地址";
+            ckFillRelativeUrl.UseVisualStyleBackColor = true;
             // 
             // tpPureRegex
             // 
-            NetworkTab.Controls.Add(NetworkGroup);
-            NetworkTab.Location = new System.Drawing.Point(4, 14);
-            NetworkTab.Name = "tpPureRegex";
-            NetworkTab.Padding = new System.Windows.Forms.Padding(3);
-            NetworkTab.Size = new System.Drawing.Size(393, 162);
-            NetworkTab.TabIndex = 10;
-            NetworkTab.Text = "纯正则替换";
-            NetworkTab.UseVisualStyleBackColor = true;
+            tpPureRegex.Controls.Add(groupBox7);
+            tpPureRegex.Location = new System.Drawing.Point(4, 14);
+            tpPureRegex.Name = "tpPureRegex";
+            tpPureRegex.Padding = new System.Windows.Forms.Padding(3);
+            tpPureRegex.Size = new System.Drawing.Size(393, 162);
+            tpPureRegex.TabIndex = 10;
+            tpPureRegex.Text = "纯正则替换";
+            tpPureRegex.UseVisualStyleBackColor = true;
             // 
             // groupBox7
             // 
-            NetworkGroup.Controls.Add(NetworkTestButton);
-            NetworkGroup.Controls.Add(NetworkHostLabel);
-            NetworkGroup.Controls.Add(NetworkPortLabel);
-            NetworkGroup.Controls.Add(NetworkHostBox);
-            NetworkGroup.Controls.Add(NetworkPortBox);
-            NetworkGroup.Location = new System.Drawing.Point(3, 4);
-            NetworkGroup.Name = "groupBox7";
-            NetworkGroup.Size = new System.Drawing.Size(390, 156);
-            NetworkGroup.TabIndex = 4;
-            NetworkGroup.TabStop = false;
-            NetworkGroup.Text = "纯正则替换";
+            groupBox7.Controls.Add(btnPureRegexAdd);
+            groupBox7.Controls.Add(label13);
+            groupBox7.Controls.Add(label12);
+            groupBox7.Controls.Add(tbPureRegexNew);
+            groupBox7.Controls.Add(tbPureRegexOld);
+            groupBox7.Location = new System.Drawing.Point(3, 4);
+            groupBox7.Name = "groupBox7";
+            groupBox7.Size = new System.Drawing.Size(390, 156);
+            groupBox7.TabIndex = 4;
+            groupBox7.TabStop = false;
+            groupBox7.Text = "纯正则替换";
             // 
             // btnPureRegexAdd
             // 
-            NetworkTestButton.Location = new System.Drawing.Point(304, 126);
-            NetworkTestButton.Name = "btnPureRegexAdd";
-            NetworkTestButton.Size = new System.Drawing.Size(75, 23);
-            NetworkTestButton.TabIndex = 8;
-            NetworkTestButton.Text = "确定";
-            NetworkTestButton.UseVisualStyleBackColor = true;
-            NetworkTestButton.Click += new System.EventHandler(AddRegexWrapFilter);
+            btnPureRegexAdd.Location = new System.Drawing.Point(304, 126);
+            btnPureRegexAdd.Name = "btnPureRegexAdd";
+            btnPureRegexAdd.Size = new System.Drawing.Size(75, 23);
+            btnPureRegexAdd.TabIndex = 8;
+            btnPureRegexAdd.Text = "确定";
+            btnPureRegexAdd.UseVisualStyleBackColor = true;
+            btnPureRegexAdd.Click += new System.EventHandler(AddRegexWrapFilter);
             // 
             // label13
             // 
-            NetworkHostLabel.AutoSize = true;
-            NetworkHostLabel.Location = new System.Drawing.Point(17, 77);
-            NetworkHostLabel.Name = "label13";
-            NetworkHostLabel.Size = new System.Drawing.Size(77, 12);
-            NetworkHostLabel.TabIndex = 7;
-            NetworkHostLabel.Text = "替换后表达式";
+            label13.AutoSize = true;
+            label13.Location = new System.Drawing.Point(17, 77);
+            label13.Name = "label13";
+            label13.Size = new System.Drawing.Size(77, 12);
+            label13.TabIndex = 7;
+            label13.Text = "替换后表达式";
             // 
             // label12
             // 
-            NetworkPortLabel.AutoSize = true;
-            NetworkPortLabel.Location = new System.Drawing.Point(17, 24);
-            NetworkPortLabel.Name = "label12";
-            NetworkPortLabel.Size = new System.Drawing.Size(77, 12);
-            NetworkPortLabel.TabIndex = 6;
-            NetworkPortLabel.Text = "原正则表达式";
+            label12.AutoSize = true;
+            label12.Location = new System.Drawing.Point(17, 24);
+            label12.Name = "label12";
+            label12.Size = new System.Drawing.Size(77, 12);
+            label12.TabIndex = 6;
+            label12.Text = "原正则表达式";
             // 
             // tbPureRegexNew
             // 
-            NetworkHostBox.Location = new System.Drawing.Point(103, 74);
-            NetworkHostBox.Multiline = true;
-            NetworkHostBox.Name = "tbPureRegexNew";
-            NetworkHostBox.Size = new System.Drawing.Size(276, 42);
-            NetworkHostBox.TabIndex = 4;
+            tbPureRegexNew.Location = new System.Drawing.Point(103, 74);
+            tbPureRegexNew.Multiline = true;
+            tbPureRegexNew.Name = "tbPureRegexNew";
+            tbPureRegexNew.Size = new System.Drawing.Size(276, 42);
+            tbPureRegexNew.TabIndex = 4;
             // 
             // tbPureRegexOld
             // 
-            NetworkPortBox.Location = new System.Drawing.Point(103, 24);
-            NetworkPortBox.Multiline = true;
-            NetworkPortBox.Name = "tbPureRegexOld";
-            NetworkPortBox.Size = new System.Drawing.Size(276, 42);
-            NetworkPortBox.TabIndex = 5;
+            tbPureRegexOld.Location = new System.Drawing.Point(103, 24);
+            tbPureRegexOld.Multiline = true;
+            tbPureRegexOld.Name = "tbPureRegexOld";
+            tbPureRegexOld.Size = new System.Drawing.Size(276, 42);
+            tbPureRegexOld.TabIndex = 5;
             // 
             // tpHttpHeader
             // 
-            HttpHeaderTab.Controls.Add(SecurityGroup);
-            HttpHeaderTab.Location = new System.Drawing.Point(4, 14);
-            HttpHeaderTab.Name = "tpHttpHeader";
-            HttpHeaderTab.Padding = new System.Windows.Forms.Padding(3);
-            HttpHeaderTab.Size = new System.Drawing.Size(393, 162);
-            HttpHeaderTab.TabIndex = 12;
-            HttpHeaderTab.Text = "Http头信息提取";
-            HttpHeaderTab.UseVisualStyleBackColor = true;
+            tpHttpHeader.Controls.Add(groupBox13);
+            tpHttpHeader.Location = new System.Drawing.Point(4, 14);
+            tpHttpHeader.Name = "tpHttpHeader";
+            tpHttpHeader.Padding = new System.Windows.Forms.Padding(3);
+            tpHttpHeader.Size = new System.Drawing.Size(393, 162);
+            tpHttpHeader.TabIndex = 12;
+            tpHttpHeader.Text = "Http头信息提取";
+            tpHttpHeader.UseVisualStyleBackColor = true;
             // 
             // groupBox13
             // 
-            SecurityGroup.Controls.Add(SecurityApplyButton);
-            SecurityGroup.Controls.Add(PrivacyOptInRadio);
-            SecurityGroup.Controls.Add(SecurityLowRadio);
-            SecurityGroup.Controls.Add(SecurityMediumRadio);
-            SecurityGroup.Controls.Add(SecurityHighRadio);
-            SecurityGroup.Controls.Add(SecurityCustomRadio);
-            SecurityGroup.Location = new System.Drawing.Point(3, 4);
-            SecurityGroup.Name = "groupBox13";
-            SecurityGroup.Size = new System.Drawing.Size(390, 156);
-            SecurityGroup.TabIndex = 1;
-            SecurityGroup.TabStop = false;
-            SecurityGroup.Text = "Http头信息提取";
+            groupBox13.Controls.Add(btnHttpHeaderOk);
+            groupBox13.Controls.Add(rdHeaderHtml);
+            groupBox13.Controls.Add(rdHeaderPageUrl);
+            groupBox13.Controls.Add(rdHeaderLocation);
+            groupBox13.Controls.Add(rdHeaderLastModified);
+            groupBox13.Controls.Add(rdHeaderAll);
+            groupBox13.Location = new System.Drawing.Point(3, 4);
+            groupBox13.Name = "groupBox13";
+            groupBox13.Size = new System.Drawing.Size(390, 156);
+            groupBox13.TabIndex = 1;
+            groupBox13.TabStop = false;
+            groupBox13.Text = "Http头信息提取";
             // 
             // btnHttpHeaderOk
             // 
-            SecurityApplyButton.Location = new System.Drawing.Point(278, 122);
-            SecurityApplyButton.Name = "btnHttpHeaderOk";
-            SecurityApplyButton.Size = new System.Drawing.Size(75, 23);
-            SecurityApplyButton.TabIndex = 9;
-            SecurityApplyButton.Text = "确定";
-            SecurityApplyButton.UseVisualStyleBackColor = true;
-            SecurityApplyButton.Click += new System.EventHandler(AddHeadDataFilter);
+            btnHttpHeaderOk.Location = new System.Drawing.Point(278, 122);
+            btnHttpHeaderOk.Name = "btnHttpHeaderOk";
+            btnHttpHeaderOk.Size = new System.Drawing.Size(75, 23);
+            btnHttpHeaderOk.TabIndex = 9;
+            btnHttpHeaderOk.Text = "确定";
+            btnHttpHeaderOk.UseVisualStyleBackColor = true;
+            btnHttpHeaderOk.Click += new System.EventHandler(AddHeadDataFilter);
             // 
             // rdHeaderHtml
             // 
-            PrivacyOptInRadio.AutoSize = true;
-            PrivacyOptInRadio.Location = new System.Drawing.Point(24, 119);
-            PrivacyOptInRadio.Name = "rdHeaderHtml";
-            PrivacyOptInRadio.Size = new System.Drawing.Size(215, 16);
-            PrivacyOptInRadio.TabIndex = 0;
-            PrivacyOptInRadio.Text = "以Http请求的响应正文填充当前标签";
-            PrivacyOptInRadio.UseVisualStyleBackColor = true;
+            rdHeaderHtml.AutoSize = true;
+            rdHeaderHtml.Location = new System.Drawing.Point(24, 119);
+            rdHeaderHtml.Name = "rdHeaderHtml";
+            rdHeaderHtml.Size = new System.Drawing.Size(215, 16);
+            rdHeaderHtml.TabIndex = 0;
+            rdHeaderHtml.Text = "以Http请求的响应正文填充当前标签";
+            rdHeaderHtml.UseVisualStyleBackColor = true;
             // 
             // rdHeaderPageUrl
             // 
-            SecurityLowRadio.AutoSize = true;
-            SecurityLowRadio.Location = new System.Drawing.Point(24, 95);
-            SecurityLowRadio.Name = "rdHeaderPageUrl";
-            SecurityLowRadio.Size = new System.Drawing.Size(215, 16);
-            SecurityLowRadio.TabIndex = 0;
-            SecurityLowRadio.Text = "以Http请求的网页地址填充当前标签";
-            SecurityLowRadio.UseVisualStyleBackColor = true;
+            rdHeaderPageUrl.AutoSize = true;
+            rdHeaderPageUrl.Location = new System.Drawing.Point(24, 95);
+            rdHeaderPageUrl.Name = "rdHeaderPageUrl";
+            rdHeaderPageUrl.Size = new System.Drawing.Size(215, 16);
+            rdHeaderPageUrl.TabIndex = 0;
+            rdHeaderPageUrl.Text = "以Http请求的网页地址填充当前标签";
+            rdHeaderPageUrl.UseVisualStyleBackColor = true;
             // 
             // rdHeaderLocation
             // 
-            SecurityMediumRadio.AutoSize = true;
-            SecurityMediumRadio.Location = new System.Drawing.Point(24, 48);
-            SecurityMediumRadio.Name = "rdHeaderLocation";
-            SecurityMediumRadio.Size = new System.Drawing.Size(347, 16);
-            SecurityMediumRadio.TabIndex = 0;
-            SecurityMediumRadio.Text = "以Http请求返回的Location填充当前标签(无Location则为空)";
-            SecurityMediumRadio.UseVisualStyleBackColor = true;
+            rdHeaderLocation.AutoSize = true;
+            rdHeaderLocation.Location = new System.Drawing.Point(24, 48);
+            rdHeaderLocation.Name = "rdHeaderLocation";
+            rdHeaderLocation.Size = new System.Drawing.Size(347, 16);
+            rdHeaderLocation.TabIndex = 0;
+            rdHeaderLocation.Text = "以Http请求返回的Location填充当前标签(无Location则为空)";
+            rdHeaderLocation.UseVisualStyleBackColor = true;
             // 
             // rdHeaderLastModified
             // 
-            SecurityHighRadio.AutoSize = true;
-            SecurityHighRadio.Location = new System.Drawing.Point(24, 72);
-            SecurityHighRadio.Name = "rdHeaderLastModified";
-            SecurityHighRadio.Size = new System.Drawing.Size(293, 16);
-            SecurityHighRadio.TabIndex = 0;
-            SecurityHighRadio.Text = "以Http请求返回的Last-Modified内容填充当前标签";
-            SecurityHighRadio.UseVisualStyleBackColor = true;
+            rdHeaderLastModified.AutoSize = true;
+            rdHeaderLastModified.Location = new System.Drawing.Point(24, 72);
+            rdHeaderLastModified.Name = "rdHeaderLastModified";
+            rdHeaderLastModified.Size = new System.Drawing.Size(293, 16);
+            rdHeaderLastModified.TabIndex = 0;
+            rdHeaderLastModified.Text = "以Http请求返回的Last-Modified内容填充当前标签";
+            rdHeaderLastModified.UseVisualStyleBackColor = true;
             // 
             // rdHeaderAll
             // 
-            SecurityCustomRadio.AutoSize = true;
-            SecurityCustomRadio.Checked = true;
-            SecurityCustomRadio.Location = new System.Drawing.Point(24, 24);
-            SecurityCustomRadio.Name = "rdHeaderAll";
-            SecurityCustomRadio.Size = new System.Drawing.Size(251, 16);
-            SecurityCustomRadio.TabIndex = 0;
-            SecurityCustomRadio.TabStop = true;
-            SecurityCustomRadio.Text = "以Http请求返回的Header内容填充当前标签";
-            SecurityCustomRadio.UseVisualStyleBackColor = true;
+            rdHeaderAll.AutoSize = true;
+            rdHeaderAll.Checked = true;
+            rdHeaderAll.Location = new System.Drawing.Point(24, 24);
+            rdHeaderAll.Name = "rdHeaderAll";
+            rdHeaderAll.Size = new System.Drawing.Size(251, 16);
+            rdHeaderAll.TabIndex = 0;
+            rdHeaderAll.TabStop = true;
+            rdHeaderAll.Text = "以Http请求返回的Header内容填充当前标签";
+            rdHeaderAll.UseVisualStyleBackColor = true;
             // 
             // tpTextEncode
             // 
-            UpdatesTab.Controls.Add(UpdatesGroup);
-            UpdatesTab.Location = new System.Drawing.Point(4, 14);
-            UpdatesTab.Name = "tpTextEncode";
-            UpdatesTab.Padding = new System.Windows.Forms.Padding(3);
-            UpdatesTab.Size = new System.Drawing.Size(393, 162);
-            UpdatesTab.TabIndex = 13;
-            UpdatesTab.Text = "字符编码";
-            UpdatesTab.UseVisualStyleBackColor = true;
+            tpTextEncode.Controls.Add(groupBox14);
+            tpTextEncode.Location = new System.Drawing.Point(4, 14);
+            tpTextEncode.Name = "tpTextEncode";
+            tpTextEncode.Padding = new System.Windows.Forms.Padding(3);
+            tpTextEncode.Size = new System.Drawing.Size(393, 162);
+            tpTextEncode.TabIndex = 13;
+            tpTextEncode.Text = "字符编码";
+            tpTextEncode.UseVisualStyleBackColor = true;
             // 
             // groupBox14
             // 
-            UpdatesGroup.Controls.Add(UpdatesCheckButton);
-            UpdatesGroup.Controls.Add(UpdatesLabel);
-            UpdatesGroup.Controls.Add(EncodingCombo);
-            UpdatesGroup.Controls.Add(UpdatesStableRadio);
-            UpdatesGroup.Controls.Add(UpdatesBetaRadio);
-            UpdatesGroup.Controls.Add(UpdatesScheduleGroup);
-            UpdatesGroup.Controls.Add(ScheduleDailyRadio);
-            UpdatesGroup.Controls.Add(ScheduleWeeklyRadio);
-            UpdatesGroup.Controls.Add(ScheduleMonthlyRadio);
-            UpdatesGroup.Controls.Add(ScheduleManualRadio);
-            UpdatesGroup.Controls.Add(ScheduleStartupRadio);
-            UpdatesGroup.Controls.Add(ScheduleNeverRadio);
-            UpdatesGroup.Location = new System.Drawing.Point(3, 4);
-            UpdatesGroup.Name = "groupBox14";
-            UpdatesGroup.Size = new System.Drawing.Size(390, 156);
-            UpdatesGroup.TabIndex = 2;
-            UpdatesGroup.TabStop = false;
-            UpdatesGroup.Text = "字符编/解码";
+            groupBox14.Controls.Add(btnTextEncodeOk);
+            groupBox14.Controls.Add(label2);
+            groupBox14.Controls.Add(cbEncoding);
+            groupBox14.Controls.Add(rdURLDecode);
+            groupBox14.Controls.Add(rdURLEncode);
+            groupBox14.Controls.Add(groupBox4);
+            groupBox14.Controls.Add(rdFromJsString);
+            groupBox14.Controls.Add(rdToJsString);
+            groupBox14.Controls.Add(rdHtmlEncode);
+            groupBox14.Controls.Add(rdFromBase64);
+            groupBox14.Controls.Add(rdToBase64);
+            groupBox14.Controls.Add(rdHtmlDecode);
+            groupBox14.Location = new System.Drawing.Point(3, 4);
+            groupBox14.Name = "groupBox14";
+            groupBox14.Size = new System.Drawing.Size(390, 156);
+            groupBox14.TabIndex = 2;
+            groupBox14.TabStop = false;
+            groupBox14.Text = "字符编/解码";
             // 
             // btnTextEncodeOk
             // 
-            UpdatesCheckButton.Location = new System.Drawing.Point(284, 117);
-            UpdatesCheckButton.Name = "btnTextEncodeOk";
-            UpdatesCheckButton.Size = new System.Drawing.Size(75, 23);
-            UpdatesCheckButton.TabIndex = 15;
-            UpdatesCheckButton.Text = "确定";
-            UpdatesCheckButton.UseVisualStyleBackColor = true;
-            UpdatesCheckButton.Click += new System.EventHandler(AddEncodingFilter);
+            btnTextEncodeOk.Location = new System.Drawing.Point(284, 117);
+            btnTextEncodeOk.Name = "btnTextEncodeOk";
+            btnTextEncodeOk.Size = new System.Drawing.Size(75, 23);
+            btnTextEncodeOk.TabIndex = 15;
+            btnTextEncodeOk.Text = "确定";
+            btnTextEncodeOk.UseVisualStyleBackColor = true;
+            btnTextEncodeOk.Click += new System.EventHandler(AddEncodingFilter);
             // 
             // label2
             // 
-            UpdatesLabel.AutoSize = true;
-            UpdatesLabel.Location = new System.Drawing.Point(229, 28);
-            UpdatesLabel.Name = "label2";
-            UpdatesLabel.Size = new System.Drawing.Size(53, 12);
-            UpdatesLabel.TabIndex = 14;
-            UpdatesLabel.Text = "URL编码:";
+            label2.AutoSize = true;
+            label2.Location = new System.Drawing.Point(229, 28);
+            label2.Name = "label2";
+            label2.Size = new System.Drawing.Size(53, 12);
+            label2.TabIndex = 14;
+            label2.Text = "URL编码:";
             // 
             // cbEncoding
             // 
-            EncodingCombo.FormattingEnabled = true;
-            EncodingCombo.ItemHeight = 12;
-            EncodingCombo.Location = new System.Drawing.Point(284, 23);
-            EncodingCombo.Name = "cbEncoding";
-            EncodingCombo.Size = new System.Drawing.Size(85, 20);
-            EncodingCombo.TabIndex = 13;
+            cbEncoding.FormattingEnabled = true;
+            cbEncoding.ItemHeight = 12;
+            cbEncoding.Location = new System.Drawing.Point(284, 23);
+            cbEncoding.Name = "cbEncoding";
+            cbEncoding.Size = new System.Drawing.Size(85, 20);
+            cbEncoding.TabIndex = 13;
             // 
             // rdURLDecode
             // 
-            UpdatesStableRadio.AutoSize = true;
-            UpdatesStableRadio.Checked = true;
-            UpdatesStableRadio.Location = new System.Drawing.Point(130, 26);
-            UpdatesStableRadio.Name = "rdURLDecode";
-            UpdatesStableRadio.Size = new System.Drawing.Size(77, 16);
-            UpdatesStableRadio.TabIndex = 11;
-            UpdatesStableRadio.TabStop = true;
-            UpdatesStableRadio.Text = "URLDecode";
-            UpdatesStableRadio.UseVisualStyleBackColor = true;
+            rdURLDecode.AutoSize = true;
+            rdURLDecode.Checked = true;
+            rdURLDecode.Location = new System.Drawing.Point(130, 26);
+            rdURLDecode.Name = "rdURLDecode";
+            rdURLDecode.Size = new System.Drawing.Size(77, 16);
+            rdURLDecode.TabIndex = 11;
+            rdURLDecode.TabStop = true;
+            rdURLDecode.Text = "URLDecode";
+            rdURLDecode.UseVisualStyleBackColor = true;
             // 
             // rdURLEncode
             // 
-            UpdatesBetaRadio.AutoSize = true;
-            UpdatesBetaRadio.Location = new System.Drawing.Point(18, 25);
-            UpdatesBetaRadio.Name = "rdURLEncode";
-            UpdatesBetaRadio.Size = new System.Drawing.Size(77, 16);
-            UpdatesBetaRadio.TabIndex = 12;
-            UpdatesBetaRadio.Text = "URLEncode";
-            UpdatesBetaRadio.UseVisualStyleBackColor = true;
+            rdURLEncode.AutoSize = true;
+            rdURLEncode.Location = new System.Drawing.Point(18, 25);
+            rdURLEncode.Name = "rdURLEncode";
+            rdURLEncode.Size = new System.Drawing.Size(77, 16);
+            rdURLEncode.TabIndex = 12;
+            rdURLEncode.Text = "URLEncode";
+            rdURLEncode.UseVisualStyleBackColor = true;
             // 
             // groupBox4
             // 
-            UpdatesScheduleGroup.Location = new System.Drawing.Point(9, 49);
-            UpdatesScheduleGroup.Name = "groupBox4";
-            UpdatesScheduleGroup.Size = new System.Drawing.Size(365, 2);
-            UpdatesScheduleGroup.TabIndex = 9;
-            UpdatesScheduleGroup.TabStop = false;
+            groupBox4.Location = new System.Drawing.Point(9, 49);
+            groupBox4.Name = "groupBox4";
+            groupBox4.Size = new System.Drawing.Size(365, 2);
+            groupBox4.TabIndex = 9;
+            groupBox4.TabStop = false;
             // 
             // rdFromJsString
             // 
-            ScheduleDailyRadio.AutoSize = true;
-            ScheduleDailyRadio.Location = new System.Drawing.Point(129, 82);
-            ScheduleDailyRadio.Name = "rdFromJsString";
-            ScheduleDailyRadio.Size = new System.Drawing.Size(107, 16);
-            ScheduleDailyRadio.TabIndex = 7;
-            ScheduleDailyRadio.Text = "From JS String";
-            ScheduleDailyRadio.UseVisualStyleBackColor = true;
+            rdFromJsString.AutoSize = true;
+            rdFromJsString.Location = new System.Drawing.Point(129, 82);
+            rdFromJsString.Name = "rdFromJsString";
+            rdFromJsString.Size = new System.Drawing.Size(107, 16);
+            rdFromJsString.TabIndex = 7;
+            rdFromJsString.Text = "From JS String";
+            rdFromJsString.UseVisualStyleBackColor = true;
             // 
             // rdToJsString
             // 
-            ScheduleWeeklyRadio.AutoSize = true;
-            ScheduleWeeklyRadio.Location = new System.Drawing.Point(17, 82);
-            ScheduleWeeklyRadio.Name = "rdToJsString";
-            ScheduleWeeklyRadio.Size = new System.Drawing.Size(95, 16);
-            ScheduleWeeklyRadio.TabIndex = 8;
-            ScheduleWeeklyRadio.Text = "To JS String";
-            ScheduleWeeklyRadio.UseVisualStyleBackColor = true;
+            rdToJsString.AutoSize = true;
+            rdToJsString.Location = new System.Drawing.Point(17, 82);
+            rdToJsString.Name = "rdToJsString";
+            rdToJsString.Size = new System.Drawing.Size(95, 16);
+            rdToJsString.TabIndex = 8;
+            rdToJsString.Text = "To JS String";
+            rdToJsString.UseVisualStyleBackColor = true;
             // 
             // rdHtmlEncode
             // 
-            ScheduleMonthlyRadio.AutoSize = true;
-            ScheduleMonthlyRadio.Location = new System.Drawing.Point(17, 58);
-            ScheduleMonthlyRadio.Name = "rdHtmlEncode";
-            ScheduleMonthlyRadio.Size = new System.Drawing.Size(89, 16);
-            ScheduleMonthlyRadio.TabIndex = 6;
-            ScheduleMonthlyRadio.Text = "HTML Encode";
-            ScheduleMonthlyRadio.UseVisualStyleBackColor = true;
+            rdHtmlEncode.AutoSize = true;
+            rdHtmlEncode.Location = new System.Drawing.Point(17, 58);
+            rdHtmlEncode.Name = "rdHtmlEncode";
+            rdHtmlEncode.Size = new System.Drawing.Size(89, 16);
+            rdHtmlEncode.TabIndex = 6;
+            rdHtmlEncode.Text = "HTML Encode";
+            rdHtmlEncode.UseVisualStyleBackColor = true;
             // 
             // rdFromBase64
             // 
-            ScheduleManualRadio.AutoSize = true;
-            ScheduleManualRadio.Location = new System.Drawing.Point(129, 106);
-            ScheduleManualRadio.Name = "rdFromBase64";
-            ScheduleManualRadio.Size = new System.Drawing.Size(89, 16);
-            ScheduleManualRadio.TabIndex = 3;
-            ScheduleManualRadio.Text = "From Base64";
-            ScheduleManualRadio.UseVisualStyleBackColor = true;
+            rdFromBase64.AutoSize = true;
+            rdFromBase64.Location = new System.Drawing.Point(129, 106);
+            rdFromBase64.Name = "rdFromBase64";
+            rdFromBase64.Size = new System.Drawing.Size(89, 16);
+            rdFromBase64.TabIndex = 3;
+            rdFromBase64.Text = "From Base64";
+            rdFromBase64.UseVisualStyleBackColor = true;
             // 
             // rdToBase64
             // 
-            ScheduleStartupRadio.AutoSize = true;
-            ScheduleStartupRadio.Location = new System.Drawing.Point(17, 106);
-            ScheduleStartupRadio.Name = "rdToBase64";
-            ScheduleStartupRadio.Size = new System.Drawing.Size(77, 16);
-            ScheduleStartupRadio.TabIndex = 4;
-            ScheduleStartupRadio.Text = "To Base64";
-            ScheduleStartupRadio.UseVisualStyleBackColor = true;
+            rdToBase64.AutoSize = true;
+            rdToBase64.Location = new System.Drawing.Point(17, 106);
+            rdToBase64.Name = "rdToBase64";
+            rdToBase64.Size = new System.Drawing.Size(77, 16);
+            rdToBase64.TabIndex = 4;
+            rdToBase64.Text = "To Base64";
+            rdToBase64.UseVisualStyleBackColor = true;
             // 
             // rdHtmlDecode
             // 
-            ScheduleNeverRadio.AutoSize = true;
-            ScheduleNeverRadio.Location = new System.Drawing.Point(129, 58);
-            ScheduleNeverRadio.Name = "rdHtmlDecode";
-            ScheduleNeverRadio.Size = new System.Drawing.Size(89, 16);
-            ScheduleNeverRadio.TabIndex = 5;
-            ScheduleNeverRadio.Text = "HTML Decode";
-            ScheduleNeverRadio.UseVisualStyleBackColor = true;
+            rdHtmlDecode.AutoSize = true;
+            rdHtmlDecode.Location = new System.Drawing.Point(129, 58);
+            rdHtmlDecode.Name = "rdHtmlDecode";
+            rdHtmlDecode.Size = new System.Drawing.Size(89, 16);
+            rdHtmlDecode.TabIndex = 5;
+            rdHtmlDecode.Text = "HTML Decode";
+            rdHtmlDecode.UseVisualStyleBackColor = true;
             // 
             // tpOcr
             // 
-            DisplayTab.Controls.Add(DisplayGroup);
-            DisplayTab.Location = new System.Drawing.Point(4, 14);
-            DisplayTab.Name = "tpOcr";
-            DisplayTab.Padding = new System.Windows.Forms.Padding(3);
-            DisplayTab.Size = new System.Drawing.Size(393, 162);
-            DisplayTab.TabIndex = 14;
-            DisplayTab.Text = "OCR识别";
-            DisplayTab.UseVisualStyleBackColor = true;
+            tpOcr.Controls.Add(groupBox15);
+            tpOcr.Location = new System.Drawing.Point(4, 14);
+            tpOcr.Name = "tpOcr";
+            tpOcr.Padding = new System.Windows.Forms.Padding(3);
+            tpOcr.Size = new System.Drawing.Size(393, 162);
+            tpOcr.TabIndex = 14;
+            tpOcr.Text = "OCR识别";
+            tpOcr.UseVisualStyleBackColor = true;
             // 
             // groupBox15
             // 
-            DisplayGroup.Controls.Add(DisplayResetButton);
-            DisplayGroup.Controls.Add(DisplayLabel);
-            DisplayGroup.Controls.Add(DisplayPreviewButton);
-            DisplayGroup.Controls.Add(DisplayFontButton);
-            DisplayGroup.Controls.Add(DisplayScaleLabel);
-            DisplayGroup.Controls.Add(DisplayScaleBox);
-            DisplayGroup.Location = new System.Drawing.Point(3, 4);
-            DisplayGroup.Name = "groupBox15";
-            DisplayGroup.Size = new System.Drawing.Size(390, 156);
-            DisplayGroup.TabIndex = 7;
-            DisplayGroup.TabStop = false;
-            DisplayGroup.Text = "OCR识别";
+            groupBox15.Controls.Add(btnOcrExport);
+            groupBox15.Controls.Add(label36);
+            groupBox15.Controls.Add(btnAddOcr);
+            groupBox15.Controls.Add(btnAddOcrConfig);
+            groupBox15.Controls.Add(label27);
+            groupBox15.Controls.Add(txtOcrName);
+            groupBox15.Location = new System.Drawing.Point(3, 4);
+            groupBox15.Name = "groupBox15";
+            groupBox15.Size = new System.Drawing.Size(390, 156);
+            groupBox15.TabIndex = 7;
+            groupBox15.TabStop = false;
+            groupBox15.Text = "OCR识别";
             // 
             // btnOcrExport
             // 
-            DisplayResetButton.Location = new System.Drawing.Point(173, 88);
-            DisplayResetButton.Name = "btnOcrExport";
-            DisplayResetButton.Size = new System.Drawing.Size(104, 23);
-            DisplayResetButton.TabIndex = 7;
-            DisplayResetButton.Text = "导出配置到文件";
-            DisplayResetButton.UseVisualStyleBackColor = true;
-            DisplayResetButton.Click += new System.EventHandler(ExportOcrConfig);
+            btnOcrExport.Location = new System.Drawing.Point(173, 88);
+            btnOcrExport.Name = "btnOcrExport";
+            btnOcrExport.Size = new System.Drawing.Size(104, 23);
+            btnOcrExport.TabIndex = 7;
+            btnOcrExport.Text = "导出配置到文件";
+            btnOcrExport.UseVisualStyleBackColor = true;
+            btnOcrExport.Click += new System.EventHandler(ExportOcrConfig);
             // 
             // label36
             // 
-            DisplayLabel.AutoSize = true;
-            DisplayLabel.ForeColor = System.Drawing.Color.ForestGreen;
-            DisplayLabel.Location = new System.Drawing.Point(11, 17);
-            DisplayLabel.Name = "label36";
-            DisplayLabel.Size = new System.Drawing.Size(359, 24);
-            DisplayLabel.TabIndex = 3;
-            DisplayLabel.Text = "OCR识别的标签结果为单个的图片地址，程序会访问并下载该图片并\r\n调用识别程序进行识别";
+            label36.AutoSize = true;
+            label36.ForeColor = System.Drawing.Color.ForestGreen;
+            label36.Location = new System.Drawing.Point(11, 17);
+            label36.Name = "label36";
+            label36.Size = new System.Drawing.Size(359, 24);
+            label36.TabIndex = 3;
+            label36.Text = "OCR识别的标签结果为单个的图片地址，程序会访问并下载该图片并\r\n调用识别程序进行识别";
             // 
             // btnAddOcr
             // 
-            DisplayPreviewButton.Location = new System.Drawing.Point(295, 117);
-            DisplayPreviewButton.Name = "btnAddOcr";
-            DisplayPreviewButton.Size = new System.Drawing.Size(75, 23);
-            DisplayPreviewButton.TabIndex = 0;
-            DisplayPreviewButton.Text = "确定";
-            DisplayPreviewButton.UseVisualStyleBackColor = true;
-            DisplayPreviewButton.Click += new System.EventHandler(AddOcrFilter);
+            btnAddOcr.Location = new System.Drawing.Point(295, 117);
+            btnAddOcr.Name = "btnAddOcr";
+            btnAddOcr.Size = new System.Drawing.Size(75, 23);
+            btnAddOcr.TabIndex = 0;
+            btnAddOcr.Text = "确定";
+            btnAddOcr.UseVisualStyleBackColor = true;
+            btnAddOcr.Click += new System.EventHandler(AddOcrFilter);
             // 
             // btnAddOcrConfig
             // 
-            DisplayFontButton.Location = new System.Drawing.Point(11, 88);
-            DisplayFontButton.Name = "btnAddOcrConfig";
-            DisplayFontButton.Size = new System.Drawing.Size(148, 23);
-            DisplayFontButton.TabIndex = 1;
-            DisplayFontButton.Text = "点击这里选择配置文件";
-            DisplayFontButton.UseVisualStyleBackColor = true;
-            DisplayFontButton.Click += new System.EventHandler(BrowseOcrConfig);
+            btnAddOcrConfig.Location = new System.Drawing.Point(11, 88);
+            btnAddOcrConfig.Name = "btnAddOcrConfig";
+            btnAddOcrConfig.Size = new System.Drawing.Size(148, 23);
+            btnAddOcrConfig.TabIndex = 1;
+            btnAddOcrConfig.Text = "点击这里选择配置文件";
+            btnAddOcrConfig.UseVisualStyleBackColor = true;
+            btnAddOcrConfig.Click += new System.EventHandler(BrowseOcrConfig);
             // 
             // label27
             // 
-            DisplayScaleLabel.AutoSize = true;
-            DisplayScaleLabel.Location = new System.Drawing.Point(11, 57);
-            DisplayScaleLabel.Name = "label27";
-            DisplayScaleLabel.Size = new System.Drawing.Size(77, 12);
-            DisplayScaleLabel.TabIndex = 6;
-            DisplayScaleLabel.Text = "OCR配置文件:";
+            label27.AutoSize = true;
+            label27.Location = new System.Drawing.Point(11, 57);
+            label27.Name = "label27";
+            label27.Size = new System.Drawing.Size(77, 12);
+            label27.TabIndex = 6;
+            label27.Text = "OCR配置文件:";
             // 
             // txtOcrName
             // 
-            DisplayScaleBox.Enabled = false;
-            DisplayScaleBox.Location = new System.Drawing.Point(91, 52);
-            DisplayScaleBox.Name = "txtOcrName";
-            DisplayScaleBox.Size = new System.Drawing.Size(105, 21);
-            DisplayScaleBox.TabIndex = 4;
+            txtOcrName.Enabled = false;
+            txtOcrName.Location = new System.Drawing.Point(91, 52);
+            txtOcrName.Name = "txtOcrName";
+            txtOcrName.Size = new System.Drawing.Size(105, 21);
+            txtOcrName.TabIndex = 4;
             // 
             // tpSubstring
             // 
-            NotifyTab.Controls.Add(NotifyGroup);
-            NotifyTab.Location = new System.Drawing.Point(4, 14);
-            NotifyTab.Name = "tpSubstring";
-            NotifyTab.Padding = new System.Windows.Forms.Padding(3);
-            NotifyTab.Size = new System.Drawing.Size(393, 162);
-            NotifyTab.TabIndex = 16;
-            NotifyTab.Text = "字符截取";
-            NotifyTab.UseVisualStyleBackColor = true;
+            tpSubstring.Controls.Add(groupBox16);
+            tpSubstring.Location = new System.Drawing.Point(4, 14);
+            tpSubstring.Name = "tpSubstring";
+            tpSubstring.Padding = new System.Windows.Forms.Padding(3);
+            tpSubstring.Size = new System.Drawing.Size(393, 162);
+            tpSubstring.TabIndex = 16;
+            tpSubstring.Text = "字符截取";
+            tpSubstring.UseVisualStyleBackColor = true;
             // 
             // groupBox16
             // 
-            NotifyGroup.Controls.Add(NotifyTestButton);
-            NotifyGroup.Controls.Add(NotifyHighlight);
-            NotifyGroup.Controls.Add(NotifyAccentHighlight);
-            NotifyGroup.Controls.Add(NotifyMoreLink);
-            NotifyGroup.Controls.Add(NotifyLabel);
-            NotifyGroup.Controls.Add(NotifyHintLabel);
-            NotifyGroup.Controls.Add(NotifyHelpLink);
-            NotifyGroup.Location = new System.Drawing.Point(3, 4);
-            NotifyGroup.Name = "groupBox16";
-            NotifyGroup.Size = new System.Drawing.Size(390, 156);
-            NotifyGroup.TabIndex = 93;
-            NotifyGroup.TabStop = false;
-            NotifyGroup.Text = "内容截取";
+            groupBox16.Controls.Add(btnSubStringOK);
+            groupBox16.Controls.Add(hlSubStartFilter);
+            groupBox16.Controls.Add(hlSubEndFilter);
+            groupBox16.Controls.Add(llbSubEndFilter);
+            groupBox16.Controls.Add(label40);
+            groupBox16.Controls.Add(label39);
+            groupBox16.Controls.Add(llbSubStartFilter);
+            groupBox16.Location = new System.Drawing.Point(3, 4);
+            groupBox16.Name = "groupBox16";
+            groupBox16.Size = new System.Drawing.Size(390, 156);
+            groupBox16.TabIndex = 93;
+            groupBox16.TabStop = false;
+            groupBox16.Text = "内容截取";
             // 
             // btnSubStringOK
             // 
-            NotifyTestButton.Location = new System.Drawing.Point(279, 122);
-            NotifyTestButton.Name = "btnSubStringOK";
-            NotifyTestButton.Size = new System.Drawing.Size(75, 23);
-            NotifyTestButton.TabIndex = 92;
-            NotifyTestButton.Text = "确定";
-            NotifyTestButton.UseVisualStyleBackColor = true;
-            NotifyTestButton.Click += new System.EventHandler(AddReplaceFilter);
+            btnSubStringOK.Location = new System.Drawing.Point(279, 122);
+            btnSubStringOK.Name = "btnSubStringOK";
+            btnSubStringOK.Size = new System.Drawing.Size(75, 23);
+            btnSubStringOK.TabIndex = 92;
+            btnSubStringOK.Text = "确定";
+            btnSubStringOK.UseVisualStyleBackColor = true;
+            btnSubStringOK.Click += new System.EventHandler(AddReplaceFilter);
             // 
             // hlSubStartFilter
             // 
-            NotifyHighlight.CommonHighlightStrs = "(*)";
-            NotifyHighlight.DetectUrls = false;
-            NotifyHighlight.HighlightColor = System.Drawing.Color.Green;
-            NotifyHighlight.IsBold = true;
-            NotifyHighlight.Location = new System.Drawing.Point(36, 19);
-            NotifyHighlight.Name = "hlSubStartFilter";
-            NotifyHighlight.RegexStrs = "";
-            NotifyHighlight.Size = new System.Drawing.Size(138, 94);
-            NotifyHighlight.TabIndex = 86;
-            NotifyHighlight.Text = "";
-            NotifyHighlight.TransferedStrs = "";
+            hlSubStartFilter.CommonHighlightStrs = "(*)";
+            hlSubStartFilter.DetectUrls = false;
+            hlSubStartFilter.HighlightColor = System.Drawing.Color.Green;
+            hlSubStartFilter.IsBold = true;
+            hlSubStartFilter.Location = new System.Drawing.Point(36, 19);
+            hlSubStartFilter.Name = "hlSubStartFilter";
+            hlSubStartFilter.RegexStrs = "";
+            hlSubStartFilter.Size = new System.Drawing.Size(138, 94);
+            hlSubStartFilter.TabIndex = 86;
+            hlSubStartFilter.Text = "";
+            hlSubStartFilter.TransferedStrs = "";
             // 
             // hlSubEndFilter
             // 
-            NotifyAccentHighlight.CommonHighlightStrs = "(*)";
-            NotifyAccentHighlight.DetectUrls = false;
-            NotifyAccentHighlight.HighlightColor = System.Drawing.Color.Green;
-            NotifyAccentHighlight.IsBold = true;
-            NotifyAccentHighlight.Location = new System.Drawing.Point(215, 19);
-            NotifyAccentHighlight.Name = "hlSubEndFilter";
-            NotifyAccentHighlight.RegexStrs = "";
-            NotifyAccentHighlight.Size = new System.Drawing.Size(138, 94);
-            NotifyAccentHighlight.TabIndex = 87;
-            NotifyAccentHighlight.Text = "";
-            NotifyAccentHighlight.TransferedStrs = "";
+            hlSubEndFilter.CommonHighlightStrs = "(*)";
+            hlSubEndFilter.DetectUrls = false;
+            hlSubEndFilter.HighlightColor = System.Drawing.Color.Green;
+            hlSubEndFilter.IsBold = true;
+            hlSubEndFilter.Location = new System.Drawing.Point(215, 19);
+            hlSubEndFilter.Name = "hlSubEndFilter";
+            hlSubEndFilter.RegexStrs = "";
+            hlSubEndFilter.Size = new System.Drawing.Size(138, 94);
+            hlSubEndFilter.TabIndex = 87;
+            hlSubEndFilter.Text = "";
+            hlSubEndFilter.TransferedStrs = "";
             // 
             // llbSubEndFilter
             // 
-            NotifyMoreLink.AutoSize = true;
-            NotifyMoreLink.Font = new System.Drawing.Font("宋体", 9F);
-            NotifyMoreLink.Location = new System.Drawing.Point(186, 90);
-            NotifyMoreLink.Name = "llbSubEndFilter";
-            NotifyMoreLink.Size = new System.Drawing.Size(23, 12);
-            NotifyMoreLink.TabIndex = 90;
-            NotifyMoreLink.TabStop = true;
-            NotifyMoreLink.Text = "(*)";
-            NotifyMoreLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertWildcardIntoAsn);
+            llbSubEndFilter.AutoSize = true;
+            llbSubEndFilter.Font = new System.Drawing.Font("宋体", 9F);
+            llbSubEndFilter.Location = new System.Drawing.Point(186, 90);
+            llbSubEndFilter.Name = "llbSubEndFilter";
+            llbSubEndFilter.Size = new System.Drawing.Size(23, 12);
+            llbSubEndFilter.TabIndex = 90;
+            llbSubEndFilter.TabStop = true;
+            llbSubEndFilter.Text = "(*)";
+            llbSubEndFilter.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertWildcardIntoAsn);
             // 
             // label40
             // 
-            NotifyLabel.Location = new System.Drawing.Point(14, 20);
-            NotifyLabel.Name = "label40";
-            NotifyLabel.Size = new System.Drawing.Size(13, 70);
-            NotifyLabel.TabIndex = 89;
-            NotifyLabel.Text = "开始字符串";
+            label40.Location = new System.Drawing.Point(14, 20);
+            label40.Name = "label40";
+            label40.Size = new System.Drawing.Size(13, 70);
+            label40.TabIndex = 89;
+            label40.Text = "开始字符串";
             // 
             // label39
             // 
-            NotifyHintLabel.Location = new System.Drawing.Point(190, 22);
-            NotifyHintLabel.Name = "label39";
-            NotifyHintLabel.Size = new System.Drawing.Size(16, 72);
-            NotifyHintLabel.TabIndex = 88;
-            NotifyHintLabel.Text = "结束字符串";
+            label39.Location = new System.Drawing.Point(190, 22);
+            label39.Name = "label39";
+            label39.Size = new System.Drawing.Size(16, 72);
+            label39.TabIndex = 88;
+            label39.Text = "结束字符串";
             // 
             // llbSubStartFilter
             // 
-            NotifyHelpLink.AutoSize = true;
-            NotifyHelpLink.Font = new System.Drawing.Font("宋体", 9F);
-            NotifyHelpLink.Location = new System.Drawing.Point(11, 89);
-            NotifyHelpLink.Name = "llbSubStartFilter";
-            NotifyHelpLink.Size = new System.Drawing.Size(23, 12);
-            NotifyHelpLink.TabIndex = 91;
-            NotifyHelpLink.TabStop = true;
-            NotifyHelpLink.Text = "(*)";
-            NotifyHelpLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertWildcardIntoAsm);
+            llbSubStartFilter.AutoSize = true;
+            llbSubStartFilter.Font = new System.Drawing.Font("宋体", 9F);
+            llbSubStartFilter.Location = new System.Drawing.Point(11, 89);
+            llbSubStartFilter.Name = "llbSubStartFilter";
+            llbSubStartFilter.Size = new System.Drawing.Size(23, 12);
+            llbSubStartFilter.TabIndex = 91;
+            llbSubStartFilter.TabStop = true;
+            llbSubStartFilter.Text = "(*)";
+            llbSubStartFilter.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertWildcardIntoAsm);
             // 
             // tpSynonym
             // 
-            PluginsTab.Controls.Add(PluginsGroup);
-            PluginsTab.Location = new System.Drawing.Point(4, 14);
-            PluginsTab.Name = "tpSynonym";
-            PluginsTab.Padding = new System.Windows.Forms.Padding(3);
-            PluginsTab.Size = new System.Drawing.Size(393, 162);
-            PluginsTab.TabIndex = 17;
-            PluginsTab.Text = "同义词替换";
-            PluginsTab.UseVisualStyleBackColor = true;
+            tpSynonym.Controls.Add(groupBox17);
+            tpSynonym.Location = new System.Drawing.Point(4, 14);
+            tpSynonym.Name = "tpSynonym";
+            tpSynonym.Padding = new System.Windows.Forms.Padding(3);
+            tpSynonym.Size = new System.Drawing.Size(393, 162);
+            tpSynonym.TabIndex = 17;
+            tpSynonym.Text = "同义词替换";
+            tpSynonym.UseVisualStyleBackColor = true;
             // 
             // groupBox17
             // 
-            PluginsGroup.Controls.Add(MiscHelpLink);
-            PluginsGroup.Controls.Add(PluginsHintLabel);
-            PluginsGroup.Controls.Add(PluginsEnabledCheck);
-            PluginsGroup.Controls.Add(PluginsCombo);
-            PluginsGroup.Controls.Add(PluginsLoadButton);
-            PluginsGroup.Controls.Add(PluginsLabel);
-            PluginsGroup.Location = new System.Drawing.Point(3, 4);
-            PluginsGroup.Name = "groupBox17";
-            PluginsGroup.Size = new System.Drawing.Size(390, 156);
-            PluginsGroup.TabIndex = 3;
-            PluginsGroup.TabStop = false;
-            PluginsGroup.Text = "同义词替换";
+            groupBox17.Controls.Add(llbEditSynonym);
+            groupBox17.Controls.Add(label42);
+            groupBox17.Controls.Add(chkIsReplaceAll);
+            groupBox17.Controls.Add(cbSynonym);
+            groupBox17.Controls.Add(btnAddSynonym);
+            groupBox17.Controls.Add(label6);
+            groupBox17.Location = new System.Drawing.Point(3, 4);
+            groupBox17.Name = "groupBox17";
+            groupBox17.Size = new System.Drawing.Size(390, 156);
+            groupBox17.TabIndex = 3;
+            groupBox17.TabStop = false;
+            groupBox17.Text = "同义词替换";
             // 
             // llbEditSynonym
             // 
-            MiscHelpLink.AutoSize = true;
-            MiscHelpLink.Location = new System.Drawing.Point(243, 36);
-            MiscHelpLink.Name = "llbEditSynonym";
-            MiscHelpLink.Size = new System.Drawing.Size(65, 12);
-            MiscHelpLink.TabIndex = 5;
-            MiscHelpLink.TabStop = true;
-            MiscHelpLink.Text = "编辑同义词";
-            MiscHelpLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(OpenHelpDialog);
+            llbEditSynonym.AutoSize = true;
+            llbEditSynonym.Location = new System.Drawing.Point(243, 36);
+            llbEditSynonym.Name = "llbEditSynonym";
+            llbEditSynonym.Size = new System.Drawing.Size(65, 12);
+            llbEditSynonym.TabIndex = 5;
+            llbEditSynonym.TabStop = true;
+            llbEditSynonym.Text = "编辑同义词";
+            llbEditSynonym.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(OpenHelpDialog);
             // 
             // label42
             // 
-            PluginsHintLabel.Location = new System.Drawing.Point(101, 68);
-            PluginsHintLabel.Name = "label42";
-            PluginsHintLabel.Size = new System.Drawing.Size(269, 40);
-            PluginsHintLabel.TabIndex = 4;
-            PluginsHintLabel.Text = "（比如a,b两个词，如果在内容中找到a，则用b替换，如果找到b,则用a替换,按先后次序进行替换）";
+            label42.Location = new System.Drawing.Point(101, 68);
+            label42.Name = "label42";
+            label42.Size = new System.Drawing.Size(269, 40);
+            label42.TabIndex = 4;
+            label42.Text = "（比如a,b两个词，如果在内容中找到a，则用b替换，如果找到b,则用a替换,按先后次序进行替换）";
             // 
             // chkIsReplaceAll
             // 
-            PluginsEnabledCheck.AutoSize = true;
-            PluginsEnabledCheck.Location = new System.Drawing.Point(30, 67);
-            PluginsEnabledCheck.Name = "chkIsReplaceAll";
-            PluginsEnabledCheck.Size = new System.Drawing.Size(72, 16);
-            PluginsEnabledCheck.TabIndex = 3;
-            PluginsEnabledCheck.Text = "双向替换";
-            PluginsEnabledCheck.UseVisualStyleBackColor = true;
+            chkIsReplaceAll.AutoSize = true;
+            chkIsReplaceAll.Location = new System.Drawing.Point(30, 67);
+            chkIsReplaceAll.Name = "chkIsReplaceAll";
+            chkIsReplaceAll.Size = new System.Drawing.Size(72, 16);
+            chkIsReplaceAll.TabIndex = 3;
+            chkIsReplaceAll.Text = "双向替换";
+            chkIsReplaceAll.UseVisualStyleBackColor = true;
             // 
             // cbSynonym
             // 
-            PluginsCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            PluginsCombo.FormattingEnabled = true;
-            PluginsCombo.Location = new System.Drawing.Point(99, 32);
-            PluginsCombo.Name = "cbSynonym";
-            PluginsCombo.Size = new System.Drawing.Size(121, 20);
-            PluginsCombo.TabIndex = 0;
+            cbSynonym.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            cbSynonym.FormattingEnabled = true;
+            cbSynonym.Location = new System.Drawing.Point(99, 32);
+            cbSynonym.Name = "cbSynonym";
+            cbSynonym.Size = new System.Drawing.Size(121, 20);
+            cbSynonym.TabIndex = 0;
             // 
             // btnAddSynonym
             // 
-            PluginsLoadButton.Location = new System.Drawing.Point(278, 122);
-            PluginsLoadButton.Name = "btnAddSynonym";
-            PluginsLoadButton.Size = new System.Drawing.Size(75, 23);
-            PluginsLoadButton.TabIndex = 1;
-            PluginsLoadButton.Text = "确定";
-            PluginsLoadButton.UseVisualStyleBackColor = true;
-            PluginsLoadButton.Click += new System.EventHandler(AddConvertFilter);
+            btnAddSynonym.Location = new System.Drawing.Point(278, 122);
+            btnAddSynonym.Name = "btnAddSynonym";
+            btnAddSynonym.Size = new System.Drawing.Size(75, 23);
+            btnAddSynonym.TabIndex = 1;
+            btnAddSynonym.Text = "确定";
+            btnAddSynonym.UseVisualStyleBackColor = true;
+            btnAddSynonym.Click += new System.EventHandler(AddConvertFilter);
             // 
             // label6
             // 
-            PluginsLabel.AutoSize = true;
-            PluginsLabel.Location = new System.Drawing.Point(28, 35);
-            PluginsLabel.Name = "label6";
-            PluginsLabel.Size = new System.Drawing.Size(65, 12);
-            PluginsLabel.TabIndex = 2;
-            PluginsLabel.Text = "同义词分组";
+            label6.AutoSize = true;
+            label6.Location = new System.Drawing.Point(28, 35);
+            label6.Name = "label6";
+            label6.Size = new System.Drawing.Size(65, 12);
+            label6.TabIndex = 2;
+            label6.Text = "同义词分组";
             // 
             // tpFillEmpty
             // 
-            CacheTab.Controls.Add(CacheClearButton);
-            CacheTab.Controls.Add(CacheSizeLabel);
-            CacheTab.Controls.Add(CacheLocationBox);
-            CacheTab.Location = new System.Drawing.Point(4, 14);
-            CacheTab.Name = "tpFillEmpty";
-            CacheTab.Size = new System.Drawing.Size(393, 162);
-            CacheTab.TabIndex = 18;
-            CacheTab.Text = "空内容缺省";
-            CacheTab.UseVisualStyleBackColor = true;
+            tpFillEmpty.Controls.Add(btnAddFillEmpty);
+            tpFillEmpty.Controls.Add(label43);
+            tpFillEmpty.Controls.Add(tbFixData);
+            tpFillEmpty.Location = new System.Drawing.Point(4, 14);
+            tpFillEmpty.Name = "tpFillEmpty";
+            tpFillEmpty.Size = new System.Drawing.Size(393, 162);
+            tpFillEmpty.TabIndex = 18;
+            tpFillEmpty.Text = "空内容缺省";
+            tpFillEmpty.UseVisualStyleBackColor = true;
             // 
             // btnAddFillEmpty
             // 
-            CacheClearButton.Location = new System.Drawing.Point(298, 110);
-            CacheClearButton.Name = "btnAddFillEmpty";
-            CacheClearButton.Size = new System.Drawing.Size(75, 23);
-            CacheClearButton.TabIndex = 2;
-            CacheClearButton.Text = "确定";
-            CacheClearButton.UseVisualStyleBackColor = true;
-            CacheClearButton.Click += new System.EventHandler(AddUrlFilter);
+            btnAddFillEmpty.Location = new System.Drawing.Point(298, 110);
+            btnAddFillEmpty.Name = "btnAddFillEmpty";
+            btnAddFillEmpty.Size = new System.Drawing.Size(75, 23);
+            btnAddFillEmpty.TabIndex = 2;
+            btnAddFillEmpty.Text = "确定";
+            btnAddFillEmpty.UseVisualStyleBackColor = true;
+            btnAddFillEmpty.Click += new System.EventHandler(AddUrlFilter);
             // 
             // label43
             // 
-            CacheSizeLabel.AutoSize = true;
-            CacheSizeLabel.Location = new System.Drawing.Point(21, 18);
-            CacheSizeLabel.Name = "label43";
-            CacheSizeLabel.Size = new System.Drawing.Size(257, 12);
-            CacheSizeLabel.TabIndex = 1;
-            CacheSizeLabel.Text = "如果标签的值为空，用以下的字符串作为缺省值";
+            label43.AutoSize = true;
+            label43.Location = new System.Drawing.Point(21, 18);
+            label43.Name = "label43";
+            label43.Size = new System.Drawing.Size(257, 12);
+            label43.TabIndex = 1;
+            label43.Text = "如果标签的值为空，用以下的字符串作为缺省值";
             // 
             // tbFixData
             // 
-            CacheLocationBox.Location = new System.Drawing.Point(23, 46);
-            CacheLocationBox.Multiline = true;
-            CacheLocationBox.Name = "tbFixData";
-            CacheLocationBox.Size = new System.Drawing.Size(255, 87);
-            CacheLocationBox.TabIndex = 0;
+            tbFixData.Location = new System.Drawing.Point(23, 46);
+            tbFixData.Multiline = true;
+            tbFixData.Name = "tbFixData";
+            tbFixData.Size = new System.Drawing.Size(255, 87);
+            tbFixData.TabIndex = 0;
             // 
             // tpFillBothEnd
             // 
-            PrivacyTab.Controls.Add(PrivacyDeleteButton);
-            PrivacyTab.Controls.Add(PrivacyTrackingCheck);
-            PrivacyTab.Controls.Add(PrivacyNameBox);
-            PrivacyTab.Controls.Add(PrivacyEmailBox);
-            PrivacyTab.Controls.Add(PrivacyHintLabel);
-            PrivacyTab.Controls.Add(PrivacyLabel);
-            PrivacyTab.Location = new System.Drawing.Point(4, 14);
-            PrivacyTab.Name = "tpFillBothEnd";
-            PrivacyTab.Padding = new System.Windows.Forms.Padding(3);
-            PrivacyTab.Size = new System.Drawing.Size(393, 162);
-            PrivacyTab.TabIndex = 19;
-            PrivacyTab.Text = "添加前后缀";
-            PrivacyTab.UseVisualStyleBackColor = true;
+            tpFillBothEnd.Controls.Add(btnFillBothEnd);
+            tpFillBothEnd.Controls.Add(cbEmptyNotFill);
+            tpFillBothEnd.Controls.Add(tbEnd);
+            tpFillBothEnd.Controls.Add(tbStart);
+            tpFillBothEnd.Controls.Add(label45);
+            tpFillBothEnd.Controls.Add(label44);
+            tpFillBothEnd.Location = new System.Drawing.Point(4, 14);
+            tpFillBothEnd.Name = "tpFillBothEnd";
+            tpFillBothEnd.Padding = new System.Windows.Forms.Padding(3);
+            tpFillBothEnd.Size = new System.Drawing.Size(393, 162);
+            tpFillBothEnd.TabIndex = 19;
+            tpFillBothEnd.Text = "添加前后缀";
+            tpFillBothEnd.UseVisualStyleBackColor = true;
             // 
             // btnFillBothEnd
             // 
-            PrivacyDeleteButton.Location = new System.Drawing.Point(298, 126);
-            PrivacyDeleteButton.Name = "btnFillBothEnd";
-            PrivacyDeleteButton.Size = new System.Drawing.Size(75, 23);
-            PrivacyDeleteButton.TabIndex = 5;
-            PrivacyDeleteButton.Text = "确定";
-            PrivacyDeleteButton.UseVisualStyleBackColor = true;
-            PrivacyDeleteButton.Click += new System.EventHandler(AddTextRangeFilter);
+            btnFillBothEnd.Location = new System.Drawing.Point(298, 126);
+            btnFillBothEnd.Name = "btnFillBothEnd";
+            btnFillBothEnd.Size = new System.Drawing.Size(75, 23);
+            btnFillBothEnd.TabIndex = 5;
+            btnFillBothEnd.Text = "确定";
+            btnFillBothEnd.UseVisualStyleBackColor = true;
+            btnFillBothEnd.Click += new System.EventHandler(AddTextRangeFilter);
             // 
             // cbEmptyNotFill
             // 
-            PrivacyTrackingCheck.AutoSize = true;
-            PrivacyTrackingCheck.Location = new System.Drawing.Point(21, 133);
-            PrivacyTrackingCheck.Name = "cbEmptyNotFill";
-            PrivacyTrackingCheck.Size = new System.Drawing.Size(216, 16);
-            PrivacyTrackingCheck.TabIndex = 4;
-            PrivacyTrackingCheck.Text = "如果内容为空，则不添加前后字符串";
-            PrivacyTrackingCheck.UseVisualStyleBackColor = true;
+            cbEmptyNotFill.AutoSize = true;
+            cbEmptyNotFill.Location = new System.Drawing.Point(21, 133);
+            cbEmptyNotFill.Name = "cbEmptyNotFill";
+            cbEmptyNotFill.Size = new System.Drawing.Size(216, 16);
+            cbEmptyNotFill.TabIndex = 4;
+            cbEmptyNotFill.Text = "如果内容为空，则不添加前后字符串";
+            cbEmptyNotFill.UseVisualStyleBackColor = true;
             // 
             // tbEnd
             // 
-            PrivacyNameBox.Location = new System.Drawing.Point(205, 32);
-            PrivacyNameBox.Multiline = true;
-            PrivacyNameBox.Name = "tbEnd";
-            PrivacyNameBox.Size = new System.Drawing.Size(168, 86);
-            PrivacyNameBox.TabIndex = 3;
+            tbEnd.Location = new System.Drawing.Point(205, 32);
+            tbEnd.Multiline = true;
+            tbEnd.Name = "tbEnd";
+            tbEnd.Size = new System.Drawing.Size(168, 86);
+            tbEnd.TabIndex = 3;
             // 
             // tbStart
             // 
-            PrivacyEmailBox.Location = new System.Drawing.Point(21, 32);
-            PrivacyEmailBox.Multiline = true;
-            PrivacyEmailBox.Name = "tbStart";
-            PrivacyEmailBox.Size = new System.Drawing.Size(170, 86);
-            PrivacyEmailBox.TabIndex = 3;
+            tbStart.Location = new System.Drawing.Point(21, 32);
+            tbStart.Multiline = true;
+            tbStart.Name = "tbStart";
+            tbStart.Size = new System.Drawing.Size(170, 86);
+            tbStart.TabIndex = 3;
             // 
             // label45
             // 
-            PrivacyHintLabel.AutoSize = true;
-            PrivacyHintLabel.Location = new System.Drawing.Point(202, 11);
-            PrivacyHintLabel.Name = "label45";
-            PrivacyHintLabel.Size = new System.Drawing.Size(53, 12);
-            PrivacyHintLabel.TabIndex = 2;
-            PrivacyHintLabel.Text = "后字符串";
+            label45.AutoSize = true;
+            label45.Location = new System.Drawing.Point(202, 11);
+            label45.Name = "label45";
+            label45.Size = new System.Drawing.Size(53, 12);
+            label45.TabIndex = 2;
+            label45.Text = "后字符串";
             // 
             // label44
             // 
-            PrivacyLabel.AutoSize = true;
-            PrivacyLabel.Location = new System.Drawing.Point(19, 10);
-            PrivacyLabel.Name = "label44";
-            PrivacyLabel.Size = new System.Drawing.Size(53, 12);
-            PrivacyLabel.TabIndex = 2;
-            PrivacyLabel.Text = "前字符串";
+            label44.AutoSize = true;
+            label44.Location = new System.Drawing.Point(19, 10);
+            label44.Name = "label44";
+            label44.Size = new System.Drawing.Size(53, 12);
+            label44.TabIndex = 2;
+            label44.Text = "前字符串";
             // 
             // tpRandomInsert
             // 
-            LimitsTab.Controls.Add(LimitsNotifyCheck);
-            LimitsTab.Controls.Add(LimitsEnforceCheck);
-            LimitsTab.Controls.Add(LimitsApplyButton);
-            LimitsTab.Controls.Add(LimitsHintLabel);
-            LimitsTab.Controls.Add(LimitsMaxSpin);
-            LimitsTab.Controls.Add(LimitsMinLabel);
-            LimitsTab.Controls.Add(LimitsNoteLabel);
-            LimitsTab.Controls.Add(LimitsMaxLabel);
-            LimitsTab.Controls.Add(LimitsUnitLabel);
-            LimitsTab.Controls.Add(LimitsResetButton);
-            LimitsTab.Controls.Add(LimitsNoteBox);
-            LimitsTab.Controls.Add(LimitsValueBox);
-            LimitsTab.Controls.Add(LimitsLabel);
-            LimitsTab.Location = new System.Drawing.Point(4, 14);
-            LimitsTab.Name = "tpRandomInsert";
-            LimitsTab.Padding = new System.Windows.Forms.Padding(3);
-            LimitsTab.Size = new System.Drawing.Size(393, 162);
-            LimitsTab.TabIndex = 20;
-            LimitsTab.Text = "随机插入";
-            LimitsTab.UseVisualStyleBackColor = true;
+            tpRandomInsert.Controls.Add(chkRandomInsertAllowNextTo);
+            tpRandomInsert.Controls.Add(chkRandomInsertNotInHtmlTag);
+            tpRandomInsert.Controls.Add(btnOKRandomInsert);
+            tpRandomInsert.Controls.Add(label50);
+            tpRandomInsert.Controls.Add(numRandInsertRowNum);
+            tpRandomInsert.Controls.Add(label49);
+            tpRandomInsert.Controls.Add(label53);
+            tpRandomInsert.Controls.Add(label48);
+            tpRandomInsert.Controls.Add(label47);
+            tpRandomInsert.Controls.Add(btnDlgOpenFile);
+            tpRandomInsert.Controls.Add(tbRandomInsertBeHind);
+            tpRandomInsert.Controls.Add(txtRandomInsertSrcFile);
+            tpRandomInsert.Controls.Add(label46);
+            tpRandomInsert.Location = new System.Drawing.Point(4, 14);
+            tpRandomInsert.Name = "tpRandomInsert";
+            tpRandomInsert.Padding = new System.Windows.Forms.Padding(3);
+            tpRandomInsert.Size = new System.Drawing.Size(393, 162);
+            tpRandomInsert.TabIndex = 20;
+            tpRandomInsert.Text = "随机插入";
+            tpRandomInsert.UseVisualStyleBackColor = true;
             // 
             // chkRandomInsertAllowNextTo
             // 
-            LimitsNotifyCheck.AutoSize = true;
-            LimitsNotifyCheck.Location = new System.Drawing.Point(14, 135);
-            LimitsNotifyCheck.Name = "chkRandomInsertAllowNextTo";
-            LimitsNotifyCheck.Size = new System.Drawing.Size(264, 16);
-            LimitsNotifyCheck.TabIndex = 8;
-            LimitsNotifyCheck.Text = "允许读取的两行或多行连接到一块插入原内容";
-            LimitsNotifyCheck.UseVisualStyleBackColor = true;
+            chkRandomInsertAllowNextTo.AutoSize = true;
+            chkRandomInsertAllowNextTo.Location = new System.Drawing.Point(14, 135);
+            chkRandomInsertAllowNextTo.Name = "chkRandomInsertAllowNextTo";
+            chkRandomInsertAllowNextTo.Size = new System.Drawing.Size(264, 16);
+            chkRandomInsertAllowNextTo.TabIndex = 8;
+            chkRandomInsertAllowNextTo.Text = "允许读取的两行或多行连接到一块插入原内容";
+            chkRandomInsertAllowNextTo.UseVisualStyleBackColor = true;
             // 
             // chkRandomInsertNotInHtmlTag
             // 
-            LimitsEnforceCheck.AutoSize = true;
-            LimitsEnforceCheck.Location = new System.Drawing.Point(246, 75);
-            LimitsEnforceCheck.Name = "chkRandomInsertNotInHtmlTag";
-            LimitsEnforceCheck.Size = new System.Drawing.Size(144, 16);
-            LimitsEnforceCheck.TabIndex = 8;
-            LimitsEnforceCheck.Text = "不要插入到html标签内";
-            LimitsEnforceCheck.UseVisualStyleBackColor = true;
+            chkRandomInsertNotInHtmlTag.AutoSize = true;
+            chkRandomInsertNotInHtmlTag.Location = new System.Drawing.Point(246, 75);
+            chkRandomInsertNotInHtmlTag.Name = "chkRandomInsertNotInHtmlTag";
+            chkRandomInsertNotInHtmlTag.Size = new System.Drawing.Size(144, 16);
+            chkRandomInsertNotInHtmlTag.TabIndex = 8;
+            chkRandomInsertNotInHtmlTag.Text = "不要插入到html标签内";
+            chkRandomInsertNotInHtmlTag.UseVisualStyleBackColor = true;
             // 
             // btnOKRandomInsert
             // 
-            LimitsApplyButton.Location = new System.Drawing.Point(298, 131);
-            LimitsApplyButton.Name = "btnOKRandomInsert";
-            LimitsApplyButton.Size = new System.Drawing.Size(75, 23);
-            LimitsApplyButton.TabIndex = 7;
-            LimitsApplyButton.Text = "确定";
-            LimitsApplyButton.UseVisualStyleBackColor = true;
-            LimitsApplyButton.Click += new System.EventHandler(AddFileLineFilter);
+            btnOKRandomInsert.Location = new System.Drawing.Point(298, 131);
+            btnOKRandomInsert.Name = "btnOKRandomInsert";
+            btnOKRandomInsert.Size = new System.Drawing.Size(75, 23);
+            btnOKRandomInsert.TabIndex = 7;
+            btnOKRandomInsert.Text = "确定";
+            btnOKRandomInsert.UseVisualStyleBackColor = true;
+            btnOKRandomInsert.Click += new System.EventHandler(AddFileLineFilter);
             // 
             // label50
             // 
-            LimitsHintLabel.AutoSize = true;
-            LimitsHintLabel.Location = new System.Drawing.Point(268, 44);
-            LimitsHintLabel.Name = "label50";
-            LimitsHintLabel.Size = new System.Drawing.Size(119, 12);
-            LimitsHintLabel.TabIndex = 6;
-            LimitsHintLabel.Text = "文件必须为UTF-8编码";
+            label50.AutoSize = true;
+            label50.Location = new System.Drawing.Point(268, 44);
+            label50.Name = "label50";
+            label50.Size = new System.Drawing.Size(119, 12);
+            label50.TabIndex = 6;
+            label50.Text = "文件必须为UTF-8编码";
             // 
             // numRandInsertRowNum
             // 
-            LimitsMaxSpin.Location = new System.Drawing.Point(75, 70);
-            LimitsMaxSpin.Minimum = new decimal(new int[] {
+            numRandInsertRowNum.Location = new System.Drawing.Point(75, 70);
+            numRandInsertRowNum.Minimum = new decimal(new int[] {
 													1,
 													0,
 													0,
 													0});
-            LimitsMaxSpin.Name = "numRandInsertRowNum";
-            LimitsMaxSpin.Size = new System.Drawing.Size(120, 21);
-            LimitsMaxSpin.TabIndex = 5;
-            LimitsMaxSpin.Value = new decimal(new int[] {
+            numRandInsertRowNum.Name = "numRandInsertRowNum";
+            numRandInsertRowNum.Size = new System.Drawing.Size(120, 21);
+            numRandInsertRowNum.TabIndex = 5;
+            numRandInsertRowNum.Value = new decimal(new int[] {
 												   1,
 												   0,
 												   0,
@@ -2563,1566 +2563,1566 @@ namespace App
             // 
             // label49
             // 
-            LimitsMinLabel.AutoSize = true;
-            LimitsMinLabel.Location = new System.Drawing.Point(201, 75);
-            LimitsMinLabel.Name = "label49";
-            LimitsMinLabel.Size = new System.Drawing.Size(17, 12);
-            LimitsMinLabel.TabIndex = 4;
-            LimitsMinLabel.Text = "行";
+            label49.AutoSize = true;
+            label49.Location = new System.Drawing.Point(201, 75);
+            label49.Name = "label49";
+            label49.Size = new System.Drawing.Size(17, 12);
+            label49.TabIndex = 4;
+            label49.Text = "行";
             // 
             // label53
             // 
-            LimitsNoteLabel.AutoSize = true;
-            LimitsNoteLabel.Location = new System.Drawing.Point(11, 108);
-            LimitsNoteLabel.Name = "label53";
-            LimitsNoteLabel.Size = new System.Drawing.Size(125, 12);
-            LimitsNoteLabel.TabIndex = 4;
-            LimitsNoteLabel.Text = "插入到指定字符串后边";
+            label53.AutoSize = true;
+            label53.Location = new System.Drawing.Point(11, 108);
+            label53.Name = "label53";
+            label53.Size = new System.Drawing.Size(125, 12);
+            label53.TabIndex = 4;
+            label53.Text = "插入到指定字符串后边";
             // 
             // label48
             // 
-            LimitsMaxLabel.AutoSize = true;
-            LimitsMaxLabel.Location = new System.Drawing.Point(12, 75);
-            LimitsMaxLabel.Name = "label48";
-            LimitsMaxLabel.Size = new System.Drawing.Size(53, 12);
-            LimitsMaxLabel.TabIndex = 4;
-            LimitsMaxLabel.Text = "每次读取";
+            label48.AutoSize = true;
+            label48.Location = new System.Drawing.Point(12, 75);
+            label48.Name = "label48";
+            label48.Size = new System.Drawing.Size(53, 12);
+            label48.TabIndex = 4;
+            label48.Text = "每次读取";
             // 
             // label47
             // 
-            LimitsUnitLabel.AutoSize = true;
-            LimitsUnitLabel.Location = new System.Drawing.Point(11, 45);
-            LimitsUnitLabel.Name = "label47";
-            LimitsUnitLabel.Size = new System.Drawing.Size(59, 12);
-            LimitsUnitLabel.TabIndex = 3;
-            LimitsUnitLabel.Text = "文本文件:";
+            label47.AutoSize = true;
+            label47.Location = new System.Drawing.Point(11, 45);
+            label47.Name = "label47";
+            label47.Size = new System.Drawing.Size(59, 12);
+            label47.TabIndex = 3;
+            label47.Text = "文本文件:";
             // 
             // btnDlgOpenFile
             // 
-            LimitsResetButton.Location = new System.Drawing.Point(224, 40);
-            LimitsResetButton.Name = "btnDlgOpenFile";
-            LimitsResetButton.Size = new System.Drawing.Size(42, 23);
-            LimitsResetButton.TabIndex = 2;
-            LimitsResetButton.Text = "...";
-            LimitsResetButton.UseVisualStyleBackColor = true;
-            LimitsResetButton.Click += new System.EventHandler(BrowseTextFile);
+            btnDlgOpenFile.Location = new System.Drawing.Point(224, 40);
+            btnDlgOpenFile.Name = "btnDlgOpenFile";
+            btnDlgOpenFile.Size = new System.Drawing.Size(42, 23);
+            btnDlgOpenFile.TabIndex = 2;
+            btnDlgOpenFile.Text = "...";
+            btnDlgOpenFile.UseVisualStyleBackColor = true;
+            btnDlgOpenFile.Click += new System.EventHandler(BrowseTextFile);
             // 
             // tbRandomInsertBeHind
             // 
-            LimitsNoteBox.Location = new System.Drawing.Point(142, 103);
-            LimitsNoteBox.Name = "tbRandomInsertBeHind";
-            LimitsNoteBox.Size = new System.Drawing.Size(171, 21);
-            LimitsNoteBox.TabIndex = 1;
+            tbRandomInsertBeHind.Location = new System.Drawing.Point(142, 103);
+            tbRandomInsertBeHind.Name = "tbRandomInsertBeHind";
+            tbRandomInsertBeHind.Size = new System.Drawing.Size(171, 21);
+            tbRandomInsertBeHind.TabIndex = 1;
             // 
             // txtRandomInsertSrcFile
             // 
-            LimitsValueBox.Location = new System.Drawing.Point(75, 41);
-            LimitsValueBox.Name = "txtRandomInsertSrcFile";
-            LimitsValueBox.Size = new System.Drawing.Size(143, 21);
-            LimitsValueBox.TabIndex = 1;
+            txtRandomInsertSrcFile.Location = new System.Drawing.Point(75, 41);
+            txtRandomInsertSrcFile.Name = "txtRandomInsertSrcFile";
+            txtRandomInsertSrcFile.Size = new System.Drawing.Size(143, 21);
+            txtRandomInsertSrcFile.TabIndex = 1;
             // 
             // label46
             // 
-            LimitsLabel.AutoSize = true;
-            LimitsLabel.Location = new System.Drawing.Point(12, 18);
-            LimitsLabel.Name = "label46";
-            LimitsLabel.Size = new System.Drawing.Size(299, 12);
-            LimitsLabel.TabIndex = 0;
-            LimitsLabel.Text = "从一个文本文件中随机读取N行，随机插入到标签内容里";
+            label46.AutoSize = true;
+            label46.Location = new System.Drawing.Point(12, 18);
+            label46.Name = "label46";
+            label46.Size = new System.Drawing.Size(299, 12);
+            label46.TabIndex = 0;
+            label46.Text = "从一个文本文件中随机读取N行，随机插入到标签内容里";
             // 
             // tpRunCSharp
             // 
-            MiscTab.Controls.Add(ReportsHelpViewer);
-            MiscTab.Controls.Add(ReportsCloseButton);
-            MiscTab.Controls.Add(MiscFooterLabel);
-            MiscTab.Controls.Add(ReportsFooterLabel);
-            MiscTab.Controls.Add(MiscLabel);
-            MiscTab.Controls.Add(MiscRunButton);
-            MiscTab.Controls.Add(MiscInputBox);
-            MiscTab.Location = new System.Drawing.Point(4, 14);
-            MiscTab.Name = "tpRunCSharp";
-            MiscTab.Padding = new System.Windows.Forms.Padding(3);
-            MiscTab.Size = new System.Drawing.Size(393, 162);
-            MiscTab.TabIndex = 21;
-            MiscTab.Text = "运行C#代码";
-            MiscTab.UseVisualStyleBackColor = true;
+            tpRunCSharp.Controls.Add(helpCSMethod);
+            tpRunCSharp.Controls.Add(btnTestCompile);
+            tpRunCSharp.Controls.Add(label55);
+            tpRunCSharp.Controls.Add(label59);
+            tpRunCSharp.Controls.Add(label54);
+            tpRunCSharp.Controls.Add(btnRunCSharp);
+            tpRunCSharp.Controls.Add(tbRunCSharp);
+            tpRunCSharp.Location = new System.Drawing.Point(4, 14);
+            tpRunCSharp.Name = "tpRunCSharp";
+            tpRunCSharp.Padding = new System.Windows.Forms.Padding(3);
+            tpRunCSharp.Size = new System.Drawing.Size(393, 162);
+            tpRunCSharp.TabIndex = 21;
+            tpRunCSharp.Text = "运行C#代码";
+            tpRunCSharp.UseVisualStyleBackColor = true;
             // 
             // helpCSMethod
             // 
-            ReportsHelpViewer.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("helpCSMethod.BackgroundImage")));
-            ReportsHelpViewer.Location = new System.Drawing.Point(278, 9);
-            ReportsHelpViewer.Name = "helpCSMethod";
-            ReportsHelpViewer.Size = new System.Drawing.Size(16, 16);
-            ReportsHelpViewer.TabIndex = 126;
-            ReportsHelpViewer.Click += new System.EventHandler(ShowParameterHelp);
+            helpCSMethod.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("helpCSMethod.BackgroundImage")));
+            helpCSMethod.Location = new System.Drawing.Point(278, 9);
+            helpCSMethod.Name = "helpCSMethod";
+            helpCSMethod.Size = new System.Drawing.Size(16, 16);
+            helpCSMethod.TabIndex = 126;
+            helpCSMethod.Click += new System.EventHandler(ShowParameterHelp);
             // 
             // btnTestCompile
             // 
-            ReportsCloseButton.Location = new System.Drawing.Point(204, 139);
-            ReportsCloseButton.Name = "btnTestCompile";
-            ReportsCloseButton.Size = new System.Drawing.Size(75, 23);
-            ReportsCloseButton.TabIndex = 3;
-            ReportsCloseButton.Text = "语法检测";
-            ReportsCloseButton.UseVisualStyleBackColor = true;
-            ReportsCloseButton.Click += new System.EventHandler(CompileCode);
+            btnTestCompile.Location = new System.Drawing.Point(204, 139);
+            btnTestCompile.Name = "btnTestCompile";
+            btnTestCompile.Size = new System.Drawing.Size(75, 23);
+            btnTestCompile.TabIndex = 3;
+            btnTestCompile.Text = "语法检测";
+            btnTestCompile.UseVisualStyleBackColor = true;
+            btnTestCompile.Click += new System.EventHandler(CompileCode);
             // 
             // label55
             // 
-            MiscFooterLabel.Location = new System.Drawing.Point(6, 28);
-            MiscFooterLabel.Name = "label55";
-            MiscFooterLabel.Size = new System.Drawing.Size(370, 30);
-            MiscFooterLabel.TabIndex = 2;
-            MiscFooterLabel.Text = "string Exec(string txt,string pageurl,CookieCollection     cookie,string headerStr,string urlRefer,string userAgent){";
+            label55.Location = new System.Drawing.Point(6, 28);
+            label55.Name = "label55";
+            label55.Size = new System.Drawing.Size(370, 30);
+            label55.TabIndex = 2;
+            label55.Text = "string Exec(string txt,string pageurl,CookieCollection     cookie,string headerStr,string urlRefer,string userAgent){";
             // 
             // label54
             // 
-            MiscLabel.AutoSize = true;
-            MiscLabel.Location = new System.Drawing.Point(8, 130);
-            MiscLabel.Name = "label54";
-            MiscLabel.Size = new System.Drawing.Size(149, 12);
-            MiscLabel.TabIndex = 2;
-            MiscLabel.Text = "}   在文本框中编写方法体";
+            label54.AutoSize = true;
+            label54.Location = new System.Drawing.Point(8, 130);
+            label54.Name = "label54";
+            label54.Size = new System.Drawing.Size(149, 12);
+            label54.TabIndex = 2;
+            label54.Text = "}   在文本框中编写方法体";
             // 
             // btnRunCSharp
             // 
-            MiscRunButton.Location = new System.Drawing.Point(298, 139);
-            MiscRunButton.Name = "btnRunCSharp";
-            MiscRunButton.Size = new System.Drawing.Size(75, 23);
-            MiscRunButton.TabIndex = 1;
-            MiscRunButton.Text = "确认";
-            MiscRunButton.UseVisualStyleBackColor = true;
-            MiscRunButton.Click += new System.EventHandler(AddContentFilter);
+            btnRunCSharp.Location = new System.Drawing.Point(298, 139);
+            btnRunCSharp.Name = "btnRunCSharp";
+            btnRunCSharp.Size = new System.Drawing.Size(75, 23);
+            btnRunCSharp.TabIndex = 1;
+            btnRunCSharp.Text = "确认";
+            btnRunCSharp.UseVisualStyleBackColor = true;
+            btnRunCSharp.Click += new System.EventHandler(AddContentFilter);
             // 
             // tbRunCSharp
             // 
-            MiscInputBox.Location = new System.Drawing.Point(10, 60);
-            MiscInputBox.Multiline = true;
-            MiscInputBox.Name = "tbRunCSharp";
-            MiscInputBox.Size = new System.Drawing.Size(371, 67);
-            MiscInputBox.TabIndex = 0;
-            MiscInputBox.Text = "return txt;";
+            tbRunCSharp.Location = new System.Drawing.Point(10, 60);
+            tbRunCSharp.Multiline = true;
+            tbRunCSharp.Name = "tbRunCSharp";
+            tbRunCSharp.Size = new System.Drawing.Size(371, 67);
+            tbRunCSharp.TabIndex = 0;
+            tbRunCSharp.Text = "return txt;";
             // 
             // tpIfEmptyDo
             // 
-            ReportsTab.Controls.Add(ReportsDetailsLink);
-            ReportsTab.Controls.Add(ReportsRunButton);
-            ReportsTab.Controls.Add(ReportsLabel);
-            ReportsTab.Controls.Add(ReportsHighlight);
-            ReportsTab.Controls.Add(ReportsExportLink);
-            ReportsTab.Controls.Add(ReportsHintLabel);
-            ReportsTab.Controls.Add(ReportsHelpLink);
-            ReportsTab.Controls.Add(ReportsOpenLink);
-            ReportsTab.Controls.Add(ReportsSourceLink);
-            ReportsTab.Controls.Add(ReportsCountLabel);
-            ReportsTab.Controls.Add(ReportsAccentHighlight);
-            ReportsTab.Controls.Add(ReportsMoreLink);
-            ReportsTab.Location = new System.Drawing.Point(4, 14);
-            ReportsTab.Name = "tpIfEmptyDo";
-            ReportsTab.Padding = new System.Windows.Forms.Padding(3);
-            ReportsTab.Size = new System.Drawing.Size(393, 162);
-            ReportsTab.TabIndex = 22;
-            ReportsTab.Text = "如果提取结果为空";
-            ReportsTab.UseVisualStyleBackColor = true;
+            tpIfEmptyDo.Controls.Add(linkLabel5);
+            tpIfEmptyDo.Controls.Add(btnIfEmptyDo);
+            tpIfEmptyDo.Controls.Add(label56);
+            tpIfEmptyDo.Controls.Add(txtIfEmptyRegexContent);
+            tpIfEmptyDo.Controls.Add(linkLabel8);
+            tpIfEmptyDo.Controls.Add(label57);
+            tpIfEmptyDo.Controls.Add(linkLabel3);
+            tpIfEmptyDo.Controls.Add(linkLabel7);
+            tpIfEmptyDo.Controls.Add(linkLabel4);
+            tpIfEmptyDo.Controls.Add(label58);
+            tpIfEmptyDo.Controls.Add(txtIfEmptyRegexCombine);
+            tpIfEmptyDo.Controls.Add(linkLabel6);
+            tpIfEmptyDo.Location = new System.Drawing.Point(4, 14);
+            tpIfEmptyDo.Name = "tpIfEmptyDo";
+            tpIfEmptyDo.Padding = new System.Windows.Forms.Padding(3);
+            tpIfEmptyDo.Size = new System.Drawing.Size(393, 162);
+            tpIfEmptyDo.TabIndex = 22;
+            tpIfEmptyDo.Text = "如果提取结果为空";
+            tpIfEmptyDo.UseVisualStyleBackColor = true;
             // 
             // linkLabel5
             // 
-            ReportsDetailsLink.AutoSize = true;
-            ReportsDetailsLink.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            ReportsDetailsLink.Location = new System.Drawing.Point(64, 54);
-            ReportsDetailsLink.Name = "linkLabel5";
-            ReportsDetailsLink.Size = new System.Drawing.Size(125, 12);
-            ReportsDetailsLink.TabIndex = 107;
-            ReportsDetailsLink.TabStop = true;
-            ReportsDetailsLink.Text = "(?<content>[\\s\\S]*?)";
-            ReportsDetailsLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(AppendLinkTextToAvg);
+            linkLabel5.AutoSize = true;
+            linkLabel5.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            linkLabel5.Location = new System.Drawing.Point(64, 54);
+            linkLabel5.Name = "linkLabel5";
+            linkLabel5.Size = new System.Drawing.Size(125, 12);
+            linkLabel5.TabIndex = 107;
+            linkLabel5.TabStop = true;
+            linkLabel5.Text = "(?<content>[\\s\\S]*?)";
+            linkLabel5.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(AppendLinkTextToAvg);
             // 
             // btnIfEmptyDo
             // 
-            ReportsRunButton.Location = new System.Drawing.Point(298, 137);
-            ReportsRunButton.Name = "btnIfEmptyDo";
-            ReportsRunButton.Size = new System.Drawing.Size(75, 23);
-            ReportsRunButton.TabIndex = 2;
-            ReportsRunButton.Text = "确认";
-            ReportsRunButton.UseVisualStyleBackColor = true;
-            ReportsRunButton.Click += new System.EventHandler(SaveFilter);
+            btnIfEmptyDo.Location = new System.Drawing.Point(298, 137);
+            btnIfEmptyDo.Name = "btnIfEmptyDo";
+            btnIfEmptyDo.Size = new System.Drawing.Size(75, 23);
+            btnIfEmptyDo.TabIndex = 2;
+            btnIfEmptyDo.Text = "确认";
+            btnIfEmptyDo.UseVisualStyleBackColor = true;
+            btnIfEmptyDo.Click += new System.EventHandler(SaveFilter);
             // 
             // label56
             // 
-            ReportsLabel.AutoSize = true;
-            ReportsLabel.Location = new System.Drawing.Point(9, 11);
-            ReportsLabel.Name = "label56";
-            ReportsLabel.Size = new System.Drawing.Size(245, 12);
-            ReportsLabel.TabIndex = 0;
-            ReportsLabel.Text = "如果提取结果为空，则从原始页面中再次提取";
+            label56.AutoSize = true;
+            label56.Location = new System.Drawing.Point(9, 11);
+            label56.Name = "label56";
+            label56.Size = new System.Drawing.Size(245, 12);
+            label56.TabIndex = 0;
+            label56.Text = "如果提取结果为空，则从原始页面中再次提取";
             // 
             // txtIfEmptyRegexContent
             // 
-            ReportsHighlight.CommonHighlightStrs = "[参数]%|%(*)";
-            ReportsHighlight.DetectUrls = false;
-            ReportsHighlight.HighlightColor = System.Drawing.Color.Green;
-            ReportsHighlight.IsBold = true;
-            ReportsHighlight.Location = new System.Drawing.Point(11, 69);
-            ReportsHighlight.Name = "txtIfEmptyRegexContent";
-            ReportsHighlight.RegexStrs = "\\(\\?<content>[\\S\\s]*?\\)";
-            ReportsHighlight.Size = new System.Drawing.Size(179, 61);
-            ReportsHighlight.TabIndex = 65;
-            ReportsHighlight.Text = "";
-            ReportsHighlight.TransferedStrs = "";
-            ReportsHighlight.TextChanged += new System.EventHandler(ResizeRegexBoxAvg);
+            txtIfEmptyRegexContent.CommonHighlightStrs = "[参数]%|%(*)";
+            txtIfEmptyRegexContent.DetectUrls = false;
+            txtIfEmptyRegexContent.HighlightColor = System.Drawing.Color.Green;
+            txtIfEmptyRegexContent.IsBold = true;
+            txtIfEmptyRegexContent.Location = new System.Drawing.Point(11, 69);
+            txtIfEmptyRegexContent.Name = "txtIfEmptyRegexContent";
+            txtIfEmptyRegexContent.RegexStrs = "\\(\\?<content>[\\S\\s]*?\\)";
+            txtIfEmptyRegexContent.Size = new System.Drawing.Size(179, 61);
+            txtIfEmptyRegexContent.TabIndex = 65;
+            txtIfEmptyRegexContent.Text = "";
+            txtIfEmptyRegexContent.TransferedStrs = "";
+            txtIfEmptyRegexContent.TextChanged += new System.EventHandler(ResizeRegexBoxAvg);
             // 
             // linkLabel8
             // 
-            ReportsExportLink.AutoSize = true;
-            ReportsExportLink.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            ReportsExportLink.Location = new System.Drawing.Point(276, 53);
-            ReportsExportLink.Name = "linkLabel8";
-            ReportsExportLink.Size = new System.Drawing.Size(47, 12);
-            ReportsExportLink.TabIndex = 73;
-            ReportsExportLink.TabStop = true;
-            ReportsExportLink.Text = "[参数N]";
-            ReportsExportLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(AppendLinkTextToAvn);
+            linkLabel8.AutoSize = true;
+            linkLabel8.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            linkLabel8.Location = new System.Drawing.Point(276, 53);
+            linkLabel8.Name = "linkLabel8";
+            linkLabel8.Size = new System.Drawing.Size(47, 12);
+            linkLabel8.TabIndex = 73;
+            linkLabel8.TabStop = true;
+            linkLabel8.Text = "[参数N]";
+            linkLabel8.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(AppendLinkTextToAvn);
             // 
             // label57
             // 
-            ReportsHintLabel.AutoSize = true;
-            ReportsHintLabel.Location = new System.Drawing.Point(7, 38);
-            ReportsHintLabel.Name = "label57";
-            ReportsHintLabel.Size = new System.Drawing.Size(89, 12);
-            ReportsHintLabel.TabIndex = 0;
-            ReportsHintLabel.Text = "正则匹配内容：";
+            label57.AutoSize = true;
+            label57.Location = new System.Drawing.Point(7, 38);
+            label57.Name = "label57";
+            label57.Size = new System.Drawing.Size(89, 12);
+            label57.TabIndex = 0;
+            label57.Text = "正则匹配内容：";
             // 
             // linkLabel3
             // 
-            ReportsHelpLink.AutoSize = true;
-            ReportsHelpLink.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            ReportsHelpLink.Location = new System.Drawing.Point(146, 38);
-            ReportsHelpLink.Name = "linkLabel3";
-            ReportsHelpLink.Size = new System.Drawing.Size(23, 12);
-            ReportsHelpLink.TabIndex = 69;
-            ReportsHelpLink.TabStop = true;
-            ReportsHelpLink.Text = "(*)";
-            ReportsHelpLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(AppendLinkTextToAvg);
+            linkLabel3.AutoSize = true;
+            linkLabel3.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            linkLabel3.Location = new System.Drawing.Point(146, 38);
+            linkLabel3.Name = "linkLabel3";
+            linkLabel3.Size = new System.Drawing.Size(23, 12);
+            linkLabel3.TabIndex = 69;
+            linkLabel3.TabStop = true;
+            linkLabel3.Text = "(*)";
+            linkLabel3.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(AppendLinkTextToAvg);
             // 
             // linkLabel7
             // 
-            ReportsOpenLink.AutoSize = true;
-            ReportsOpenLink.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            ReportsOpenLink.Location = new System.Drawing.Point(322, 38);
-            ReportsOpenLink.Name = "linkLabel7";
-            ReportsOpenLink.Size = new System.Drawing.Size(47, 12);
-            ReportsOpenLink.TabIndex = 72;
-            ReportsOpenLink.TabStop = true;
-            ReportsOpenLink.Text = "[参数2]";
-            ReportsOpenLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(AppendLinkTextToAvn);
+            linkLabel7.AutoSize = true;
+            linkLabel7.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            linkLabel7.Location = new System.Drawing.Point(322, 38);
+            linkLabel7.Name = "linkLabel7";
+            linkLabel7.Size = new System.Drawing.Size(47, 12);
+            linkLabel7.TabIndex = 72;
+            linkLabel7.TabStop = true;
+            linkLabel7.Text = "[参数2]";
+            linkLabel7.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(AppendLinkTextToAvn);
             // 
             // linkLabel4
             // 
-            ReportsSourceLink.AutoSize = true;
-            ReportsSourceLink.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            ReportsSourceLink.Location = new System.Drawing.Point(101, 38);
-            ReportsSourceLink.Name = "linkLabel4";
-            ReportsSourceLink.Size = new System.Drawing.Size(41, 12);
-            ReportsSourceLink.TabIndex = 67;
-            ReportsSourceLink.TabStop = true;
-            ReportsSourceLink.Text = "[参数]";
-            ReportsSourceLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(AppendLinkTextToAvg);
+            linkLabel4.AutoSize = true;
+            linkLabel4.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            linkLabel4.Location = new System.Drawing.Point(101, 38);
+            linkLabel4.Name = "linkLabel4";
+            linkLabel4.Size = new System.Drawing.Size(41, 12);
+            linkLabel4.TabIndex = 67;
+            linkLabel4.TabStop = true;
+            linkLabel4.Text = "[参数]";
+            linkLabel4.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(AppendLinkTextToAvg);
             // 
             // label58
             // 
-            ReportsCountLabel.AutoSize = true;
-            ReportsCountLabel.Location = new System.Drawing.Point(208, 38);
-            ReportsCountLabel.Name = "label58";
-            ReportsCountLabel.Size = new System.Drawing.Size(65, 12);
-            ReportsCountLabel.TabIndex = 68;
-            ReportsCountLabel.Text = "组合结果：";
+            label58.AutoSize = true;
+            label58.Location = new System.Drawing.Point(208, 38);
+            label58.Name = "label58";
+            label58.Size = new System.Drawing.Size(65, 12);
+            label58.TabIndex = 68;
+            label58.Text = "组合结果：";
             // 
             // txtIfEmptyRegexCombine
             // 
-            ReportsAccentHighlight.CommonHighlightStrs = "";
-            ReportsAccentHighlight.DetectUrls = false;
-            ReportsAccentHighlight.HighlightColor = System.Drawing.Color.Green;
-            ReportsAccentHighlight.IsBold = true;
-            ReportsAccentHighlight.Location = new System.Drawing.Point(210, 69);
-            ReportsAccentHighlight.Name = "txtIfEmptyRegexCombine";
-            ReportsAccentHighlight.RegexStrs = "\\[参数[\\d]+\\]";
-            ReportsAccentHighlight.Size = new System.Drawing.Size(166, 61);
-            ReportsAccentHighlight.TabIndex = 70;
-            ReportsAccentHighlight.Text = "";
-            ReportsAccentHighlight.TransferedStrs = "";
+            txtIfEmptyRegexCombine.CommonHighlightStrs = "";
+            txtIfEmptyRegexCombine.DetectUrls = false;
+            txtIfEmptyRegexCombine.HighlightColor = System.Drawing.Color.Green;
+            txtIfEmptyRegexCombine.IsBold = true;
+            txtIfEmptyRegexCombine.Location = new System.Drawing.Point(210, 69);
+            txtIfEmptyRegexCombine.Name = "txtIfEmptyRegexCombine";
+            txtIfEmptyRegexCombine.RegexStrs = "\\[参数[\\d]+\\]";
+            txtIfEmptyRegexCombine.Size = new System.Drawing.Size(166, 61);
+            txtIfEmptyRegexCombine.TabIndex = 70;
+            txtIfEmptyRegexCombine.Text = "";
+            txtIfEmptyRegexCombine.TransferedStrs = "";
             // 
             // linkLabel6
             // 
-            ReportsMoreLink.AutoSize = true;
-            ReportsMoreLink.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            ReportsMoreLink.Location = new System.Drawing.Point(276, 38);
-            ReportsMoreLink.Name = "linkLabel6";
-            ReportsMoreLink.Size = new System.Drawing.Size(47, 12);
-            ReportsMoreLink.TabIndex = 71;
-            ReportsMoreLink.TabStop = true;
-            ReportsMoreLink.Text = "[参数1]";
-            ReportsMoreLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(AppendLinkTextToAvn);
+            linkLabel6.AutoSize = true;
+            linkLabel6.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            linkLabel6.Location = new System.Drawing.Point(276, 38);
+            linkLabel6.Name = "linkLabel6";
+            linkLabel6.Size = new System.Drawing.Size(47, 12);
+            linkLabel6.TabIndex = 71;
+            linkLabel6.TabStop = true;
+            linkLabel6.Text = "[参数1]";
+            linkLabel6.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(AppendLinkTextToAvn);
             // 
             // btnAdd
             // 
-            RefreshLogButton.ContextMenuStrip = LogContextMenu;
-            RefreshLogButton.Location = new System.Drawing.Point(6, 22);
-            RefreshLogButton.Name = "btnAdd";
-            RefreshLogButton.Size = new System.Drawing.Size(60, 23);
-            RefreshLogButton.TabIndex = 124;
-            RefreshLogButton.Text = "添加";
-            RefreshLogButton.UseVisualStyleBackColor = true;
-            RefreshLogButton.Click += new System.EventHandler(ShowAddFilterMenu);
+            btnAdd.ContextMenuStrip = contextMenuStrip1;
+            btnAdd.Location = new System.Drawing.Point(6, 22);
+            btnAdd.Name = "btnAdd";
+            btnAdd.Size = new System.Drawing.Size(60, 23);
+            btnAdd.TabIndex = 124;
+            btnAdd.Text = "添加";
+            btnAdd.UseVisualStyleBackColor = true;
+            btnAdd.Click += new System.EventHandler(ShowAddFilterMenu);
             // 
             // contextMenuStrip1
             // 
-            LogContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-																			ReportsPrintItem,
-																			LogCopyItem,
-																			LogSaveItem,
-																			ProfileDeleteItem,
-																			ShortcutsMenuItem,
-																			LogFilterItem,
-																			MiscUndoItem,
-																			ServiceStartItem,
-																			ProfileSeparator,
-																			ProfileNewItem,
-																			ShortcutPasteItem});
-            LogContextMenu.Name = "contextMenuStrip1";
-            LogContextMenu.Size = new System.Drawing.Size(161, 230);
+            contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+																			ifEmptyDoToolStripMenuItem,
+																			tsmiReplace,
+																			tsmiHtmlTrim,
+																			tsmiGetInside,
+																			tsmiPureRegex,
+																			tsmiSeo,
+																			智能提取ToolStripMenuItem,
+																			tsmiOher,
+																			toolStripMenuItem1,
+																			oCRToolStripMenuItem,
+																			tsmiForceFillUrl});
+            contextMenuStrip1.Name = "contextMenuStrip1";
+            contextMenuStrip1.Size = new System.Drawing.Size(161, 230);
             // 
             // ifEmptyDoToolStripMenuItem
             // 
-            ReportsPrintItem.Name = "ifEmptyDoToolStripMenuItem";
-            ReportsPrintItem.Size = new System.Drawing.Size(160, 22);
-            ReportsPrintItem.Tag = "IfEmptyDo";
-            ReportsPrintItem.Text = "提取内容为空？";
-            ReportsPrintItem.Click += new System.EventHandler(OpenFilterDefaults);
+            ifEmptyDoToolStripMenuItem.Name = "ifEmptyDoToolStripMenuItem";
+            ifEmptyDoToolStripMenuItem.Size = new System.Drawing.Size(160, 22);
+            ifEmptyDoToolStripMenuItem.Tag = "IfEmptyDo";
+            ifEmptyDoToolStripMenuItem.Text = "提取内容为空？";
+            ifEmptyDoToolStripMenuItem.Click += new System.EventHandler(OpenFilterDefaults);
             // 
             // tsmiReplace
             // 
-            LogCopyItem.Name = "tsmiReplace";
-            LogCopyItem.Size = new System.Drawing.Size(160, 22);
-            LogCopyItem.Tag = "ReplaceFilter";
-            LogCopyItem.Text = "内容替换";
-            LogCopyItem.Click += new System.EventHandler(OpenFilterDefaults);
+            tsmiReplace.Name = "tsmiReplace";
+            tsmiReplace.Size = new System.Drawing.Size(160, 22);
+            tsmiReplace.Tag = "ReplaceFilter";
+            tsmiReplace.Text = "内容替换";
+            tsmiReplace.Click += new System.EventHandler(OpenFilterDefaults);
             // 
             // tsmiHtmlTrim
             // 
-            LogSaveItem.Name = "tsmiHtmlTrim";
-            LogSaveItem.Size = new System.Drawing.Size(160, 22);
-            LogSaveItem.Tag = "RemoveHtmlFilter";
-            LogSaveItem.Text = "Html标签过滤";
-            LogSaveItem.Click += new System.EventHandler(OpenFilterDefaults);
+            tsmiHtmlTrim.Name = "tsmiHtmlTrim";
+            tsmiHtmlTrim.Size = new System.Drawing.Size(160, 22);
+            tsmiHtmlTrim.Tag = "RemoveHtmlFilter";
+            tsmiHtmlTrim.Text = "Html标签过滤";
+            tsmiHtmlTrim.Click += new System.EventHandler(OpenFilterDefaults);
             // 
             // tsmiGetInside
             // 
-            ProfileDeleteItem.Name = "tsmiGetInside";
-            ProfileDeleteItem.Size = new System.Drawing.Size(160, 22);
-            ProfileDeleteItem.Tag = "SubstringFilter";
-            ProfileDeleteItem.Text = "字符截取";
-            ProfileDeleteItem.Click += new System.EventHandler(OpenFilterDefaults);
+            tsmiGetInside.Name = "tsmiGetInside";
+            tsmiGetInside.Size = new System.Drawing.Size(160, 22);
+            tsmiGetInside.Tag = "SubstringFilter";
+            tsmiGetInside.Text = "字符截取";
+            tsmiGetInside.Click += new System.EventHandler(OpenFilterDefaults);
             // 
             // tsmiPureRegex
             // 
-            ShortcutsMenuItem.Name = "tsmiPureRegex";
-            ShortcutsMenuItem.Size = new System.Drawing.Size(160, 22);
-            ShortcutsMenuItem.Tag = "PureRegexFilter";
-            ShortcutsMenuItem.Text = "纯正则替换";
-            ShortcutsMenuItem.Click += new System.EventHandler(OpenFilterDefaults);
+            tsmiPureRegex.Name = "tsmiPureRegex";
+            tsmiPureRegex.Size = new System.Drawing.Size(160, 22);
+            tsmiPureRegex.Tag = "PureRegexFilter";
+            tsmiPureRegex.Text = "纯正则替换";
+            tsmiPureRegex.Click += new System.EventHandler(OpenFilterDefaults);
             // 
             // tsmiSeo
             // 
-            LogFilterItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-																					LogSortItem,
-																					LogSearchItem,
-																					LogWrapItem,
-																					ServiceStatusItem,
-																					LogHideItem,
-																					MiscPasteItem});
-            LogFilterItem.Name = "tsmiSeo";
-            LogFilterItem.Size = new System.Drawing.Size(160, 22);
-            LogFilterItem.Text = "数据转换";
+            tsmiSeo.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+																					tsmiAutoTranslate,
+																					tsmiGbkToBig5,
+																					tsmiBig5ToGbk,
+																					tsmiPinyin,
+																					tsmiMarsText,
+																					tsmiTimeChang});
+            tsmiSeo.Name = "tsmiSeo";
+            tsmiSeo.Size = new System.Drawing.Size(160, 22);
+            tsmiSeo.Text = "数据转换";
             // 
             // tsmiAutoTranslate
             // 
-            LogSortItem.Name = "tsmiAutoTranslate";
-            LogSortItem.Size = new System.Drawing.Size(172, 22);
-            LogSortItem.Tag = "ToEngFilter";
-            LogSortItem.Text = "将结果汉译英";
-            LogSortItem.Click += new System.EventHandler(AddFilterByType);
+            tsmiAutoTranslate.Name = "tsmiAutoTranslate";
+            tsmiAutoTranslate.Size = new System.Drawing.Size(172, 22);
+            tsmiAutoTranslate.Tag = "ToEngFilter";
+            tsmiAutoTranslate.Text = "将结果汉译英";
+            tsmiAutoTranslate.Click += new System.EventHandler(AddFilterByType);
             // 
             // tsmiGbkToBig5
             // 
-            LogSearchItem.Name = "tsmiGbkToBig5";
-            LogSearchItem.Size = new System.Drawing.Size(172, 22);
-            LogSearchItem.Tag = "GbkToBig5Filter";
-            LogSearchItem.Text = "将结果简转繁";
-            LogSearchItem.Click += new System.EventHandler(AddFilterByType);
+            tsmiGbkToBig5.Name = "tsmiGbkToBig5";
+            tsmiGbkToBig5.Size = new System.Drawing.Size(172, 22);
+            tsmiGbkToBig5.Tag = "GbkToBig5Filter";
+            tsmiGbkToBig5.Text = "将结果简转繁";
+            tsmiGbkToBig5.Click += new System.EventHandler(AddFilterByType);
             // 
             // tsmiBig5ToGbk
             // 
-            LogWrapItem.Name = "tsmiBig5ToGbk";
-            LogWrapItem.Size = new System.Drawing.Size(172, 22);
-            LogWrapItem.Tag = "Big5ToGbkFilter";
-            LogWrapItem.Text = "将结果繁转简";
-            LogWrapItem.Click += new System.EventHandler(AddFilterByType);
+            tsmiBig5ToGbk.Name = "tsmiBig5ToGbk";
+            tsmiBig5ToGbk.Size = new System.Drawing.Size(172, 22);
+            tsmiBig5ToGbk.Tag = "Big5ToGbkFilter";
+            tsmiBig5ToGbk.Text = "将结果繁转简";
+            tsmiBig5ToGbk.Click += new System.EventHandler(AddFilterByType);
             // 
             // tsmiPinyin
             // 
-            ServiceStatusItem.Name = "tsmiPinyin";
-            ServiceStatusItem.Size = new System.Drawing.Size(172, 22);
-            ServiceStatusItem.Tag = "ToPinyinFilter";
-            ServiceStatusItem.Text = "自动转化为拼音";
-            ServiceStatusItem.Click += new System.EventHandler(OpenFilterDefaults);
+            tsmiPinyin.Name = "tsmiPinyin";
+            tsmiPinyin.Size = new System.Drawing.Size(172, 22);
+            tsmiPinyin.Tag = "ToPinyinFilter";
+            tsmiPinyin.Text = "自动转化为拼音";
+            tsmiPinyin.Click += new System.EventHandler(OpenFilterDefaults);
             // 
             // tsmiMarsText
             // 
-            LogHideItem.Name = "tsmiMarsText";
-            LogHideItem.Size = new System.Drawing.Size(172, 22);
-            LogHideItem.Tag = "ToMarsFilter";
-            LogHideItem.Text = "将结果转为火星文";
-            LogHideItem.Click += new System.EventHandler(AddFilterByType);
+            tsmiMarsText.Name = "tsmiMarsText";
+            tsmiMarsText.Size = new System.Drawing.Size(172, 22);
+            tsmiMarsText.Tag = "ToMarsFilter";
+            tsmiMarsText.Text = "将结果转为火星文";
+            tsmiMarsText.Click += new System.EventHandler(AddFilterByType);
             // 
             // tsmiTimeChang
             // 
-            MiscPasteItem.Name = "tsmiTimeChang";
-            MiscPasteItem.Size = new System.Drawing.Size(172, 22);
-            MiscPasteItem.Tag = "TimeFormat";
-            MiscPasteItem.Text = "时间修正转化";
-            MiscPasteItem.Click += new System.EventHandler(AddFilterByType);
+            tsmiTimeChang.Name = "tsmiTimeChang";
+            tsmiTimeChang.Size = new System.Drawing.Size(172, 22);
+            tsmiTimeChang.Tag = "TimeFormat";
+            tsmiTimeChang.Text = "时间修正转化";
+            tsmiTimeChang.Click += new System.EventHandler(AddFilterByType);
             // 
             // 智能提取ToolStripMenuItem
             // 
-            MiscUndoItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-																					MiscRedoItem,
-																					MiscSelectAllItem,
-																					MiscFindItem,
-																					MiscReplaceItem,
-																					MiscGoToItem});
-            MiscUndoItem.Name = "智能提取ToolStripMenuItem";
-            MiscUndoItem.Size = new System.Drawing.Size(160, 22);
-            MiscUndoItem.Text = "智能提取";
+            智能提取ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+																					tsmiGetThumPic,
+																					tsmiGetTime,
+																					tsmiGetEmail,
+																					tsmiGetPhone,
+																					tsmiGetTelPhone});
+            智能提取ToolStripMenuItem.Name = "智能提取ToolStripMenuItem";
+            智能提取ToolStripMenuItem.Size = new System.Drawing.Size(160, 22);
+            智能提取ToolStripMenuItem.Text = "智能提取";
             // 
             // tsmiGetThumPic
             // 
-            MiscRedoItem.Name = "tsmiGetThumPic";
-            MiscRedoItem.Size = new System.Drawing.Size(172, 22);
-            MiscRedoItem.Tag = "GetThumPic";
-            MiscRedoItem.Text = "提取第一张图片";
-            MiscRedoItem.Click += new System.EventHandler(AddFilterByType);
+            tsmiGetThumPic.Name = "tsmiGetThumPic";
+            tsmiGetThumPic.Size = new System.Drawing.Size(172, 22);
+            tsmiGetThumPic.Tag = "GetThumPic";
+            tsmiGetThumPic.Text = "提取第一张图片";
+            tsmiGetThumPic.Click += new System.EventHandler(AddFilterByType);
             // 
             // tsmiGetTime
             // 
-            MiscSelectAllItem.Name = "tsmiGetTime";
-            MiscSelectAllItem.Size = new System.Drawing.Size(172, 22);
-            MiscSelectAllItem.Tag = "GetTime";
-            MiscSelectAllItem.Text = "智能提取时间";
-            MiscSelectAllItem.Click += new System.EventHandler(AddFilterByType);
+            tsmiGetTime.Name = "tsmiGetTime";
+            tsmiGetTime.Size = new System.Drawing.Size(172, 22);
+            tsmiGetTime.Tag = "GetTime";
+            tsmiGetTime.Text = "智能提取时间";
+            tsmiGetTime.Click += new System.EventHandler(AddFilterByType);
             // 
             // tsmiGetEmail
             // 
-            MiscFindItem.Name = "tsmiGetEmail";
-            MiscFindItem.Size = new System.Drawing.Size(172, 22);
-            MiscFindItem.Tag = "GetEmail";
-            MiscFindItem.Text = "智能提取邮箱";
-            MiscFindItem.Click += new System.EventHandler(AddFilterByType);
+            tsmiGetEmail.Name = "tsmiGetEmail";
+            tsmiGetEmail.Size = new System.Drawing.Size(172, 22);
+            tsmiGetEmail.Tag = "GetEmail";
+            tsmiGetEmail.Text = "智能提取邮箱";
+            tsmiGetEmail.Click += new System.EventHandler(AddFilterByType);
             // 
             // tsmiGetPhone
             // 
-            MiscReplaceItem.Name = "tsmiGetPhone";
-            MiscReplaceItem.Size = new System.Drawing.Size(172, 22);
-            MiscReplaceItem.Tag = "GetPhone";
-            MiscReplaceItem.Text = "智能提取手机号码";
-            MiscReplaceItem.Click += new System.EventHandler(AddFilterByType);
+            tsmiGetPhone.Name = "tsmiGetPhone";
+            tsmiGetPhone.Size = new System.Drawing.Size(172, 22);
+            tsmiGetPhone.Tag = "GetPhone";
+            tsmiGetPhone.Text = "智能提取手机号码";
+            tsmiGetPhone.Click += new System.EventHandler(AddFilterByType);
             // 
             // tsmiGetTelPhone
             // 
-            MiscGoToItem.AccessibleRole = System.Windows.Forms.AccessibleRole.None;
-            MiscGoToItem.Enabled = false;
-            MiscGoToItem.Name = "tsmiGetTelPhone";
-            MiscGoToItem.Size = new System.Drawing.Size(172, 22);
-            MiscGoToItem.Tag = "GetTelPhone";
-            MiscGoToItem.Text = "智能提取电话号码";
-            MiscGoToItem.Click += new System.EventHandler(AddFilterByType);
+            tsmiGetTelPhone.AccessibleRole = System.Windows.Forms.AccessibleRole.None;
+            tsmiGetTelPhone.Enabled = false;
+            tsmiGetTelPhone.Name = "tsmiGetTelPhone";
+            tsmiGetTelPhone.Size = new System.Drawing.Size(172, 22);
+            tsmiGetTelPhone.Tag = "GetTelPhone";
+            tsmiGetTelPhone.Text = "智能提取电话号码";
+            tsmiGetTelPhone.Click += new System.EventHandler(AddFilterByType);
             // 
             // tsmiOher
             // 
-            ServiceStartItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-																					ServiceStopItem,
-																					ServiceRestartItem,
-																					ShortcutCopyItem,
-																					ProfileRenameItem,
-																					ShortcutUndoItem,
-																					SynonymMenuItem,
-																					CacheOpenItem,
-																					PrivacyExportItem,
-																					LimitsExportItem,
-																					MiscCopyItem});
-            ServiceStartItem.Name = "tsmiOher";
-            ServiceStartItem.Size = new System.Drawing.Size(160, 22);
-            ServiceStartItem.Text = "高级功能";
+            tsmiOher.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+																					tsmiSummary,
+																					tsmiAutoWord,
+																					tsmiHttpHeader,
+																					tsmiHttp,
+																					tsmiEncode,
+																					tsmiSynonym,
+																					tsmiFillempty,
+																					tsmiFillBothEnd,
+																					tsmiRandomInsert,
+																					tsmiRunCSharp});
+            tsmiOher.Name = "tsmiOher";
+            tsmiOher.Size = new System.Drawing.Size(160, 22);
+            tsmiOher.Text = "高级功能";
             // 
             // tsmiSummary
             // 
-            ServiceStopItem.Name = "tsmiSummary";
-            ServiceStopItem.Size = new System.Drawing.Size(161, 22);
-            ServiceStopItem.Tag = "ToSummaryFilter";
-            ServiceStopItem.Text = "自动摘要";
-            ServiceStopItem.Click += new System.EventHandler(OpenFilterDefaults);
+            tsmiSummary.Name = "tsmiSummary";
+            tsmiSummary.Size = new System.Drawing.Size(161, 22);
+            tsmiSummary.Tag = "ToSummaryFilter";
+            tsmiSummary.Text = "自动摘要";
+            tsmiSummary.Click += new System.EventHandler(OpenFilterDefaults);
             // 
             // tsmiAutoWord
             // 
-            ServiceRestartItem.Name = "tsmiAutoWord";
-            ServiceRestartItem.Size = new System.Drawing.Size(161, 22);
-            ServiceRestartItem.Tag = "ToWordSegFilter";
-            ServiceRestartItem.Text = "自动分词";
-            ServiceRestartItem.Click += new System.EventHandler(OpenFilterDefaults);
+            tsmiAutoWord.Name = "tsmiAutoWord";
+            tsmiAutoWord.Size = new System.Drawing.Size(161, 22);
+            tsmiAutoWord.Tag = "ToWordSegFilter";
+            tsmiAutoWord.Text = "自动分词";
+            tsmiAutoWord.Click += new System.EventHandler(OpenFilterDefaults);
             // 
             // tsmiHttpHeader
             // 
-            ShortcutCopyItem.Name = "tsmiHttpHeader";
-            ShortcutCopyItem.Size = new System.Drawing.Size(161, 22);
-            ShortcutCopyItem.Tag = "HttpHeader";
-            ShortcutCopyItem.Text = "Http头信息提取";
-            ShortcutCopyItem.Click += new System.EventHandler(OpenFilterDefaults);
+            tsmiHttpHeader.Name = "tsmiHttpHeader";
+            tsmiHttpHeader.Size = new System.Drawing.Size(161, 22);
+            tsmiHttpHeader.Tag = "HttpHeader";
+            tsmiHttpHeader.Text = "Http头信息提取";
+            tsmiHttpHeader.Click += new System.EventHandler(OpenFilterDefaults);
             // 
             // tsmiHttp
             // 
-            ProfileRenameItem.Name = "tsmiHttp";
-            ProfileRenameItem.Size = new System.Drawing.Size(161, 22);
-            ProfileRenameItem.Tag = "HttpRequest";
-            ProfileRenameItem.Text = "HTTP请求";
-            ProfileRenameItem.Click += new System.EventHandler(AddFilterByType);
+            tsmiHttp.Name = "tsmiHttp";
+            tsmiHttp.Size = new System.Drawing.Size(161, 22);
+            tsmiHttp.Tag = "HttpRequest";
+            tsmiHttp.Text = "HTTP请求";
+            tsmiHttp.Click += new System.EventHandler(AddFilterByType);
             // 
             // tsmiEncode
             // 
-            ShortcutUndoItem.Name = "tsmiEncode";
-            ShortcutUndoItem.Size = new System.Drawing.Size(161, 22);
-            ShortcutUndoItem.Tag = "TextEncode";
-            ShortcutUndoItem.Text = "字符编码转换";
-            ShortcutUndoItem.Click += new System.EventHandler(OpenFilterDefaults);
+            tsmiEncode.Name = "tsmiEncode";
+            tsmiEncode.Size = new System.Drawing.Size(161, 22);
+            tsmiEncode.Tag = "TextEncode";
+            tsmiEncode.Text = "字符编码转换";
+            tsmiEncode.Click += new System.EventHandler(OpenFilterDefaults);
             // 
             // tsmiSynonym
             // 
-            SynonymMenuItem.Name = "tsmiSynonym";
-            SynonymMenuItem.Size = new System.Drawing.Size(161, 22);
-            SynonymMenuItem.Tag = "SynonymReplace";
-            SynonymMenuItem.Text = "同义词替换";
-            SynonymMenuItem.Click += new System.EventHandler(OpenFilterDefaults);
+            tsmiSynonym.Name = "tsmiSynonym";
+            tsmiSynonym.Size = new System.Drawing.Size(161, 22);
+            tsmiSynonym.Tag = "SynonymReplace";
+            tsmiSynonym.Text = "同义词替换";
+            tsmiSynonym.Click += new System.EventHandler(OpenFilterDefaults);
             // 
             // tsmiFillempty
             // 
-            CacheOpenItem.Name = "tsmiFillempty";
-            CacheOpenItem.Size = new System.Drawing.Size(161, 22);
-            CacheOpenItem.Tag = "FillEmpty";
-            CacheOpenItem.Text = "空内容缺省值";
-            CacheOpenItem.Click += new System.EventHandler(OpenFilterDefaults);
+            tsmiFillempty.Name = "tsmiFillempty";
+            tsmiFillempty.Size = new System.Drawing.Size(161, 22);
+            tsmiFillempty.Tag = "FillEmpty";
+            tsmiFillempty.Text = "空内容缺省值";
+            tsmiFillempty.Click += new System.EventHandler(OpenFilterDefaults);
             // 
             // tsmiFillBothEnd
             // 
-            PrivacyExportItem.Name = "tsmiFillBothEnd";
-            PrivacyExportItem.Size = new System.Drawing.Size(161, 22);
-            PrivacyExportItem.Tag = "FillBothEnd";
-            PrivacyExportItem.Text = "内容加前后缀";
-            PrivacyExportItem.Click += new System.EventHandler(OpenFilterDefaults);
+            tsmiFillBothEnd.Name = "tsmiFillBothEnd";
+            tsmiFillBothEnd.Size = new System.Drawing.Size(161, 22);
+            tsmiFillBothEnd.Tag = "FillBothEnd";
+            tsmiFillBothEnd.Text = "内容加前后缀";
+            tsmiFillBothEnd.Click += new System.EventHandler(OpenFilterDefaults);
             // 
             // tsmiRandomInsert
             // 
-            LimitsExportItem.Name = "tsmiRandomInsert";
-            LimitsExportItem.Size = new System.Drawing.Size(161, 22);
-            LimitsExportItem.Tag = "RandomInsert";
-            LimitsExportItem.Text = "随机插入";
-            LimitsExportItem.Click += new System.EventHandler(OpenFilterDefaults);
+            tsmiRandomInsert.Name = "tsmiRandomInsert";
+            tsmiRandomInsert.Size = new System.Drawing.Size(161, 22);
+            tsmiRandomInsert.Tag = "RandomInsert";
+            tsmiRandomInsert.Text = "随机插入";
+            tsmiRandomInsert.Click += new System.EventHandler(OpenFilterDefaults);
             // 
             // tsmiRunCSharp
             // 
-            MiscCopyItem.Name = "tsmiRunCSharp";
-            MiscCopyItem.Size = new System.Drawing.Size(161, 22);
-            MiscCopyItem.Tag = "RunCSharp";
-            MiscCopyItem.Text = "运行C#代码";
-            MiscCopyItem.Click += new System.EventHandler(OpenFilterDefaults);
+            tsmiRunCSharp.Name = "tsmiRunCSharp";
+            tsmiRunCSharp.Size = new System.Drawing.Size(161, 22);
+            tsmiRunCSharp.Tag = "RunCSharp";
+            tsmiRunCSharp.Text = "运行C#代码";
+            tsmiRunCSharp.Click += new System.EventHandler(OpenFilterDefaults);
             // 
             // toolStripMenuItem1
             // 
-            ProfileSeparator.Name = "toolStripMenuItem1";
-            ProfileSeparator.Size = new System.Drawing.Size(157, 6);
+            toolStripMenuItem1.Name = "toolStripMenuItem1";
+            toolStripMenuItem1.Size = new System.Drawing.Size(157, 6);
             // 
             // oCRToolStripMenuItem
             // 
-            ProfileNewItem.Name = "oCRToolStripMenuItem";
-            ProfileNewItem.Size = new System.Drawing.Size(160, 22);
-            ProfileNewItem.Tag = "OcrFilter";
-            ProfileNewItem.Text = "OCR图片识别";
-            ProfileNewItem.Click += new System.EventHandler(OpenFilterDefaults);
+            oCRToolStripMenuItem.Name = "oCRToolStripMenuItem";
+            oCRToolStripMenuItem.Size = new System.Drawing.Size(160, 22);
+            oCRToolStripMenuItem.Tag = "OcrFilter";
+            oCRToolStripMenuItem.Text = "OCR图片识别";
+            oCRToolStripMenuItem.Click += new System.EventHandler(OpenFilterDefaults);
             // 
             // tsmiForceFillUrl
             // 
-            ShortcutPasteItem.Name = "tsmiForceFillUrl";
-            ShortcutPasteItem.Size = new System.Drawing.Size(160, 22);
-            ShortcutPasteItem.Tag = "ForceFillUrl";
-            ShortcutPasteItem.Text = "补全单网址";
-            ShortcutPasteItem.Click += new System.EventHandler(AddFilterByType);
+            tsmiForceFillUrl.Name = "tsmiForceFillUrl";
+            tsmiForceFillUrl.Size = new System.Drawing.Size(160, 22);
+            tsmiForceFillUrl.Tag = "ForceFillUrl";
+            tsmiForceFillUrl.Text = "补全单网址";
+            tsmiForceFillUrl.Click += new System.EventHandler(AddFilterByType);
             // 
             // gbRegexRegion
             // 
-            ModeGroup.BackColor = System.Drawing.SystemColors.Control;
-            ModeGroup.Controls.Add(ShortcutOnRadio);
-            ModeGroup.Controls.Add(DefaultThemeRadio);
-            ModeGroup.Controls.Add(DetailTabs);
-            ModeGroup.Controls.Add(LogNoneRadio);
-            ModeGroup.Controls.Add(LogErrorsRadio);
-            ModeGroup.Controls.Add(LogVerboseRadio);
-            ModeGroup.Controls.Add(DetailsPanel);
-            ModeGroup.Location = new System.Drawing.Point(6, 5);
-            ModeGroup.Name = "gbRegexRegion";
-            ModeGroup.Size = new System.Drawing.Size(594, 124);
-            ModeGroup.TabIndex = 118;
-            ModeGroup.TabStop = false;
-            ModeGroup.Text = "提取数据方式";
+            gbRegexRegion.BackColor = System.Drawing.SystemColors.Control;
+            gbRegexRegion.Controls.Add(rdTextRecognition);
+            gbRegexRegion.Controls.Add(rdMerge);
+            gbRegexRegion.Controls.Add(tbgetData);
+            gbRegexRegion.Controls.Add(rdXPath);
+            gbRegexRegion.Controls.Add(rdRegex);
+            gbRegexRegion.Controls.Add(rdInside);
+            gbRegexRegion.Controls.Add(panelMultPage);
+            gbRegexRegion.Location = new System.Drawing.Point(6, 5);
+            gbRegexRegion.Name = "gbRegexRegion";
+            gbRegexRegion.Size = new System.Drawing.Size(594, 124);
+            gbRegexRegion.TabIndex = 118;
+            gbRegexRegion.TabStop = false;
+            gbRegexRegion.Text = "提取数据方式";
             // 
             // rdTextRecognition
             // 
-            ShortcutOnRadio.AutoSize = true;
-            ShortcutOnRadio.Location = new System.Drawing.Point(237, 15);
-            ShortcutOnRadio.Name = "rdTextRecognition";
-            ShortcutOnRadio.Size = new System.Drawing.Size(71, 16);
-            ShortcutOnRadio.TabIndex = 121;
-            ShortcutOnRadio.TabStop = true;
-            ShortcutOnRadio.Text = "正文提取";
-            ShortcutOnRadio.UseVisualStyleBackColor = true;
-            ShortcutOnRadio.CheckedChanged += new System.EventHandler(SelectPatternTabByMode);
+            rdTextRecognition.AutoSize = true;
+            rdTextRecognition.Location = new System.Drawing.Point(237, 15);
+            rdTextRecognition.Name = "rdTextRecognition";
+            rdTextRecognition.Size = new System.Drawing.Size(71, 16);
+            rdTextRecognition.TabIndex = 121;
+            rdTextRecognition.TabStop = true;
+            rdTextRecognition.Text = "正文提取";
+            rdTextRecognition.UseVisualStyleBackColor = true;
+            rdTextRecognition.CheckedChanged += new System.EventHandler(SelectPatternTabByMode);
             // 
             // rdMerge
             // 
-            DefaultThemeRadio.AutoSize = true;
-            DefaultThemeRadio.Location = new System.Drawing.Point(311, 15);
-            DefaultThemeRadio.Name = "rdMerge";
-            DefaultThemeRadio.Size = new System.Drawing.Size(71, 16);
-            DefaultThemeRadio.TabIndex = 120;
-            DefaultThemeRadio.TabStop = true;
-            DefaultThemeRadio.Text = "标签组合";
-            DefaultThemeRadio.UseVisualStyleBackColor = true;
+            rdMerge.AutoSize = true;
+            rdMerge.Location = new System.Drawing.Point(311, 15);
+            rdMerge.Name = "rdMerge";
+            rdMerge.Size = new System.Drawing.Size(71, 16);
+            rdMerge.TabIndex = 120;
+            rdMerge.TabStop = true;
+            rdMerge.Text = "标签组合";
+            rdMerge.UseVisualStyleBackColor = true;
             // 
             // tbgetData
             // 
-            DetailTabs.Appearance = System.Windows.Forms.TabAppearance.FlatButtons;
-            DetailTabs.Controls.Add(HistoryTab);
-            DetailTabs.Controls.Add(RegexTab);
-            DetailTabs.Controls.Add(AboutTab);
-            DetailTabs.Controls.Add(ShortcutsTab);
-            DetailTabs.Controls.Add(ProfilesTab);
-            DetailTabs.ItemSize = new System.Drawing.Size(60, 5);
-            DetailTabs.Location = new System.Drawing.Point(5, 34);
-            DetailTabs.Name = "tbgetData";
-            DetailTabs.SelectedIndex = 0;
-            DetailTabs.Size = new System.Drawing.Size(585, 88);
-            DetailTabs.TabIndex = 119;
+            tbgetData.Appearance = System.Windows.Forms.TabAppearance.FlatButtons;
+            tbgetData.Controls.Add(tpBetween);
+            tbgetData.Controls.Add(tpRegex);
+            tbgetData.Controls.Add(tpXPath);
+            tbgetData.Controls.Add(tpMerge);
+            tbgetData.Controls.Add(tpTextRecognition);
+            tbgetData.ItemSize = new System.Drawing.Size(60, 5);
+            tbgetData.Location = new System.Drawing.Point(5, 34);
+            tbgetData.Name = "tbgetData";
+            tbgetData.SelectedIndex = 0;
+            tbgetData.Size = new System.Drawing.Size(585, 88);
+            tbgetData.TabIndex = 119;
             // 
             // tpBetween
             // 
-            HistoryTab.Controls.Add(HistoryPanel);
-            HistoryTab.Location = new System.Drawing.Point(4, 9);
-            HistoryTab.Name = "tpBetween";
-            HistoryTab.Size = new System.Drawing.Size(577, 75);
-            HistoryTab.TabIndex = 0;
-            HistoryTab.Text = "b";
-            HistoryTab.UseVisualStyleBackColor = true;
+            tpBetween.Controls.Add(panel10);
+            tpBetween.Location = new System.Drawing.Point(4, 9);
+            tpBetween.Name = "tpBetween";
+            tpBetween.Size = new System.Drawing.Size(577, 75);
+            tpBetween.TabIndex = 0;
+            tpBetween.Text = "b";
+            tpBetween.UseVisualStyleBackColor = true;
             // 
             // panel10
             // 
-            HistoryPanel.Controls.Add(HistoryMoreLink);
-            HistoryPanel.Controls.Add(ThemeHighlight);
-            HistoryPanel.Controls.Add(HistoryCountLabel);
-            HistoryPanel.Controls.Add(HistoryClearLink);
-            HistoryPanel.Controls.Add(AccentHighlight);
-            HistoryPanel.Controls.Add(HistoryHintLabel);
-            HistoryPanel.Location = new System.Drawing.Point(1, -1);
-            HistoryPanel.Name = "panel10";
-            HistoryPanel.Size = new System.Drawing.Size(572, 80);
-            HistoryPanel.TabIndex = 119;
+            panel10.Controls.Add(LblEndStar);
+            panel10.Controls.Add(txtStartStr);
+            panel10.Controls.Add(label31);
+            panel10.Controls.Add(LblStartStar);
+            panel10.Controls.Add(txtEndStr);
+            panel10.Controls.Add(label32);
+            panel10.Location = new System.Drawing.Point(1, -1);
+            panel10.Name = "panel10";
+            panel10.Size = new System.Drawing.Size(572, 80);
+            panel10.TabIndex = 119;
             // 
             // LblEndStar
             // 
-            HistoryMoreLink.AutoSize = true;
-            HistoryMoreLink.Font = new System.Drawing.Font("宋体", 9F);
-            HistoryMoreLink.Location = new System.Drawing.Point(278, 65);
-            HistoryMoreLink.Name = "LblEndStar";
-            HistoryMoreLink.Size = new System.Drawing.Size(23, 12);
-            HistoryMoreLink.TabIndex = 84;
-            HistoryMoreLink.TabStop = true;
-            HistoryMoreLink.Text = "(*)";
-            HistoryMoreLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertWildcardIntoAmtBox);
+            LblEndStar.AutoSize = true;
+            LblEndStar.Font = new System.Drawing.Font("宋体", 9F);
+            LblEndStar.Location = new System.Drawing.Point(278, 65);
+            LblEndStar.Name = "LblEndStar";
+            LblEndStar.Size = new System.Drawing.Size(23, 12);
+            LblEndStar.TabIndex = 84;
+            LblEndStar.TabStop = true;
+            LblEndStar.Text = "(*)";
+            LblEndStar.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertWildcardIntoAmtBox);
             // 
             // txtStartStr
             // 
-            ThemeHighlight.CommonHighlightStrs = "(*)";
-            ThemeHighlight.DetectUrls = false;
-            ThemeHighlight.HighlightColor = System.Drawing.Color.Green;
-            ThemeHighlight.IsBold = true;
-            ThemeHighlight.Location = new System.Drawing.Point(29, 1);
-            ThemeHighlight.Name = "txtStartStr";
-            ThemeHighlight.RegexStrs = "";
-            ThemeHighlight.Size = new System.Drawing.Size(239, 76);
-            ThemeHighlight.TabIndex = 85;
-            ThemeHighlight.Text = "";
-            ThemeHighlight.TransferedStrs = "";
+            txtStartStr.CommonHighlightStrs = "(*)";
+            txtStartStr.DetectUrls = false;
+            txtStartStr.HighlightColor = System.Drawing.Color.Green;
+            txtStartStr.IsBold = true;
+            txtStartStr.Location = new System.Drawing.Point(29, 1);
+            txtStartStr.Name = "txtStartStr";
+            txtStartStr.RegexStrs = "";
+            txtStartStr.Size = new System.Drawing.Size(239, 76);
+            txtStartStr.TabIndex = 85;
+            txtStartStr.Text = "";
+            txtStartStr.TransferedStrs = "";
             // 
             // label31
             // 
-            HistoryCountLabel.Location = new System.Drawing.Point(282, 0);
-            HistoryCountLabel.Name = "label31";
-            HistoryCountLabel.Size = new System.Drawing.Size(16, 72);
-            HistoryCountLabel.TabIndex = 82;
-            HistoryCountLabel.Text = "结束字符串";
+            label31.Location = new System.Drawing.Point(282, 0);
+            label31.Name = "label31";
+            label31.Size = new System.Drawing.Size(16, 72);
+            label31.TabIndex = 82;
+            label31.Text = "结束字符串";
             // 
             // LblStartStar
             // 
-            HistoryClearLink.AutoSize = true;
-            HistoryClearLink.Font = new System.Drawing.Font("宋体", 9F);
-            HistoryClearLink.Location = new System.Drawing.Point(3, 66);
-            HistoryClearLink.Name = "LblStartStar";
-            HistoryClearLink.Size = new System.Drawing.Size(23, 12);
-            HistoryClearLink.TabIndex = 83;
-            HistoryClearLink.TabStop = true;
-            HistoryClearLink.Text = "(*)";
-            HistoryClearLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertWildcardIntoFirstBox);
+            LblStartStar.AutoSize = true;
+            LblStartStar.Font = new System.Drawing.Font("宋体", 9F);
+            LblStartStar.Location = new System.Drawing.Point(3, 66);
+            LblStartStar.Name = "LblStartStar";
+            LblStartStar.Size = new System.Drawing.Size(23, 12);
+            LblStartStar.TabIndex = 83;
+            LblStartStar.TabStop = true;
+            LblStartStar.Text = "(*)";
+            LblStartStar.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertWildcardIntoFirstBox);
             // 
             // txtEndStr
             // 
-            AccentHighlight.CommonHighlightStrs = "(*)";
-            AccentHighlight.DetectUrls = false;
-            AccentHighlight.HighlightColor = System.Drawing.Color.Green;
-            AccentHighlight.IsBold = true;
-            AccentHighlight.Location = new System.Drawing.Point(310, 1);
-            AccentHighlight.Name = "txtEndStr";
-            AccentHighlight.RegexStrs = "";
-            AccentHighlight.Size = new System.Drawing.Size(257, 76);
-            AccentHighlight.TabIndex = 86;
-            AccentHighlight.Text = "";
-            AccentHighlight.TransferedStrs = "";
+            txtEndStr.CommonHighlightStrs = "(*)";
+            txtEndStr.DetectUrls = false;
+            txtEndStr.HighlightColor = System.Drawing.Color.Green;
+            txtEndStr.IsBold = true;
+            txtEndStr.Location = new System.Drawing.Point(310, 1);
+            txtEndStr.Name = "txtEndStr";
+            txtEndStr.RegexStrs = "";
+            txtEndStr.Size = new System.Drawing.Size(257, 76);
+            txtEndStr.TabIndex = 86;
+            txtEndStr.Text = "";
+            txtEndStr.TransferedStrs = "";
             // 
             // label32
             // 
-            HistoryHintLabel.Location = new System.Drawing.Point(7, 2);
-            HistoryHintLabel.Name = "label32";
-            HistoryHintLabel.Size = new System.Drawing.Size(16, 68);
-            HistoryHintLabel.TabIndex = 81;
-            HistoryHintLabel.Text = "开始字符串";
+            label32.Location = new System.Drawing.Point(7, 2);
+            label32.Name = "label32";
+            label32.Size = new System.Drawing.Size(16, 68);
+            label32.TabIndex = 81;
+            label32.Text = "开始字符串";
             // 
             // tpRegex
             // 
-            RegexTab.Controls.Add(LinksPanel);
-            RegexTab.Location = new System.Drawing.Point(4, 9);
-            RegexTab.Name = "tpRegex";
-            RegexTab.Padding = new System.Windows.Forms.Padding(3);
-            RegexTab.Size = new System.Drawing.Size(577, 75);
-            RegexTab.TabIndex = 1;
-            RegexTab.Text = "r";
-            RegexTab.UseVisualStyleBackColor = true;
+            tpRegex.Controls.Add(gbStartEndStr);
+            tpRegex.Location = new System.Drawing.Point(4, 9);
+            tpRegex.Name = "tpRegex";
+            tpRegex.Padding = new System.Windows.Forms.Padding(3);
+            tpRegex.Size = new System.Drawing.Size(577, 75);
+            tpRegex.TabIndex = 1;
+            tpRegex.Text = "r";
+            tpRegex.UseVisualStyleBackColor = true;
             // 
             // gbStartEndStr
             // 
-            LinksPanel.Controls.Add(HelpLink);
-            LinksPanel.Controls.Add(LinksIcon);
-            LinksPanel.Controls.Add(HighlightTitle);
-            LinksPanel.Controls.Add(LinksTitleLabel);
-            LinksPanel.Controls.Add(SupportLink);
-            LinksPanel.Controls.Add(ForumLink);
-            LinksPanel.Controls.Add(DocsLink);
-            LinksPanel.Controls.Add(LinksHintLabel);
-            LinksPanel.Controls.Add(ChangelogLink);
-            LinksPanel.Controls.Add(ReleaseLink);
-            LinksPanel.Controls.Add(HighlightSubtitle);
-            LinksPanel.Location = new System.Drawing.Point(1, 1);
-            LinksPanel.Name = "gbStartEndStr";
-            LinksPanel.Size = new System.Drawing.Size(565, 82);
-            LinksPanel.TabIndex = 117;
+            gbStartEndStr.Controls.Add(llYourContentRegex);
+            gbStartEndStr.Controls.Add(pbHelpRegex);
+            gbStartEndStr.Controls.Add(txtRegexContent);
+            gbStartEndStr.Controls.Add(label33);
+            gbStartEndStr.Controls.Add(llVarsN);
+            gbStartEndStr.Controls.Add(llRegexContent);
+            gbStartEndStr.Controls.Add(llVars2);
+            gbStartEndStr.Controls.Add(label34);
+            gbStartEndStr.Controls.Add(llVars1);
+            gbStartEndStr.Controls.Add(llRegexStar);
+            gbStartEndStr.Controls.Add(txtRegexCombine);
+            gbStartEndStr.Location = new System.Drawing.Point(1, 1);
+            gbStartEndStr.Name = "gbStartEndStr";
+            gbStartEndStr.Size = new System.Drawing.Size(565, 82);
+            gbStartEndStr.TabIndex = 117;
             // 
             // llYourContentRegex
             // 
-            HelpLink.AutoSize = true;
-            HelpLink.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            HelpLink.Location = new System.Drawing.Point(167, 3);
-            HelpLink.Name = "llYourContentRegex";
-            HelpLink.Size = new System.Drawing.Size(83, 12);
-            HelpLink.TabIndex = 107;
-            HelpLink.TabStop = true;
-            HelpLink.Text = "(?<content>?)";
-            HelpLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertRegexGroupIntoAlp);
+            llYourContentRegex.AutoSize = true;
+            llYourContentRegex.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            llYourContentRegex.Location = new System.Drawing.Point(167, 3);
+            llYourContentRegex.Name = "llYourContentRegex";
+            llYourContentRegex.Size = new System.Drawing.Size(83, 12);
+            llYourContentRegex.TabIndex = 107;
+            llYourContentRegex.TabStop = true;
+            llYourContentRegex.Text = "(?<content>?)";
+            llYourContentRegex.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertRegexGroupIntoAlp);
             // 
             // pbHelpRegex
             // 
-            LinksIcon.Cursor = System.Windows.Forms.Cursors.Hand;
-            LinksIcon.Image = ((System.Drawing.Image)(resources.GetObject("pbHelpRegex.Image")));
-            LinksIcon.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            LinksIcon.Location = new System.Drawing.Point(254, 3);
-            LinksIcon.Name = "pbHelpRegex";
-            LinksIcon.Size = new System.Drawing.Size(16, 16);
-            LinksIcon.TabIndex = 106;
-            LinksIcon.TabStop = false;
-            LinksIcon.Click += new System.EventHandler(ShowRegexHelp);
+            pbHelpRegex.Cursor = System.Windows.Forms.Cursors.Hand;
+            pbHelpRegex.Image = ((System.Drawing.Image)(resources.GetObject("pbHelpRegex.Image")));
+            pbHelpRegex.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            pbHelpRegex.Location = new System.Drawing.Point(254, 3);
+            pbHelpRegex.Name = "pbHelpRegex";
+            pbHelpRegex.Size = new System.Drawing.Size(16, 16);
+            pbHelpRegex.TabIndex = 106;
+            pbHelpRegex.TabStop = false;
+            pbHelpRegex.Click += new System.EventHandler(ShowRegexHelp);
             // 
             // txtRegexContent
             // 
-            HighlightTitle.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            txtRegexContent.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
 																| System.Windows.Forms.AnchorStyles.Left)));
-            HighlightTitle.CommonHighlightStrs = "[参数]%|%(*)";
-            HighlightTitle.DetectUrls = false;
-            HighlightTitle.HighlightColor = System.Drawing.Color.Green;
-            HighlightTitle.IsBold = true;
-            HighlightTitle.Location = new System.Drawing.Point(7, 22);
-            HighlightTitle.Name = "txtRegexContent";
-            HighlightTitle.RegexStrs = "\\(\\?<content>[\\S\\s]*?\\)";
-            HighlightTitle.Size = new System.Drawing.Size(263, 55);
-            HighlightTitle.TabIndex = 65;
-            HighlightTitle.Text = "";
-            HighlightTitle.TransferedStrs = "";
-            HighlightTitle.TextChanged += new System.EventHandler(ResizeRegexBoxFirst);
+            txtRegexContent.CommonHighlightStrs = "[参数]%|%(*)";
+            txtRegexContent.DetectUrls = false;
+            txtRegexContent.HighlightColor = System.Drawing.Color.Green;
+            txtRegexContent.IsBold = true;
+            txtRegexContent.Location = new System.Drawing.Point(7, 22);
+            txtRegexContent.Name = "txtRegexContent";
+            txtRegexContent.RegexStrs = "\\(\\?<content>[\\S\\s]*?\\)";
+            txtRegexContent.Size = new System.Drawing.Size(263, 55);
+            txtRegexContent.TabIndex = 65;
+            txtRegexContent.Text = "";
+            txtRegexContent.TransferedStrs = "";
+            txtRegexContent.TextChanged += new System.EventHandler(ResizeRegexBoxFirst);
             // 
             // label33
             // 
-            LinksTitleLabel.AutoSize = true;
-            LinksTitleLabel.Location = new System.Drawing.Point(3, 3);
-            LinksTitleLabel.Name = "label33";
-            LinksTitleLabel.Size = new System.Drawing.Size(89, 12);
-            LinksTitleLabel.TabIndex = 0;
-            LinksTitleLabel.Text = "正则匹配内容：";
+            label33.AutoSize = true;
+            label33.Location = new System.Drawing.Point(3, 3);
+            label33.Name = "label33";
+            label33.Size = new System.Drawing.Size(89, 12);
+            label33.TabIndex = 0;
+            label33.Text = "正则匹配内容：";
             // 
             // llVarsN
             // 
-            SupportLink.AutoSize = true;
-            SupportLink.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            SupportLink.Location = new System.Drawing.Point(466, 5);
-            SupportLink.Name = "llVarsN";
-            SupportLink.Size = new System.Drawing.Size(47, 12);
-            SupportLink.TabIndex = 73;
-            SupportLink.TabStop = true;
-            SupportLink.Text = "[参数N]";
-            SupportLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertParamNPlaceholder);
+            llVarsN.AutoSize = true;
+            llVarsN.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            llVarsN.Location = new System.Drawing.Point(466, 5);
+            llVarsN.Name = "llVarsN";
+            llVarsN.Size = new System.Drawing.Size(47, 12);
+            llVarsN.TabIndex = 73;
+            llVarsN.TabStop = true;
+            llVarsN.Text = "[参数N]";
+            llVarsN.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertParamNPlaceholder);
             // 
             // llRegexContent
             // 
-            ForumLink.AutoSize = true;
-            ForumLink.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            ForumLink.Location = new System.Drawing.Point(96, 3);
-            ForumLink.Name = "llRegexContent";
-            ForumLink.Size = new System.Drawing.Size(41, 12);
-            ForumLink.TabIndex = 67;
-            ForumLink.TabStop = true;
-            ForumLink.Text = "[参数]";
-            ForumLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertParameterPlaceholder);
+            llRegexContent.AutoSize = true;
+            llRegexContent.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            llRegexContent.Location = new System.Drawing.Point(96, 3);
+            llRegexContent.Name = "llRegexContent";
+            llRegexContent.Size = new System.Drawing.Size(41, 12);
+            llRegexContent.TabIndex = 67;
+            llRegexContent.TabStop = true;
+            llRegexContent.Text = "[参数]";
+            llRegexContent.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertParameterPlaceholder);
             // 
             // llVars2
             // 
-            DocsLink.AutoSize = true;
-            DocsLink.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            DocsLink.Location = new System.Drawing.Point(414, 5);
-            DocsLink.Name = "llVars2";
-            DocsLink.Size = new System.Drawing.Size(47, 12);
-            DocsLink.TabIndex = 72;
-            DocsLink.TabStop = true;
-            DocsLink.Text = "[参数2]";
-            DocsLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertParam2Placeholder);
+            llVars2.AutoSize = true;
+            llVars2.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            llVars2.Location = new System.Drawing.Point(414, 5);
+            llVars2.Name = "llVars2";
+            llVars2.Size = new System.Drawing.Size(47, 12);
+            llVars2.TabIndex = 72;
+            llVars2.TabStop = true;
+            llVars2.Text = "[参数2]";
+            llVars2.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertParam2Placeholder);
             // 
             // label34
             // 
-            LinksHintLabel.AutoSize = true;
-            LinksHintLabel.Location = new System.Drawing.Point(291, 5);
-            LinksHintLabel.Name = "label34";
-            LinksHintLabel.Size = new System.Drawing.Size(65, 12);
-            LinksHintLabel.TabIndex = 68;
-            LinksHintLabel.Text = "组合结果：";
+            label34.AutoSize = true;
+            label34.Location = new System.Drawing.Point(291, 5);
+            label34.Name = "label34";
+            label34.Size = new System.Drawing.Size(65, 12);
+            label34.TabIndex = 68;
+            label34.Text = "组合结果：";
             // 
             // llVars1
             // 
-            ChangelogLink.AutoSize = true;
-            ChangelogLink.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            ChangelogLink.Location = new System.Drawing.Point(361, 5);
-            ChangelogLink.Name = "llVars1";
-            ChangelogLink.Size = new System.Drawing.Size(47, 12);
-            ChangelogLink.TabIndex = 71;
-            ChangelogLink.TabStop = true;
-            ChangelogLink.Text = "[参数1]";
-            ChangelogLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertParam1Placeholder);
+            llVars1.AutoSize = true;
+            llVars1.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            llVars1.Location = new System.Drawing.Point(361, 5);
+            llVars1.Name = "llVars1";
+            llVars1.Size = new System.Drawing.Size(47, 12);
+            llVars1.TabIndex = 71;
+            llVars1.TabStop = true;
+            llVars1.Text = "[参数1]";
+            llVars1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertParam1Placeholder);
             // 
             // llRegexStar
             // 
-            ReleaseLink.AutoSize = true;
-            ReleaseLink.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            ReleaseLink.Location = new System.Drawing.Point(140, 3);
-            ReleaseLink.Name = "llRegexStar";
-            ReleaseLink.Size = new System.Drawing.Size(23, 12);
-            ReleaseLink.TabIndex = 69;
-            ReleaseLink.TabStop = true;
-            ReleaseLink.Text = "(*)";
-            ReleaseLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertWildcardIntoAlp);
+            llRegexStar.AutoSize = true;
+            llRegexStar.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            llRegexStar.Location = new System.Drawing.Point(140, 3);
+            llRegexStar.Name = "llRegexStar";
+            llRegexStar.Size = new System.Drawing.Size(23, 12);
+            llRegexStar.TabIndex = 69;
+            llRegexStar.TabStop = true;
+            llRegexStar.Text = "(*)";
+            llRegexStar.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertWildcardIntoAlp);
             // 
             // txtRegexCombine
             // 
-            HighlightSubtitle.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            txtRegexCombine.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
 																| System.Windows.Forms.AnchorStyles.Left)));
-            HighlightSubtitle.CommonHighlightStrs = "";
-            HighlightSubtitle.DetectUrls = false;
-            HighlightSubtitle.HighlightColor = System.Drawing.Color.Green;
-            HighlightSubtitle.IsBold = true;
-            HighlightSubtitle.Location = new System.Drawing.Point(295, 22);
-            HighlightSubtitle.Name = "txtRegexCombine";
-            HighlightSubtitle.RegexStrs = "\\[参数[\\d]+\\]";
-            HighlightSubtitle.Size = new System.Drawing.Size(263, 55);
-            HighlightSubtitle.TabIndex = 70;
-            HighlightSubtitle.Text = "";
-            HighlightSubtitle.TransferedStrs = "";
+            txtRegexCombine.CommonHighlightStrs = "";
+            txtRegexCombine.DetectUrls = false;
+            txtRegexCombine.HighlightColor = System.Drawing.Color.Green;
+            txtRegexCombine.IsBold = true;
+            txtRegexCombine.Location = new System.Drawing.Point(295, 22);
+            txtRegexCombine.Name = "txtRegexCombine";
+            txtRegexCombine.RegexStrs = "\\[参数[\\d]+\\]";
+            txtRegexCombine.Size = new System.Drawing.Size(263, 55);
+            txtRegexCombine.TabIndex = 70;
+            txtRegexCombine.Text = "";
+            txtRegexCombine.TransferedStrs = "";
             // 
             // tpXPath
             // 
-            AboutTab.Controls.Add(AboutPanel);
-            AboutTab.Location = new System.Drawing.Point(4, 9);
-            AboutTab.Name = "tpXPath";
-            AboutTab.Padding = new System.Windows.Forms.Padding(3);
-            AboutTab.Size = new System.Drawing.Size(577, 75);
-            AboutTab.TabIndex = 2;
-            AboutTab.Text = "x";
-            AboutTab.UseVisualStyleBackColor = true;
+            tpXPath.Controls.Add(panel9);
+            tpXPath.Location = new System.Drawing.Point(4, 9);
+            tpXPath.Name = "tpXPath";
+            tpXPath.Padding = new System.Windows.Forms.Padding(3);
+            tpXPath.Size = new System.Drawing.Size(577, 75);
+            tpXPath.TabIndex = 2;
+            tpXPath.Text = "x";
+            tpXPath.UseVisualStyleBackColor = true;
             // 
             // panel9
             // 
-            AboutPanel.Controls.Add(ThemeGroup);
-            AboutPanel.Controls.Add(FontGroup);
-            AboutPanel.Controls.Add(AboutCheckButton);
-            AboutPanel.Location = new System.Drawing.Point(-4, 0);
-            AboutPanel.Name = "panel9";
-            AboutPanel.Size = new System.Drawing.Size(580, 82);
-            AboutPanel.TabIndex = 118;
+            panel9.Controls.Add(groupBox12);
+            panel9.Controls.Add(groupBox11);
+            panel9.Controls.Add(btnOpenXPathBrowser);
+            panel9.Location = new System.Drawing.Point(-4, 0);
+            panel9.Name = "panel9";
+            panel9.Size = new System.Drawing.Size(580, 82);
+            panel9.TabIndex = 118;
             // 
             // groupBox12
             // 
-            ThemeGroup.Controls.Add(AboutNoteBox);
-            ThemeGroup.Location = new System.Drawing.Point(7, 6);
-            ThemeGroup.Name = "groupBox12";
-            ThemeGroup.Size = new System.Drawing.Size(284, 66);
-            ThemeGroup.TabIndex = 11;
-            ThemeGroup.TabStop = false;
-            ThemeGroup.Text = "XPath表达式";
+            groupBox12.Controls.Add(txtXPath);
+            groupBox12.Location = new System.Drawing.Point(7, 6);
+            groupBox12.Name = "groupBox12";
+            groupBox12.Size = new System.Drawing.Size(284, 66);
+            groupBox12.TabIndex = 11;
+            groupBox12.TabStop = false;
+            groupBox12.Text = "XPath表达式";
             // 
             // txtXPath
             // 
-            AboutNoteBox.Dock = System.Windows.Forms.DockStyle.Fill;
-            AboutNoteBox.Location = new System.Drawing.Point(3, 17);
-            AboutNoteBox.Multiline = true;
-            AboutNoteBox.Name = "txtXPath";
-            AboutNoteBox.Size = new System.Drawing.Size(278, 46);
-            AboutNoteBox.TabIndex = 1;
+            txtXPath.Dock = System.Windows.Forms.DockStyle.Fill;
+            txtXPath.Location = new System.Drawing.Point(3, 17);
+            txtXPath.Multiline = true;
+            txtXPath.Name = "txtXPath";
+            txtXPath.Size = new System.Drawing.Size(278, 46);
+            txtXPath.TabIndex = 1;
             // 
             // groupBox11
             // 
-            FontGroup.Controls.Add(SmallFontRadio);
-            FontGroup.Controls.Add(MediumFontRadio);
-            FontGroup.Controls.Add(LargeFontRadio);
-            FontGroup.Controls.Add(CustomFontRadio);
-            FontGroup.Location = new System.Drawing.Point(297, 6);
-            FontGroup.Name = "groupBox11";
-            FontGroup.Size = new System.Drawing.Size(182, 66);
-            FontGroup.TabIndex = 10;
-            FontGroup.TabStop = false;
-            FontGroup.Text = "选择节点属性";
+            groupBox11.Controls.Add(rdbHref);
+            groupBox11.Controls.Add(rdbOuterHtml);
+            groupBox11.Controls.Add(rdbInnerText);
+            groupBox11.Controls.Add(rdbInnerHtml);
+            groupBox11.Location = new System.Drawing.Point(297, 6);
+            groupBox11.Name = "groupBox11";
+            groupBox11.Size = new System.Drawing.Size(182, 66);
+            groupBox11.TabIndex = 10;
+            groupBox11.TabStop = false;
+            groupBox11.Text = "选择节点属性";
             // 
             // rdbHref
             // 
-            SmallFontRadio.AutoSize = true;
-            SmallFontRadio.Location = new System.Drawing.Point(99, 43);
-            SmallFontRadio.Name = "rdbHref";
-            SmallFontRadio.Size = new System.Drawing.Size(47, 16);
-            SmallFontRadio.TabIndex = 6;
-            SmallFontRadio.TabStop = true;
-            SmallFontRadio.Text = "Href";
-            SmallFontRadio.UseVisualStyleBackColor = true;
+            rdbHref.AutoSize = true;
+            rdbHref.Location = new System.Drawing.Point(99, 43);
+            rdbHref.Name = "rdbHref";
+            rdbHref.Size = new System.Drawing.Size(47, 16);
+            rdbHref.TabIndex = 6;
+            rdbHref.TabStop = true;
+            rdbHref.Text = "Href";
+            rdbHref.UseVisualStyleBackColor = true;
             // 
             // rdbOuterHtml
             // 
-            MediumFontRadio.AutoSize = true;
-            MediumFontRadio.Location = new System.Drawing.Point(15, 42);
-            MediumFontRadio.Name = "rdbOuterHtml";
-            MediumFontRadio.Size = new System.Drawing.Size(77, 16);
-            MediumFontRadio.TabIndex = 5;
-            MediumFontRadio.TabStop = true;
-            MediumFontRadio.Text = "OuterHtml";
-            MediumFontRadio.UseVisualStyleBackColor = true;
+            rdbOuterHtml.AutoSize = true;
+            rdbOuterHtml.Location = new System.Drawing.Point(15, 42);
+            rdbOuterHtml.Name = "rdbOuterHtml";
+            rdbOuterHtml.Size = new System.Drawing.Size(77, 16);
+            rdbOuterHtml.TabIndex = 5;
+            rdbOuterHtml.TabStop = true;
+            rdbOuterHtml.Text = "OuterHtml";
+            rdbOuterHtml.UseVisualStyleBackColor = true;
             // 
             // rdbInnerText
             // 
-            LargeFontRadio.AutoSize = true;
-            LargeFontRadio.Location = new System.Drawing.Point(98, 20);
-            LargeFontRadio.Name = "rdbInnerText";
-            LargeFontRadio.Size = new System.Drawing.Size(77, 16);
-            LargeFontRadio.TabIndex = 4;
-            LargeFontRadio.Text = "InnerText";
-            LargeFontRadio.UseVisualStyleBackColor = true;
+            rdbInnerText.AutoSize = true;
+            rdbInnerText.Location = new System.Drawing.Point(98, 20);
+            rdbInnerText.Name = "rdbInnerText";
+            rdbInnerText.Size = new System.Drawing.Size(77, 16);
+            rdbInnerText.TabIndex = 4;
+            rdbInnerText.Text = "InnerText";
+            rdbInnerText.UseVisualStyleBackColor = true;
             // 
             // rdbInnerHtml
             // 
-            CustomFontRadio.AutoSize = true;
-            CustomFontRadio.Checked = true;
-            CustomFontRadio.Location = new System.Drawing.Point(15, 20);
-            CustomFontRadio.Name = "rdbInnerHtml";
-            CustomFontRadio.Size = new System.Drawing.Size(77, 16);
-            CustomFontRadio.TabIndex = 0;
-            CustomFontRadio.TabStop = true;
-            CustomFontRadio.Text = "InnerHtml";
-            CustomFontRadio.UseVisualStyleBackColor = true;
+            rdbInnerHtml.AutoSize = true;
+            rdbInnerHtml.Checked = true;
+            rdbInnerHtml.Location = new System.Drawing.Point(15, 20);
+            rdbInnerHtml.Name = "rdbInnerHtml";
+            rdbInnerHtml.Size = new System.Drawing.Size(77, 16);
+            rdbInnerHtml.TabIndex = 0;
+            rdbInnerHtml.TabStop = true;
+            rdbInnerHtml.Text = "InnerHtml";
+            rdbInnerHtml.UseVisualStyleBackColor = true;
             // 
             // btnOpenXPathBrowser
             // 
-            AboutCheckButton.Location = new System.Drawing.Point(485, 12);
-            AboutCheckButton.Name = "btnOpenXPathBrowser";
-            AboutCheckButton.Size = new System.Drawing.Size(86, 57);
-            AboutCheckButton.TabIndex = 3;
-            AboutCheckButton.Text = "通过XPath浏览器获取";
-            AboutCheckButton.UseVisualStyleBackColor = true;
-            AboutCheckButton.Click += new System.EventHandler(OpenXpathBrowser);
+            btnOpenXPathBrowser.Location = new System.Drawing.Point(485, 12);
+            btnOpenXPathBrowser.Name = "btnOpenXPathBrowser";
+            btnOpenXPathBrowser.Size = new System.Drawing.Size(86, 57);
+            btnOpenXPathBrowser.TabIndex = 3;
+            btnOpenXPathBrowser.Text = "通过XPath浏览器获取";
+            btnOpenXPathBrowser.UseVisualStyleBackColor = true;
+            btnOpenXPathBrowser.Click += new System.EventHandler(OpenXpathBrowser);
             // 
             // tpMerge
             // 
-            ShortcutsTab.Controls.Add(ProfileListBox);
-            ShortcutsTab.Controls.Add(ProfileNameLabel);
-            ShortcutsTab.Controls.Add(ShortcutsLabel);
-            ShortcutsTab.Controls.Add(ShortcutHighlight);
-            ShortcutsTab.Location = new System.Drawing.Point(4, 9);
-            ShortcutsTab.Name = "tpMerge";
-            ShortcutsTab.Padding = new System.Windows.Forms.Padding(3);
-            ShortcutsTab.Size = new System.Drawing.Size(577, 75);
-            ShortcutsTab.TabIndex = 3;
-            ShortcutsTab.Text = "合并数据";
-            ShortcutsTab.UseVisualStyleBackColor = true;
+            tpMerge.Controls.Add(listBoxLabels);
+            tpMerge.Controls.Add(label41);
+            tpMerge.Controls.Add(label11);
+            tpMerge.Controls.Add(hlMerge);
+            tpMerge.Location = new System.Drawing.Point(4, 9);
+            tpMerge.Name = "tpMerge";
+            tpMerge.Padding = new System.Windows.Forms.Padding(3);
+            tpMerge.Size = new System.Drawing.Size(577, 75);
+            tpMerge.TabIndex = 3;
+            tpMerge.Text = "合并数据";
+            tpMerge.UseVisualStyleBackColor = true;
             // 
             // listBoxLabels
             // 
-            ProfileListBox.ForeColor = System.Drawing.Color.Blue;
-            ProfileListBox.FormattingEnabled = true;
-            ProfileListBox.ItemHeight = 12;
-            ProfileListBox.Location = new System.Drawing.Point(282, 19);
-            ProfileListBox.Name = "listBoxLabels";
-            ProfileListBox.Size = new System.Drawing.Size(110, 52);
-            ProfileListBox.TabIndex = 132;
-            ProfileListBox.SelectedIndexChanged += new System.EventHandler(InsertSelectedItemIntoAnm);
+            listBoxLabels.ForeColor = System.Drawing.Color.Blue;
+            listBoxLabels.FormattingEnabled = true;
+            listBoxLabels.ItemHeight = 12;
+            listBoxLabels.Location = new System.Drawing.Point(282, 19);
+            listBoxLabels.Name = "listBoxLabels";
+            listBoxLabels.Size = new System.Drawing.Size(110, 52);
+            listBoxLabels.TabIndex = 132;
+            listBoxLabels.SelectedIndexChanged += new System.EventHandler(InsertSelectedItemIntoAnm);
             // 
             // label41
             // 
-            ProfileNameLabel.AutoSize = true;
-            ProfileNameLabel.Location = new System.Drawing.Point(280, 6);
-            ProfileNameLabel.Name = "label41";
-            ProfileNameLabel.Size = new System.Drawing.Size(65, 12);
-            ProfileNameLabel.TabIndex = 131;
-            ProfileNameLabel.Text = "可选标签：";
+            label41.AutoSize = true;
+            label41.Location = new System.Drawing.Point(280, 6);
+            label41.Name = "label41";
+            label41.Size = new System.Drawing.Size(65, 12);
+            label41.TabIndex = 131;
+            label41.Text = "可选标签：";
             // 
             // label11
             // 
-            ShortcutsLabel.AutoSize = true;
-            ShortcutsLabel.Location = new System.Drawing.Point(398, 14);
-            ShortcutsLabel.Name = "label11";
-            ShortcutsLabel.Size = new System.Drawing.Size(173, 48);
-            ShortcutsLabel.TabIndex = 127;
-            ShortcutsLabel.Text = "标签组合的中的标签是将通过其\r\n它方式获取的数据组合成新数据\r\n这样可以对新数据进行内容处理\r\n如翻译，提取关键字等等。";
+            label11.AutoSize = true;
+            label11.Location = new System.Drawing.Point(398, 14);
+            label11.Name = "label11";
+            label11.Size = new System.Drawing.Size(173, 48);
+            label11.TabIndex = 127;
+            label11.Text = "标签组合的中的标签是将通过其\r\n它方式获取的数据组合成新数据\r\n这样可以对新数据进行内容处理\r\n如翻译，提取关键字等等。";
             // 
             // hlMerge
             // 
-            ShortcutHighlight.CommonHighlightStrs = "";
-            ShortcutHighlight.DetectUrls = false;
-            ShortcutHighlight.HighlightColor = System.Drawing.Color.Green;
-            ShortcutHighlight.IsBold = true;
-            ShortcutHighlight.Location = new System.Drawing.Point(7, 8);
-            ShortcutHighlight.Name = "hlMerge";
-            ShortcutHighlight.RegexStrs = "\\[标签:[\\s\\S]*?\\]";
-            ShortcutHighlight.Size = new System.Drawing.Size(263, 63);
-            ShortcutHighlight.TabIndex = 129;
-            ShortcutHighlight.Text = "";
-            ShortcutHighlight.TransferedStrs = "";
+            hlMerge.CommonHighlightStrs = "";
+            hlMerge.DetectUrls = false;
+            hlMerge.HighlightColor = System.Drawing.Color.Green;
+            hlMerge.IsBold = true;
+            hlMerge.Location = new System.Drawing.Point(7, 8);
+            hlMerge.Name = "hlMerge";
+            hlMerge.RegexStrs = "\\[标签:[\\s\\S]*?\\]";
+            hlMerge.Size = new System.Drawing.Size(263, 63);
+            hlMerge.TabIndex = 129;
+            hlMerge.Text = "";
+            hlMerge.TransferedStrs = "";
             // 
             // tpTextRecognition
             // 
-            ProfilesTab.Controls.Add(LimitsPanel);
-            ProfilesTab.Controls.Add(ProfilesLabel);
-            ProfilesTab.Controls.Add(ProfileAlphaRadio);
-            ProfilesTab.Controls.Add(ProfileBetaRadio);
-            ProfilesTab.Controls.Add(ProfileGammaRadio);
-            ProfilesTab.Location = new System.Drawing.Point(4, 9);
-            ProfilesTab.Name = "tpTextRecognition";
-            ProfilesTab.Padding = new System.Windows.Forms.Padding(3);
-            ProfilesTab.Size = new System.Drawing.Size(577, 75);
-            ProfilesTab.TabIndex = 4;
-            ProfilesTab.Text = "正文提取";
-            ProfilesTab.UseVisualStyleBackColor = true;
+            tpTextRecognition.Controls.Add(plTextRecognitionSetting);
+            tpTextRecognition.Controls.Add(label14);
+            tpTextRecognition.Controls.Add(rbTrTime);
+            tpTextRecognition.Controls.Add(rbTrContent);
+            tpTextRecognition.Controls.Add(rbTrTitle);
+            tpTextRecognition.Location = new System.Drawing.Point(4, 9);
+            tpTextRecognition.Name = "tpTextRecognition";
+            tpTextRecognition.Padding = new System.Windows.Forms.Padding(3);
+            tpTextRecognition.Size = new System.Drawing.Size(577, 75);
+            tpTextRecognition.TabIndex = 4;
+            tpTextRecognition.Text = "正文提取";
+            tpTextRecognition.UseVisualStyleBackColor = true;
             // 
             // plTextRecognitionSetting
             // 
-            LimitsPanel.Controls.Add(LimitsHardRadio);
-            LimitsPanel.Controls.Add(LimitsSoftRadio);
-            LimitsPanel.Controls.Add(LimitsStrictCheck);
-            LimitsPanel.Location = new System.Drawing.Point(278, 6);
-            LimitsPanel.Name = "plTextRecognitionSetting";
-            LimitsPanel.Size = new System.Drawing.Size(293, 69);
-            LimitsPanel.TabIndex = 4;
-            LimitsPanel.Visible = false;
+            plTextRecognitionSetting.Controls.Add(rdbNormalbody);
+            plTextRecognitionSetting.Controls.Add(rdbRawbody);
+            plTextRecognitionSetting.Controls.Add(chkTextRecognitionNewsTrueBbsFalse);
+            plTextRecognitionSetting.Location = new System.Drawing.Point(278, 6);
+            plTextRecognitionSetting.Name = "plTextRecognitionSetting";
+            plTextRecognitionSetting.Size = new System.Drawing.Size(293, 69);
+            plTextRecognitionSetting.TabIndex = 4;
+            plTextRecognitionSetting.Visible = false;
             // 
             // rdbNormalbody
             // 
-            LimitsHardRadio.AutoSize = true;
-            LimitsHardRadio.Location = new System.Drawing.Point(23, 49);
-            LimitsHardRadio.Name = "rdbNormalbody";
-            LimitsHardRadio.Size = new System.Drawing.Size(203, 16);
-            LimitsHardRadio.TabIndex = 3;
-            LimitsHardRadio.Text = "普通模式(包含<p,<br,<pre,<img)";
-            LimitsHardRadio.UseVisualStyleBackColor = true;
+            rdbNormalbody.AutoSize = true;
+            rdbNormalbody.Location = new System.Drawing.Point(23, 49);
+            rdbNormalbody.Name = "rdbNormalbody";
+            rdbNormalbody.Size = new System.Drawing.Size(203, 16);
+            rdbNormalbody.TabIndex = 3;
+            rdbNormalbody.Text = "普通模式(包含<p,<br,<pre,<img)";
+            rdbNormalbody.UseVisualStyleBackColor = true;
             // 
             // rdbRawbody
             // 
-            LimitsSoftRadio.AutoSize = true;
-            LimitsSoftRadio.Checked = true;
-            LimitsSoftRadio.Location = new System.Drawing.Point(23, 31);
-            LimitsSoftRadio.Name = "rdbRawbody";
-            LimitsSoftRadio.Size = new System.Drawing.Size(221, 16);
-            LimitsSoftRadio.TabIndex = 3;
-            LimitsSoftRadio.TabStop = true;
-            LimitsSoftRadio.Text = "完全模式(包含<p,<br,<pre,<a,<img)";
-            LimitsSoftRadio.UseVisualStyleBackColor = true;
+            rdbRawbody.AutoSize = true;
+            rdbRawbody.Checked = true;
+            rdbRawbody.Location = new System.Drawing.Point(23, 31);
+            rdbRawbody.Name = "rdbRawbody";
+            rdbRawbody.Size = new System.Drawing.Size(221, 16);
+            rdbRawbody.TabIndex = 3;
+            rdbRawbody.TabStop = true;
+            rdbRawbody.Text = "完全模式(包含<p,<br,<pre,<a,<img)";
+            rdbRawbody.UseVisualStyleBackColor = true;
             // 
             // chkTextRecognitionNewsTrueBbsFalse
             // 
-            LimitsStrictCheck.AutoSize = true;
-            LimitsStrictCheck.Location = new System.Drawing.Point(23, 7);
-            LimitsStrictCheck.Name = "chkTextRecognitionNewsTrueBbsFalse";
-            LimitsStrictCheck.Size = new System.Drawing.Size(198, 16);
-            LimitsStrictCheck.TabIndex = 2;
-            LimitsStrictCheck.Text = "选中为新闻结构,否则为论坛结构";
-            LimitsStrictCheck.UseVisualStyleBackColor = true;
+            chkTextRecognitionNewsTrueBbsFalse.AutoSize = true;
+            chkTextRecognitionNewsTrueBbsFalse.Location = new System.Drawing.Point(23, 7);
+            chkTextRecognitionNewsTrueBbsFalse.Name = "chkTextRecognitionNewsTrueBbsFalse";
+            chkTextRecognitionNewsTrueBbsFalse.Size = new System.Drawing.Size(198, 16);
+            chkTextRecognitionNewsTrueBbsFalse.TabIndex = 2;
+            chkTextRecognitionNewsTrueBbsFalse.Text = "选中为新闻结构,否则为论坛结构";
+            chkTextRecognitionNewsTrueBbsFalse.UseVisualStyleBackColor = true;
             // 
             // label14
             // 
-            ProfilesLabel.AutoSize = true;
-            ProfilesLabel.ForeColor = System.Drawing.Color.ForestGreen;
-            ProfilesLabel.Location = new System.Drawing.Point(18, 45);
-            ProfilesLabel.Name = "label14";
-            ProfilesLabel.Size = new System.Drawing.Size(227, 12);
-            ProfilesLabel.TabIndex = 1;
-            ProfilesLabel.Text = "注:正文提取只适合新闻文章类数据的提取";
+            label14.AutoSize = true;
+            label14.ForeColor = System.Drawing.Color.ForestGreen;
+            label14.Location = new System.Drawing.Point(18, 45);
+            label14.Name = "label14";
+            label14.Size = new System.Drawing.Size(227, 12);
+            label14.TabIndex = 1;
+            label14.Text = "注:正文提取只适合新闻文章类数据的提取";
             // 
             // rbTrTime
             // 
-            ProfileAlphaRadio.AutoSize = true;
-            ProfileAlphaRadio.Location = new System.Drawing.Point(187, 12);
-            ProfileAlphaRadio.Name = "rbTrTime";
-            ProfileAlphaRadio.Size = new System.Drawing.Size(95, 16);
-            ProfileAlphaRadio.TabIndex = 0;
-            ProfileAlphaRadio.Text = "提取发表时间";
-            ProfileAlphaRadio.UseVisualStyleBackColor = true;
+            rbTrTime.AutoSize = true;
+            rbTrTime.Location = new System.Drawing.Point(187, 12);
+            rbTrTime.Name = "rbTrTime";
+            rbTrTime.Size = new System.Drawing.Size(95, 16);
+            rbTrTime.TabIndex = 0;
+            rbTrTime.Text = "提取发表时间";
+            rbTrTime.UseVisualStyleBackColor = true;
             // 
             // rbTrContent
             // 
-            ProfileBetaRadio.AutoSize = true;
-            ProfileBetaRadio.Location = new System.Drawing.Point(104, 12);
-            ProfileBetaRadio.Name = "rbTrContent";
-            ProfileBetaRadio.Size = new System.Drawing.Size(71, 16);
-            ProfileBetaRadio.TabIndex = 0;
-            ProfileBetaRadio.Text = "提取内容";
-            ProfileBetaRadio.UseVisualStyleBackColor = true;
-            ProfileBetaRadio.CheckedChanged += new System.EventHandler(ToggleHelpPanelVisibility);
+            rbTrContent.AutoSize = true;
+            rbTrContent.Location = new System.Drawing.Point(104, 12);
+            rbTrContent.Name = "rbTrContent";
+            rbTrContent.Size = new System.Drawing.Size(71, 16);
+            rbTrContent.TabIndex = 0;
+            rbTrContent.Text = "提取内容";
+            rbTrContent.UseVisualStyleBackColor = true;
+            rbTrContent.CheckedChanged += new System.EventHandler(ToggleHelpPanelVisibility);
             // 
             // rbTrTitle
             // 
-            ProfileGammaRadio.AutoSize = true;
-            ProfileGammaRadio.Checked = true;
-            ProfileGammaRadio.Location = new System.Drawing.Point(18, 12);
-            ProfileGammaRadio.Name = "rbTrTitle";
-            ProfileGammaRadio.Size = new System.Drawing.Size(71, 16);
-            ProfileGammaRadio.TabIndex = 0;
-            ProfileGammaRadio.TabStop = true;
-            ProfileGammaRadio.Text = "提取标题";
-            ProfileGammaRadio.UseVisualStyleBackColor = true;
+            rbTrTitle.AutoSize = true;
+            rbTrTitle.Checked = true;
+            rbTrTitle.Location = new System.Drawing.Point(18, 12);
+            rbTrTitle.Name = "rbTrTitle";
+            rbTrTitle.Size = new System.Drawing.Size(71, 16);
+            rbTrTitle.TabIndex = 0;
+            rbTrTitle.TabStop = true;
+            rbTrTitle.Text = "提取标题";
+            rbTrTitle.UseVisualStyleBackColor = true;
             // 
             // rdXPath
             // 
-            LogNoneRadio.AutoSize = true;
-            LogNoneRadio.Location = new System.Drawing.Point(153, 15);
-            LogNoneRadio.Name = "rdXPath";
-            LogNoneRadio.Size = new System.Drawing.Size(83, 16);
-            LogNoneRadio.TabIndex = 105;
-            LogNoneRadio.Text = "可视化提取";
-            LogNoneRadio.UseVisualStyleBackColor = true;
-            LogNoneRadio.CheckedChanged += new System.EventHandler(SelectPatternTabByMode);
+            rdXPath.AutoSize = true;
+            rdXPath.Location = new System.Drawing.Point(153, 15);
+            rdXPath.Name = "rdXPath";
+            rdXPath.Size = new System.Drawing.Size(83, 16);
+            rdXPath.TabIndex = 105;
+            rdXPath.Text = "可视化提取";
+            rdXPath.UseVisualStyleBackColor = true;
+            rdXPath.CheckedChanged += new System.EventHandler(SelectPatternTabByMode);
             // 
             // rdRegex
             // 
-            LogErrorsRadio.AutoSize = true;
-            LogErrorsRadio.Location = new System.Drawing.Point(79, 15);
-            LogErrorsRadio.Name = "rdRegex";
-            LogErrorsRadio.Size = new System.Drawing.Size(71, 16);
-            LogErrorsRadio.TabIndex = 105;
-            LogErrorsRadio.Text = "正则提取";
-            LogErrorsRadio.UseVisualStyleBackColor = true;
-            LogErrorsRadio.CheckedChanged += new System.EventHandler(SelectPatternTabByMode);
+            rdRegex.AutoSize = true;
+            rdRegex.Location = new System.Drawing.Point(79, 15);
+            rdRegex.Name = "rdRegex";
+            rdRegex.Size = new System.Drawing.Size(71, 16);
+            rdRegex.TabIndex = 105;
+            rdRegex.Text = "正则提取";
+            rdRegex.UseVisualStyleBackColor = true;
+            rdRegex.CheckedChanged += new System.EventHandler(SelectPatternTabByMode);
             // 
             // rdInside
             // 
-            LogVerboseRadio.AutoSize = true;
-            LogVerboseRadio.Checked = true;
-            LogVerboseRadio.Location = new System.Drawing.Point(8, 15);
-            LogVerboseRadio.Name = "rdInside";
-            LogVerboseRadio.Size = new System.Drawing.Size(71, 16);
-            LogVerboseRadio.TabIndex = 105;
-            LogVerboseRadio.TabStop = true;
-            LogVerboseRadio.Text = "前后截取";
-            LogVerboseRadio.UseVisualStyleBackColor = true;
-            LogVerboseRadio.CheckedChanged += new System.EventHandler(SelectPatternTabByMode);
+            rdInside.AutoSize = true;
+            rdInside.Checked = true;
+            rdInside.Location = new System.Drawing.Point(8, 15);
+            rdInside.Name = "rdInside";
+            rdInside.Size = new System.Drawing.Size(71, 16);
+            rdInside.TabIndex = 105;
+            rdInside.TabStop = true;
+            rdInside.Text = "前后截取";
+            rdInside.UseVisualStyleBackColor = true;
+            rdInside.CheckedChanged += new System.EventHandler(SelectPatternTabByMode);
             // 
             // panelMultPage
             // 
-            DetailsPanel.Controls.Add(ThemeCombo);
-            DetailsPanel.Controls.Add(DetailsIcon);
-            DetailsPanel.Controls.Add(DetailsLabel);
-            DetailsPanel.Location = new System.Drawing.Point(390, 9);
-            DetailsPanel.Name = "panelMultPage";
-            DetailsPanel.Size = new System.Drawing.Size(200, 28);
-            DetailsPanel.TabIndex = 71;
-            DetailsPanel.Visible = false;
+            panelMultPage.Controls.Add(cbxBelongPage);
+            panelMultPage.Controls.Add(pbViewHelpBelongPage);
+            panelMultPage.Controls.Add(label30);
+            panelMultPage.Location = new System.Drawing.Point(390, 9);
+            panelMultPage.Name = "panelMultPage";
+            panelMultPage.Size = new System.Drawing.Size(200, 28);
+            panelMultPage.TabIndex = 71;
+            panelMultPage.Visible = false;
             // 
             // cbxBelongPage
             // 
-            ThemeCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            ThemeCombo.FormattingEnabled = true;
-            ThemeCombo.Items.AddRange(new object[] {
+            cbxBelongPage.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            cbxBelongPage.FormattingEnabled = true;
+            cbxBelongPage.Items.AddRange(new object[] {
 												"默认页源码",
 												"默认页网址",
 												"默认页请求头"});
-            ThemeCombo.Location = new System.Drawing.Point(66, 4);
-            ThemeCombo.Name = "cbxBelongPage";
-            ThemeCombo.Size = new System.Drawing.Size(109, 20);
-            ThemeCombo.TabIndex = 65;
+            cbxBelongPage.Location = new System.Drawing.Point(66, 4);
+            cbxBelongPage.Name = "cbxBelongPage";
+            cbxBelongPage.Size = new System.Drawing.Size(109, 20);
+            cbxBelongPage.TabIndex = 65;
             // 
             // pbViewHelpBelongPage
             // 
-            DetailsIcon.Cursor = System.Windows.Forms.Cursors.Hand;
-            DetailsIcon.Image = ((System.Drawing.Image)(resources.GetObject("pbViewHelpBelongPage.Image")));
-            DetailsIcon.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            DetailsIcon.Location = new System.Drawing.Point(181, 6);
-            DetailsIcon.Name = "pbViewHelpBelongPage";
-            DetailsIcon.Size = new System.Drawing.Size(16, 16);
-            DetailsIcon.TabIndex = 106;
-            DetailsIcon.TabStop = false;
-            DetailsIcon.Click += new System.EventHandler(ShowPageHelp);
+            pbViewHelpBelongPage.Cursor = System.Windows.Forms.Cursors.Hand;
+            pbViewHelpBelongPage.Image = ((System.Drawing.Image)(resources.GetObject("pbViewHelpBelongPage.Image")));
+            pbViewHelpBelongPage.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            pbViewHelpBelongPage.Location = new System.Drawing.Point(181, 6);
+            pbViewHelpBelongPage.Name = "pbViewHelpBelongPage";
+            pbViewHelpBelongPage.Size = new System.Drawing.Size(16, 16);
+            pbViewHelpBelongPage.TabIndex = 106;
+            pbViewHelpBelongPage.TabStop = false;
+            pbViewHelpBelongPage.Click += new System.EventHandler(ShowPageHelp);
             // 
             // label30
             // 
-            DetailsLabel.AutoSize = true;
-            DetailsLabel.ForeColor = System.Drawing.Color.Maroon;
-            DetailsLabel.Location = new System.Drawing.Point(5, 7);
-            DetailsLabel.Name = "label30";
-            DetailsLabel.Size = new System.Drawing.Size(59, 12);
-            DetailsLabel.TabIndex = 59;
-            DetailsLabel.Text = "所属多页:";
+            label30.AutoSize = true;
+            label30.ForeColor = System.Drawing.Color.Maroon;
+            label30.Location = new System.Drawing.Point(5, 7);
+            label30.Name = "label30";
+            label30.Size = new System.Drawing.Size(59, 12);
+            label30.TabIndex = 59;
+            label30.Text = "所属多页:";
             // 
             // tpManual
             // 
-            AdvancedTab.Controls.Add(ShortcutSelector);
-            AdvancedTab.Controls.Add(ProxyHostBox);
-            AdvancedTab.Controls.Add(TimeoutBox);
-            AdvancedTab.Controls.Add(UserNameBox);
-            AdvancedTab.Controls.Add(ProxyPortBox);
-            AdvancedTab.Controls.Add(ProxyHostLabel);
-            AdvancedTab.Controls.Add(PasswordBox);
-            AdvancedTab.Controls.Add(ProxyPortLabel);
-            AdvancedTab.Controls.Add(AboutOptionRadio);
-            AdvancedTab.Controls.Add(UserNameLabel);
-            AdvancedTab.Controls.Add(PasswordLabel);
-            AdvancedTab.Controls.Add(TimeoutLabel);
-            AdvancedTab.Controls.Add(ServiceStatusLabel);
-            AdvancedTab.Controls.Add(ServerLabel);
-            AdvancedTab.Controls.Add(ServerAddressBox);
-            AdvancedTab.Controls.Add(UseProxyRadio);
-            AdvancedTab.Controls.Add(ApplyButton);
-            AdvancedTab.Controls.Add(RetryCountBox);
-            AdvancedTab.Controls.Add(AutoModeRadio);
-            AdvancedTab.Controls.Add(ManualModeRadio);
-            AdvancedTab.Controls.Add(NoneModeRadio);
-            AdvancedTab.Controls.Add(CustomModeRadio);
-            AdvancedTab.Location = new System.Drawing.Point(4, 13);
-            AdvancedTab.Name = "tpManual";
-            AdvancedTab.Padding = new System.Windows.Forms.Padding(3);
-            AdvancedTab.Size = new System.Drawing.Size(602, 334);
-            AdvancedTab.TabIndex = 2;
-            AdvancedTab.Text = "自定义固定格式";
-            AdvancedTab.UseVisualStyleBackColor = true;
+            tpManual.Controls.Add(select3);
+            tpManual.Controls.Add(tbManualRadomNumEnd);
+            tpManual.Controls.Add(tbManualTimeStr);
+            tpManual.Controls.Add(tbManualRadomStringNum);
+            tpManual.Controls.Add(tbManualRadomNumStart);
+            tpManual.Controls.Add(label7);
+            tpManual.Controls.Add(tbManualRadomStringLib);
+            tpManual.Controls.Add(label8);
+            tpManual.Controls.Add(rdTimestamp);
+            tpManual.Controls.Add(label9);
+            tpManual.Controls.Add(label15);
+            tpManual.Controls.Add(label16);
+            tpManual.Controls.Add(lblSpiderManualResult);
+            tpManual.Controls.Add(label28);
+            tpManual.Controls.Add(tbManualRadomString);
+            tpManual.Controls.Add(rbRadomStringLine);
+            tpManual.Controls.Add(btnSpiderManualTest);
+            tpManual.Controls.Add(tbManualString);
+            tpManual.Controls.Add(rbRamdonNum);
+            tpManual.Controls.Add(rbRandomString);
+            tpManual.Controls.Add(rbManualStyle2);
+            tpManual.Controls.Add(rbString);
+            tpManual.Location = new System.Drawing.Point(4, 13);
+            tpManual.Name = "tpManual";
+            tpManual.Padding = new System.Windows.Forms.Padding(3);
+            tpManual.Size = new System.Drawing.Size(602, 334);
+            tpManual.TabIndex = 2;
+            tpManual.Text = "自定义固定格式";
+            tpManual.UseVisualStyleBackColor = true;
             // 
             // select3
             // 
-            ShortcutSelector.BackColor = System.Drawing.SystemColors.Window;
-            ShortcutSelector.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("select3.BackgroundImage")));
-            ShortcutSelector.ContextMenuStrip = AboutContextMenu;
-            ShortcutSelector.Location = new System.Drawing.Point(465, 60);
-            ShortcutSelector.Name = "select3";
-            ShortcutSelector.Size = new System.Drawing.Size(10, 11);
-            ShortcutSelector.TabIndex = 139;
-            ShortcutSelector.Click += new System.EventHandler(ShowAnnMenu);
+            select3.BackColor = System.Drawing.SystemColors.Window;
+            select3.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("select3.BackgroundImage")));
+            select3.ContextMenuStrip = cmsTimeFormat;
+            select3.Location = new System.Drawing.Point(465, 60);
+            select3.Name = "select3";
+            select3.Size = new System.Drawing.Size(10, 11);
+            select3.TabIndex = 139;
+            select3.Click += new System.EventHandler(ShowAnnMenu);
             // 
             // cmsTimeFormat
             // 
-            AboutContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-																			AboutItem1,
-																			AboutItem2,
-																			AboutItem4,
-																			AboutItem3,
-																			AboutItem5});
-            AboutContextMenu.Name = "cmsTimeFormat";
-            AboutContextMenu.Size = new System.Drawing.Size(251, 114);
+            cmsTimeFormat.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+																			tsmi1,
+																			tsmi2,
+																			tsmi3,
+																			tsmi4,
+																			tsmi5});
+            cmsTimeFormat.Name = "cmsTimeFormat";
+            cmsTimeFormat.Size = new System.Drawing.Size(251, 114);
             // 
             // tsmi1
             // 
-            AboutItem1.Name = "tsmi1";
-            AboutItem1.Size = new System.Drawing.Size(250, 22);
-            AboutItem1.Text = "2006-06-16 20:07:23";
-            AboutItem1.Click += new System.EventHandler(SetTimeFormatFromMenu);
+            tsmi1.Name = "tsmi1";
+            tsmi1.Size = new System.Drawing.Size(250, 22);
+            tsmi1.Text = "2006-06-16 20:07:23";
+            tsmi1.Click += new System.EventHandler(SetTimeFormatFromMenu);
             // 
             // tsmi2
             // 
-            AboutItem2.Name = "tsmi2";
-            AboutItem2.Size = new System.Drawing.Size(250, 22);
-            AboutItem2.Text = "2006-06-16 20:07";
-            AboutItem2.Click += new System.EventHandler(SetTimeFormatFromMenu);
+            tsmi2.Name = "tsmi2";
+            tsmi2.Size = new System.Drawing.Size(250, 22);
+            tsmi2.Text = "2006-06-16 20:07";
+            tsmi2.Click += new System.EventHandler(SetTimeFormatFromMenu);
             // 
             // tsmi3
             // 
-            AboutItem4.Name = "tsmi3";
-            AboutItem4.Size = new System.Drawing.Size(250, 22);
-            AboutItem4.Text = "06-16";
-            AboutItem4.Click += new System.EventHandler(SetTimeFormatFromMenu);
+            tsmi3.Name = "tsmi3";
+            tsmi3.Size = new System.Drawing.Size(250, 22);
+            tsmi3.Text = "06-16";
+            tsmi3.Click += new System.EventHandler(SetTimeFormatFromMenu);
             // 
             // tsmi4
             // 
-            AboutItem3.Name = "tsmi4";
-            AboutItem3.Size = new System.Drawing.Size(250, 22);
-            AboutItem3.Text = "2006年06月16日";
-            AboutItem3.Click += new System.EventHandler(SetTimeFormatFromMenu);
+            tsmi4.Name = "tsmi4";
+            tsmi4.Size = new System.Drawing.Size(250, 22);
+            tsmi4.Text = "2006年06月16日";
+            tsmi4.Click += new System.EventHandler(SetTimeFormatFromMenu);
             // 
             // tsmi5
             // 
-            AboutItem5.Name = "tsmi5";
-            AboutItem5.Size = new System.Drawing.Size(250, 22);
-            AboutItem5.Text = "2006年06月16日 20时07分23秒";
-            AboutItem5.Click += new System.EventHandler(SetTimeFormatFromMenu);
+            tsmi5.Name = "tsmi5";
+            tsmi5.Size = new System.Drawing.Size(250, 22);
+            tsmi5.Text = "2006年06月16日 20时07分23秒";
+            tsmi5.Click += new System.EventHandler(SetTimeFormatFromMenu);
             // 
             // tbManualRadomNumEnd
             // 
-            ProxyHostBox.Location = new System.Drawing.Point(264, 122);
-            ProxyHostBox.Name = "tbManualRadomNumEnd";
-            ProxyHostBox.Size = new System.Drawing.Size(54, 21);
-            ProxyHostBox.TabIndex = 88;
-            ProxyHostBox.Text = "1000";
+            tbManualRadomNumEnd.Location = new System.Drawing.Point(264, 122);
+            tbManualRadomNumEnd.Name = "tbManualRadomNumEnd";
+            tbManualRadomNumEnd.Size = new System.Drawing.Size(54, 21);
+            tbManualRadomNumEnd.TabIndex = 88;
+            tbManualRadomNumEnd.Text = "1000";
             // 
             // tbManualTimeStr
             // 
-            TimeoutBox.Location = new System.Drawing.Point(258, 56);
-            TimeoutBox.Name = "tbManualTimeStr";
-            TimeoutBox.Size = new System.Drawing.Size(200, 21);
-            TimeoutBox.TabIndex = 84;
-            TimeoutBox.Text = "yyyy年MM月dd日 HH时mm分ss秒";
+            tbManualTimeStr.Location = new System.Drawing.Point(258, 56);
+            tbManualTimeStr.Name = "tbManualTimeStr";
+            tbManualTimeStr.Size = new System.Drawing.Size(200, 21);
+            tbManualTimeStr.TabIndex = 84;
+            tbManualTimeStr.Text = "yyyy年MM月dd日 HH时mm分ss秒";
             // 
             // tbManualRadomStringNum
             // 
-            UserNameBox.Location = new System.Drawing.Point(414, 90);
-            UserNameBox.Name = "tbManualRadomStringNum";
-            UserNameBox.Size = new System.Drawing.Size(44, 21);
-            UserNameBox.TabIndex = 83;
-            UserNameBox.Text = "8";
+            tbManualRadomStringNum.Location = new System.Drawing.Point(414, 90);
+            tbManualRadomStringNum.Name = "tbManualRadomStringNum";
+            tbManualRadomStringNum.Size = new System.Drawing.Size(44, 21);
+            tbManualRadomStringNum.TabIndex = 83;
+            tbManualRadomStringNum.Text = "8";
             // 
             // tbManualRadomNumStart
             // 
-            ProxyPortBox.Location = new System.Drawing.Point(188, 122);
-            ProxyPortBox.Name = "tbManualRadomNumStart";
-            ProxyPortBox.Size = new System.Drawing.Size(54, 21);
-            ProxyPortBox.TabIndex = 87;
-            ProxyPortBox.Text = "1";
+            tbManualRadomNumStart.Location = new System.Drawing.Point(188, 122);
+            tbManualRadomNumStart.Name = "tbManualRadomNumStart";
+            tbManualRadomNumStart.Size = new System.Drawing.Size(54, 21);
+            tbManualRadomNumStart.TabIndex = 87;
+            tbManualRadomNumStart.Text = "1";
             // 
             // label7
             // 
-            ProxyHostLabel.Font = new System.Drawing.Font("Tahoma", 8F);
-            ProxyHostLabel.Location = new System.Drawing.Point(243, 126);
-            ProxyHostLabel.Name = "label7";
-            ProxyHostLabel.Size = new System.Drawing.Size(16, 16);
-            ProxyHostLabel.TabIndex = 85;
-            ProxyHostLabel.Text = "到";
+            label7.Font = new System.Drawing.Font("Tahoma", 8F);
+            label7.Location = new System.Drawing.Point(243, 126);
+            label7.Name = "label7";
+            label7.Size = new System.Drawing.Size(16, 16);
+            label7.TabIndex = 85;
+            label7.Text = "到";
             // 
             // tbManualRadomStringLib
             // 
-            PasswordBox.Location = new System.Drawing.Point(187, 91);
-            PasswordBox.Name = "tbManualRadomStringLib";
-            PasswordBox.Size = new System.Drawing.Size(184, 21);
-            PasswordBox.TabIndex = 82;
-            PasswordBox.Text = "0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz";
+            tbManualRadomStringLib.Location = new System.Drawing.Point(187, 91);
+            tbManualRadomStringLib.Name = "tbManualRadomStringLib";
+            tbManualRadomStringLib.Size = new System.Drawing.Size(184, 21);
+            tbManualRadomStringLib.TabIndex = 82;
+            tbManualRadomStringLib.Text = "0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz";
             // 
             // label8
             // 
-            ProxyPortLabel.AutoSize = true;
-            ProxyPortLabel.Font = new System.Drawing.Font("Tahoma", 8F);
-            ProxyPortLabel.Location = new System.Drawing.Point(121, 126);
-            ProxyPortLabel.Name = "label8";
-            ProxyPortLabel.Size = new System.Drawing.Size(58, 13);
-            ProxyPortLabel.TabIndex = 84;
-            ProxyPortLabel.Text = "范围： 从";
+            label8.AutoSize = true;
+            label8.Font = new System.Drawing.Font("Tahoma", 8F);
+            label8.Location = new System.Drawing.Point(121, 126);
+            label8.Name = "label8";
+            label8.Size = new System.Drawing.Size(58, 13);
+            label8.TabIndex = 84;
+            label8.Text = "范围： 从";
             // 
             // rdTimestamp
             // 
-            AboutOptionRadio.AutoSize = true;
-            AboutOptionRadio.Location = new System.Drawing.Point(21, 152);
-            AboutOptionRadio.Name = "rdTimestamp";
-            AboutOptionRadio.Size = new System.Drawing.Size(317, 16);
-            AboutOptionRadio.TabIndex = 137;
-            AboutOptionRadio.TabStop = true;
-            AboutOptionRadio.Text = "系统时间戳（1970年1月1日至今，在PHP+MySQL里常用）";
-            AboutOptionRadio.UseVisualStyleBackColor = true;
+            rdTimestamp.AutoSize = true;
+            rdTimestamp.Location = new System.Drawing.Point(21, 152);
+            rdTimestamp.Name = "rdTimestamp";
+            rdTimestamp.Size = new System.Drawing.Size(317, 16);
+            rdTimestamp.TabIndex = 137;
+            rdTimestamp.TabStop = true;
+            rdTimestamp.Text = "系统时间戳（1970年1月1日至今，在PHP+MySQL里常用）";
+            rdTimestamp.UseVisualStyleBackColor = true;
             // 
             // label9
             // 
-            UserNameLabel.AutoSize = true;
-            UserNameLabel.Font = new System.Drawing.Font("Tahoma", 8F);
-            UserNameLabel.Location = new System.Drawing.Point(122, 94);
-            UserNameLabel.Name = "label9";
-            UserNameLabel.Size = new System.Drawing.Size(67, 13);
-            UserNameLabel.TabIndex = 80;
-            UserNameLabel.Text = "原字符库：";
+            label9.AutoSize = true;
+            label9.Font = new System.Drawing.Font("Tahoma", 8F);
+            label9.Location = new System.Drawing.Point(122, 94);
+            label9.Name = "label9";
+            label9.Size = new System.Drawing.Size(67, 13);
+            label9.TabIndex = 80;
+            label9.Text = "原字符库：";
             // 
             // label15
             // 
-            PasswordLabel.AutoSize = true;
-            PasswordLabel.Font = new System.Drawing.Font("Tahoma", 8F);
-            PasswordLabel.Location = new System.Drawing.Point(373, 94);
-            PasswordLabel.Name = "label15";
-            PasswordLabel.Size = new System.Drawing.Size(43, 13);
-            PasswordLabel.TabIndex = 81;
-            PasswordLabel.Text = "长度：";
+            label15.AutoSize = true;
+            label15.Font = new System.Drawing.Font("Tahoma", 8F);
+            label15.Location = new System.Drawing.Point(373, 94);
+            label15.Name = "label15";
+            label15.Size = new System.Drawing.Size(43, 13);
+            label15.TabIndex = 81;
+            label15.Text = "长度：";
             // 
             // label16
             // 
-            TimeoutLabel.Font = new System.Drawing.Font("Tahoma", 8F);
-            TimeoutLabel.Location = new System.Drawing.Point(121, 59);
-            TimeoutLabel.Name = "label16";
-            TimeoutLabel.Size = new System.Drawing.Size(131, 16);
-            TimeoutLabel.TabIndex = 77;
-            TimeoutLabel.Text = "请选/填一种时间格式：";
+            label16.Font = new System.Drawing.Font("Tahoma", 8F);
+            label16.Location = new System.Drawing.Point(121, 59);
+            label16.Name = "label16";
+            label16.Size = new System.Drawing.Size(131, 16);
+            label16.TabIndex = 77;
+            label16.Text = "请选/填一种时间格式：";
             // 
             // lblSpiderManualResult
             // 
-            ServiceStatusLabel.AutoSize = true;
-            ServiceStatusLabel.Location = new System.Drawing.Point(101, 296);
-            ServiceStatusLabel.Name = "lblSpiderManualResult";
-            ServiceStatusLabel.Size = new System.Drawing.Size(53, 12);
-            ServiceStatusLabel.TabIndex = 136;
-            ServiceStatusLabel.Text = "测试结果";
+            lblSpiderManualResult.AutoSize = true;
+            lblSpiderManualResult.Location = new System.Drawing.Point(101, 296);
+            lblSpiderManualResult.Name = "lblSpiderManualResult";
+            lblSpiderManualResult.Size = new System.Drawing.Size(53, 12);
+            lblSpiderManualResult.TabIndex = 136;
+            lblSpiderManualResult.Text = "测试结果";
             // 
             // label28
             // 
-            ServerLabel.AutoSize = true;
-            ServerLabel.Location = new System.Drawing.Point(396, 185);
-            ServerLabel.Name = "label28";
-            ServerLabel.Size = new System.Drawing.Size(137, 84);
-            ServerLabel.TabIndex = 135;
-            ServerLabel.Text = "从已定义的值中随机抽取\r\n一个一行一条内容信息\r\n比如作者标签为：\r\n作者一\r\n作者二\r\n作者三\r\n作者四";
+            label28.AutoSize = true;
+            label28.Location = new System.Drawing.Point(396, 185);
+            label28.Name = "label28";
+            label28.Size = new System.Drawing.Size(137, 84);
+            label28.TabIndex = 135;
+            label28.Text = "从已定义的值中随机抽取\r\n一个一行一条内容信息\r\n比如作者标签为：\r\n作者一\r\n作者二\r\n作者三\r\n作者四";
             // 
             // tbManualRadomString
             // 
-            ServerAddressBox.Location = new System.Drawing.Point(124, 185);
-            ServerAddressBox.MaxLength = 327670000;
-            ServerAddressBox.Multiline = true;
-            ServerAddressBox.Name = "tbManualRadomString";
-            ServerAddressBox.ScrollBars = System.Windows.Forms.ScrollBars.Both;
-            ServerAddressBox.Size = new System.Drawing.Size(265, 84);
-            ServerAddressBox.TabIndex = 133;
+            tbManualRadomString.Location = new System.Drawing.Point(124, 185);
+            tbManualRadomString.MaxLength = 327670000;
+            tbManualRadomString.Multiline = true;
+            tbManualRadomString.Name = "tbManualRadomString";
+            tbManualRadomString.ScrollBars = System.Windows.Forms.ScrollBars.Both;
+            tbManualRadomString.Size = new System.Drawing.Size(265, 84);
+            tbManualRadomString.TabIndex = 133;
             // 
             // rbRadomStringLine
             // 
-            UseProxyRadio.AutoSize = true;
-            UseProxyRadio.Location = new System.Drawing.Point(21, 183);
-            UseProxyRadio.Name = "rbRadomStringLine";
-            UseProxyRadio.Size = new System.Drawing.Size(95, 16);
-            UseProxyRadio.TabIndex = 134;
-            UseProxyRadio.Text = "随机抽取信息";
-            UseProxyRadio.UseVisualStyleBackColor = true;
+            rbRadomStringLine.AutoSize = true;
+            rbRadomStringLine.Location = new System.Drawing.Point(21, 183);
+            rbRadomStringLine.Name = "rbRadomStringLine";
+            rbRadomStringLine.Size = new System.Drawing.Size(95, 16);
+            rbRadomStringLine.TabIndex = 134;
+            rbRadomStringLine.Text = "随机抽取信息";
+            rbRadomStringLine.UseVisualStyleBackColor = true;
             // 
             // tbManualString
             // 
-            RetryCountBox.Location = new System.Drawing.Point(124, 14);
-            RetryCountBox.MaxLength = 327670000;
-            RetryCountBox.Multiline = true;
-            RetryCountBox.Name = "tbManualString";
-            RetryCountBox.ScrollBars = System.Windows.Forms.ScrollBars.Both;
-            RetryCountBox.Size = new System.Drawing.Size(334, 33);
-            RetryCountBox.TabIndex = 129;
+            tbManualString.Location = new System.Drawing.Point(124, 14);
+            tbManualString.MaxLength = 327670000;
+            tbManualString.Multiline = true;
+            tbManualString.Name = "tbManualString";
+            tbManualString.ScrollBars = System.Windows.Forms.ScrollBars.Both;
+            tbManualString.Size = new System.Drawing.Size(334, 33);
+            tbManualString.TabIndex = 129;
             // 
             // rbRamdonNum
             // 
-            AutoModeRadio.AutoSize = true;
-            AutoModeRadio.Location = new System.Drawing.Point(21, 122);
-            AutoModeRadio.Name = "rbRamdonNum";
-            AutoModeRadio.Size = new System.Drawing.Size(71, 16);
-            AutoModeRadio.TabIndex = 128;
-            AutoModeRadio.Text = "随机数字";
-            AutoModeRadio.UseVisualStyleBackColor = true;
+            rbRamdonNum.AutoSize = true;
+            rbRamdonNum.Location = new System.Drawing.Point(21, 122);
+            rbRamdonNum.Name = "rbRamdonNum";
+            rbRamdonNum.Size = new System.Drawing.Size(71, 16);
+            rbRamdonNum.TabIndex = 128;
+            rbRamdonNum.Text = "随机数字";
+            rbRamdonNum.UseVisualStyleBackColor = true;
             // 
             // rbRandomString
             // 
-            ManualModeRadio.AutoSize = true;
-            ManualModeRadio.Location = new System.Drawing.Point(21, 92);
-            ManualModeRadio.Name = "rbRandomString";
-            ManualModeRadio.Size = new System.Drawing.Size(83, 16);
-            ManualModeRadio.TabIndex = 127;
-            ManualModeRadio.Text = "随机字符串";
-            ManualModeRadio.UseVisualStyleBackColor = true;
+            rbRandomString.AutoSize = true;
+            rbRandomString.Location = new System.Drawing.Point(21, 92);
+            rbRandomString.Name = "rbRandomString";
+            rbRandomString.Size = new System.Drawing.Size(83, 16);
+            rbRandomString.TabIndex = 127;
+            rbRandomString.Text = "随机字符串";
+            rbRandomString.UseVisualStyleBackColor = true;
             // 
             // rbManualStyle2
             // 
-            NoneModeRadio.AutoSize = true;
-            NoneModeRadio.Location = new System.Drawing.Point(21, 59);
-            NoneModeRadio.Name = "rbManualStyle2";
-            NoneModeRadio.Size = new System.Drawing.Size(71, 16);
-            NoneModeRadio.TabIndex = 126;
-            NoneModeRadio.Text = "系统时间";
-            NoneModeRadio.UseVisualStyleBackColor = true;
+            rbManualStyle2.AutoSize = true;
+            rbManualStyle2.Location = new System.Drawing.Point(21, 59);
+            rbManualStyle2.Name = "rbManualStyle2";
+            rbManualStyle2.Size = new System.Drawing.Size(71, 16);
+            rbManualStyle2.TabIndex = 126;
+            rbManualStyle2.Text = "系统时间";
+            rbManualStyle2.UseVisualStyleBackColor = true;
             // 
             // rbString
             // 
-            CustomModeRadio.AutoSize = true;
-            CustomModeRadio.Checked = true;
-            CustomModeRadio.Location = new System.Drawing.Point(21, 19);
-            CustomModeRadio.Name = "rbString";
-            CustomModeRadio.Size = new System.Drawing.Size(95, 16);
-            CustomModeRadio.TabIndex = 125;
-            CustomModeRadio.TabStop = true;
-            CustomModeRadio.Text = "固定的字符串";
-            CustomModeRadio.UseVisualStyleBackColor = true;
+            rbString.AutoSize = true;
+            rbString.Checked = true;
+            rbString.Location = new System.Drawing.Point(21, 19);
+            rbString.Name = "rbString";
+            rbString.Size = new System.Drawing.Size(95, 16);
+            rbString.TabIndex = 125;
+            rbString.TabStop = true;
+            rbString.Text = "固定的字符串";
+            rbString.UseVisualStyleBackColor = true;
             // 
             // tpHiden
             // 
-            LoggingTab.Location = new System.Drawing.Point(4, 13);
-            LoggingTab.Name = "tpHiden";
-            LoggingTab.Padding = new System.Windows.Forms.Padding(3);
-            LoggingTab.Size = new System.Drawing.Size(602, 334);
-            LoggingTab.TabIndex = 3;
-            LoggingTab.Text = "不显示的";
-            LoggingTab.UseVisualStyleBackColor = true;
+            tpHiden.Location = new System.Drawing.Point(4, 13);
+            tpHiden.Name = "tpHiden";
+            tpHiden.Padding = new System.Windows.Forms.Padding(3);
+            tpHiden.Size = new System.Drawing.Size(602, 334);
+            tpHiden.TabIndex = 3;
+            tpHiden.Text = "不显示的";
+            tpHiden.UseVisualStyleBackColor = true;
             // 
             // label3
             // 
-            ModeLabel.Location = new System.Drawing.Point(0, 0);
-            ModeLabel.Name = "label3";
-            ModeLabel.Size = new System.Drawing.Size(100, 23);
-            ModeLabel.TabIndex = 0;
+            label3.Location = new System.Drawing.Point(0, 0);
+            label3.Name = "label3";
+            label3.Size = new System.Drawing.Size(100, 23);
+            label3.TabIndex = 0;
             // 
             // label4
             // 
-            ModeDescriptionLabel.AutoSize = true;
-            ModeDescriptionLabel.Font = new System.Drawing.Font("Tahoma", 8F);
-            ModeDescriptionLabel.Location = new System.Drawing.Point(2, 9);
-            ModeDescriptionLabel.Name = "label4";
-            ModeDescriptionLabel.Size = new System.Drawing.Size(55, 13);
-            ModeDescriptionLabel.TabIndex = 80;
-            ModeDescriptionLabel.Text = "原字符库";
+            label4.AutoSize = true;
+            label4.Font = new System.Drawing.Font("Tahoma", 8F);
+            label4.Location = new System.Drawing.Point(2, 9);
+            label4.Name = "label4";
+            label4.Size = new System.Drawing.Size(55, 13);
+            label4.TabIndex = 80;
+            label4.Text = "原字符库";
             // 
             // AboutToolTip
             // 
@@ -4136,23 +4136,23 @@ namespace App
             // 
             // label59
             // 
-            ReportsFooterLabel.AutoSize = true;
-            ReportsFooterLabel.Location = new System.Drawing.Point(3, 10);
-            ReportsFooterLabel.Name = "label59";
-            ReportsFooterLabel.Size = new System.Drawing.Size(269, 12);
-            ReportsFooterLabel.TabIndex = 2;
-            ReportsFooterLabel.Text = "使用C#代码对数据进行处理，详细参数说明请点击";
+            label59.AutoSize = true;
+            label59.Location = new System.Drawing.Point(3, 10);
+            label59.Name = "label59";
+            label59.Size = new System.Drawing.Size(269, 12);
+            label59.TabIndex = 2;
+            label59.Text = "使用C#代码对数据进行处理，详细参数说明请点击";
             // 
             // RuleLabel
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(613, 471);
-            this.Controls.Add(LicenseDeclineRadio);
-            this.Controls.Add(MainTabs);
-            this.Controls.Add(LicenseAcceptRadio);
-            this.Controls.Add(BasicGroup);
-            this.Controls.Add(CancelButton);
-            this.Controls.Add(OkButton);
+            this.Controls.Add(rbManualGetData);
+            this.Controls.Add(tbManulOrSpider);
+            this.Controls.Add(rbSpiderGetData);
+            this.Controls.Add(gbBasic);
+            this.Controls.Add(btnCancel);
+            this.Controls.Add(btnOk);
             this.MaximizeBox = false;
             this.Name = "RuleLabel";
             this.ShowIcon = false;
@@ -4160,94 +4160,94 @@ namespace App
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "标签编辑";
             this.Load += new System.EventHandler(LoadFormOptions);
-            BasicGroup.ResumeLayout(false);
-            BasicGroup.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(LogoPicture)).EndInit();
-            MainTabs.ResumeLayout(false);
-            GeneralTab.ResumeLayout(false);
-            LogLevelGroup.ResumeLayout(false);
-            SubTabs.ResumeLayout(false);
-            SearchTab.ResumeLayout(false);
-            SearchGroup.ResumeLayout(false);
-            FiltersTab.ResumeLayout(false);
-            FilterGroup.ResumeLayout(false);
-            FilterGroup.PerformLayout();
-            ExtrasTab.ResumeLayout(false);
-            ExtrasGroup.ResumeLayout(false);
-            BackupTab.ResumeLayout(false);
-            BackupGroup.ResumeLayout(false);
-            BackupGroup.PerformLayout();
-            RestoreTab.ResumeLayout(false);
-            RestoreGroup.ResumeLayout(false);
-            RestoreGroup.PerformLayout();
-            ImportTab.ResumeLayout(false);
-            ImportGroup.ResumeLayout(false);
-            ImportGroup.PerformLayout();
-            ExportTab.ResumeLayout(false);
-            ExportGroup.ResumeLayout(false);
-            ExportGroup.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(LimitsMinSpin)).EndInit();
-            MonitorTab.ResumeLayout(false);
-            MonitorGroup.ResumeLayout(false);
-            MonitorGroup.PerformLayout();
-            NetworkTab.ResumeLayout(false);
-            NetworkGroup.ResumeLayout(false);
-            NetworkGroup.PerformLayout();
-            HttpHeaderTab.ResumeLayout(false);
-            SecurityGroup.ResumeLayout(false);
-            SecurityGroup.PerformLayout();
-            UpdatesTab.ResumeLayout(false);
-            UpdatesGroup.ResumeLayout(false);
-            UpdatesGroup.PerformLayout();
-            DisplayTab.ResumeLayout(false);
-            DisplayGroup.ResumeLayout(false);
-            DisplayGroup.PerformLayout();
-            NotifyTab.ResumeLayout(false);
-            NotifyGroup.ResumeLayout(false);
-            NotifyGroup.PerformLayout();
-            PluginsTab.ResumeLayout(false);
-            PluginsGroup.ResumeLayout(false);
-            PluginsGroup.PerformLayout();
-            CacheTab.ResumeLayout(false);
-            CacheTab.PerformLayout();
-            PrivacyTab.ResumeLayout(false);
-            PrivacyTab.PerformLayout();
-            LimitsTab.ResumeLayout(false);
-            LimitsTab.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(LimitsMaxSpin)).EndInit();
-            MiscTab.ResumeLayout(false);
-            MiscTab.PerformLayout();
-            ReportsTab.ResumeLayout(false);
-            ReportsTab.PerformLayout();
-            LogContextMenu.ResumeLayout(false);
-            ModeGroup.ResumeLayout(false);
-            ModeGroup.PerformLayout();
-            DetailTabs.ResumeLayout(false);
-            HistoryTab.ResumeLayout(false);
-            HistoryPanel.ResumeLayout(false);
-            HistoryPanel.PerformLayout();
-            RegexTab.ResumeLayout(false);
-            LinksPanel.ResumeLayout(false);
-            LinksPanel.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(LinksIcon)).EndInit();
-            AboutTab.ResumeLayout(false);
-            AboutPanel.ResumeLayout(false);
-            ThemeGroup.ResumeLayout(false);
-            ThemeGroup.PerformLayout();
-            FontGroup.ResumeLayout(false);
-            FontGroup.PerformLayout();
-            ShortcutsTab.ResumeLayout(false);
-            ShortcutsTab.PerformLayout();
-            ProfilesTab.ResumeLayout(false);
-            ProfilesTab.PerformLayout();
-            LimitsPanel.ResumeLayout(false);
-            LimitsPanel.PerformLayout();
-            DetailsPanel.ResumeLayout(false);
-            DetailsPanel.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(DetailsIcon)).EndInit();
-            AdvancedTab.ResumeLayout(false);
-            AdvancedTab.PerformLayout();
-            AboutContextMenu.ResumeLayout(false);
+            gbBasic.ResumeLayout(false);
+            gbBasic.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(pbHelpLavble)).EndInit();
+            tbManulOrSpider.ResumeLayout(false);
+            tpSpider.ResumeLayout(false);
+            groupBox9.ResumeLayout(false);
+            tbFilter.ResumeLayout(false);
+            tpNoUI.ResumeLayout(false);
+            gbOperates.ResumeLayout(false);
+            tpReplace.ResumeLayout(false);
+            groupBox1.ResumeLayout(false);
+            groupBox1.PerformLayout();
+            tpRemoveHtml.ResumeLayout(false);
+            groupBox3.ResumeLayout(false);
+            tpPinyin.ResumeLayout(false);
+            groupBox6.ResumeLayout(false);
+            groupBox6.PerformLayout();
+            tpSummary.ResumeLayout(false);
+            groupBox8.ResumeLayout(false);
+            groupBox8.PerformLayout();
+            tpWordSeg.ResumeLayout(false);
+            groupBox10.ResumeLayout(false);
+            groupBox10.PerformLayout();
+            tpContentRomove.ResumeLayout(false);
+            groupBox5.ResumeLayout(false);
+            groupBox5.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(numLengthFiltValue)).EndInit();
+            tpFileDownOption.ResumeLayout(false);
+            groupBox2.ResumeLayout(false);
+            groupBox2.PerformLayout();
+            tpPureRegex.ResumeLayout(false);
+            groupBox7.ResumeLayout(false);
+            groupBox7.PerformLayout();
+            tpHttpHeader.ResumeLayout(false);
+            groupBox13.ResumeLayout(false);
+            groupBox13.PerformLayout();
+            tpTextEncode.ResumeLayout(false);
+            groupBox14.ResumeLayout(false);
+            groupBox14.PerformLayout();
+            tpOcr.ResumeLayout(false);
+            groupBox15.ResumeLayout(false);
+            groupBox15.PerformLayout();
+            tpSubstring.ResumeLayout(false);
+            groupBox16.ResumeLayout(false);
+            groupBox16.PerformLayout();
+            tpSynonym.ResumeLayout(false);
+            groupBox17.ResumeLayout(false);
+            groupBox17.PerformLayout();
+            tpFillEmpty.ResumeLayout(false);
+            tpFillEmpty.PerformLayout();
+            tpFillBothEnd.ResumeLayout(false);
+            tpFillBothEnd.PerformLayout();
+            tpRandomInsert.ResumeLayout(false);
+            tpRandomInsert.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(numRandInsertRowNum)).EndInit();
+            tpRunCSharp.ResumeLayout(false);
+            tpRunCSharp.PerformLayout();
+            tpIfEmptyDo.ResumeLayout(false);
+            tpIfEmptyDo.PerformLayout();
+            contextMenuStrip1.ResumeLayout(false);
+            gbRegexRegion.ResumeLayout(false);
+            gbRegexRegion.PerformLayout();
+            tbgetData.ResumeLayout(false);
+            tpBetween.ResumeLayout(false);
+            panel10.ResumeLayout(false);
+            panel10.PerformLayout();
+            tpRegex.ResumeLayout(false);
+            gbStartEndStr.ResumeLayout(false);
+            gbStartEndStr.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(pbHelpRegex)).EndInit();
+            tpXPath.ResumeLayout(false);
+            panel9.ResumeLayout(false);
+            groupBox12.ResumeLayout(false);
+            groupBox12.PerformLayout();
+            groupBox11.ResumeLayout(false);
+            groupBox11.PerformLayout();
+            tpMerge.ResumeLayout(false);
+            tpMerge.PerformLayout();
+            tpTextRecognition.ResumeLayout(false);
+            tpTextRecognition.PerformLayout();
+            plTextRecognitionSetting.ResumeLayout(false);
+            plTextRecognitionSetting.PerformLayout();
+            panelMultPage.ResumeLayout(false);
+            panelMultPage.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(pbViewHelpBelongPage)).EndInit();
+            tpManual.ResumeLayout(false);
+            tpManual.PerformLayout();
+            cmsTimeFormat.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

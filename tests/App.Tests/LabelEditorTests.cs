@@ -52,14 +52,14 @@ public class LabelEditorTests
         Application.DoEvents();
     }
     static void Link(MainForm form, string handler) { Run.Handler(form, handler, new LinkLabelLinkClickedEventArgs(null)); }
-    static DialogResult Ok(MainForm form) { Click(form, "OkButton"); return form.DialogResult; }
+    static DialogResult Ok(MainForm form) { Click(form, "btnOk"); return form.DialogResult; }
     // Asserts settings of a label as saved in its XML: "Name=value".
     static void Has(CrawlRule rule, params string[] settings) {
         XmlElement e = rule.Serialize();
         Assert.Equal(settings, settings.Select(a => a.Split('=')[0] + "=" + e.GetAttribute(a.Split('=')[0])));
     }
     static string Chain(CrawlRule rule) { return string.Concat(rule.Filter.Items.Select(f => f.ToXmlElement().OuterXml)); }
-    static void SameList(MainForm form) { Assert.Equal(form.SaveConfig.Filter.Items.Cast<object>(), F<ListBox>(form, "LogListBox").Items.Cast<object>()); }
+    static void SameList(MainForm form) { Assert.Equal(form.SaveConfig.Filter.Items.Cast<object>(), F<ListBox>(form, "lbOperates").Items.Cast<object>()); }
 
     static XmlElement Doc(string xml) {
         XmlDocument doc = new XmlDocument();
@@ -70,7 +70,7 @@ public class LabelEditorTests
     // A new label (another one is named "Other") filled in by the settings, after OK.
     static CrawlRule Saved(DialogResult expected, params string[] settings) {
         using MainForm form = Open(null, "Other");
-        Put(form, "LicenseBox=x");
+        Put(form, "txtLabelName=x");
         Put(form, settings);
         Assert.Equal(expected, Ok(form));
         return form.SaveConfig;
@@ -120,50 +120,50 @@ public class LabelEditorTests
     [Fact]
     public void NameChecksRefuseEmptyTakenIllegalAndReservedNames() {
         foreach (string name in new[] { "", "OTHER", "a b", "_x", "PageUrl" })
-            Saved(DialogResult.None, "LicenseBox=" + name);
-        Assert.Equal("好-名", Saved(DialogResult.OK, "LicenseBox=好-名").Name);
+            Saved(DialogResult.None, "txtLabelName=" + name);
+        Assert.Equal("好-名", Saved(DialogResult.OK, "txtLabelName=好-名").Name);
     }
 
     [Fact]
     public void ModeChecksRefuseIncompleteSettings() {
-        Saved(DialogResult.None, "LogErrorsRadio", "HighlightTitle=<b>(.*)</b>");
-        Saved(DialogResult.None, "LogErrorsRadio", "HighlightTitle=<b>(?<content>.*)(*)</b>");
-        Saved(DialogResult.None, "LogNoneRadio");
-        Saved(DialogResult.None, "ThemeHighlight=<b>");
-        Saved(DialogResult.None, "DefaultThemeRadio", "ShortcutHighlight=no label");
-        Saved(DialogResult.None, "LicenseDeclineRadio", "NoneModeRadio", "TimeoutBox=");
-        Saved(DialogResult.None, "LicenseDeclineRadio", "ManualModeRadio", "UserNameBox=x");
-        Saved(DialogResult.None, "LicenseDeclineRadio", "AutoModeRadio", "ProxyPortBox=9", "ProxyHostBox=9");
+        Saved(DialogResult.None, "rdRegex", "txtRegexContent=<b>(.*)</b>");
+        Saved(DialogResult.None, "rdRegex", "txtRegexContent=<b>(?<content>.*)(*)</b>");
+        Saved(DialogResult.None, "rdXPath");
+        Saved(DialogResult.None, "txtStartStr=<b>");
+        Saved(DialogResult.None, "rdMerge", "hlMerge=no label");
+        Saved(DialogResult.None, "rbManualGetData", "rbManualStyle2", "tbManualTimeStr=");
+        Saved(DialogResult.None, "rbManualGetData", "rbRandomString", "tbManualRadomStringNum=x");
+        Saved(DialogResult.None, "rbManualGetData", "rbRamdonNum", "tbManualRadomNumStart=9", "tbManualRadomNumEnd=9");
         using MainForm form = Open();
-        Put(form, "LicenseBox=x");
+        Put(form, "txtLabelName=x");
         form.ShowLabelList(new Dictionary<string, int> { { "默认页面", 0 } }, "");
         Assert.Equal(DialogResult.None, Ok(form));
     }
 
     [Fact]
     public void EachExtractionMethodAndThePageAreSaved() {
-        Has(Saved(DialogResult.OK, "LogErrorsRadio", "HighlightTitle=<b>(?<content>.*?)</b>"), "GetAXpath=Regex", "Filter_Regex=<b>(?<content>.*?)</b>");
+        Has(Saved(DialogResult.OK, "rdRegex", "txtRegexContent=<b>(?<content>.*?)</b>"), "GetAXpath=Regex", "Filter_Regex=<b>(?<content>.*?)</b>");
         // "A[参数]B" with the result "[参数1]" becomes 前后截取
-        Has(Saved(DialogResult.OK, "LogErrorsRadio", "HighlightTitle=<b>[参数]</b>", "HighlightSubtitle=[参数1]"), "GetAXpath=GetInside", "StartStr=<b>", "EndStr=</b>");
-        Has(Saved(DialogResult.OK, "DefaultThemeRadio", "ProfileListBox=[标签:Other]"), "GetAXpath=Merge", "MergeContent=[标签:Other]");
-        Has(Saved(DialogResult.OK, "ShortcutOnRadio", "ProfileBetaRadio", "LimitsSoftRadio", "LimitsStrictCheck=0"), "GetAXpath=TextRecognition",
+        Has(Saved(DialogResult.OK, "rdRegex", "txtRegexContent=<b>[参数]</b>", "txtRegexCombine=[参数1]"), "GetAXpath=GetInside", "StartStr=<b>", "EndStr=</b>");
+        Has(Saved(DialogResult.OK, "rdMerge", "listBoxLabels=[标签:Other]"), "GetAXpath=Merge", "MergeContent=[标签:Other]");
+        Has(Saved(DialogResult.OK, "rdTextRecognition", "rbTrContent", "rdbRawbody", "chkTextRecognitionNewsTrueBbsFalse=0"), "GetAXpath=TextRecognition",
             "TextRecognitionReadTextType=Content", "TextRecognitionReturnResultType=IdentifyResult", "TextRecognitionAutomaticallyAdjustionCheck=False");
-        Has(Saved(DialogResult.OK, "ShortcutOnRadio", "ProfileGammaRadio"), "TextRecognitionReadTextType=Title");
+        Has(Saved(DialogResult.OK, "rdTextRecognition", "rbTrTitle"), "TextRecognitionReadTextType=Title");
         using MainForm form = Open();
-        Put(form, "ShortcutOnRadio", "ProfileBetaRadio");
-        Assert.True(F<Panel>(form, "LimitsPanel").Visible);
+        Put(form, "rdTextRecognition", "rbTrContent");
+        Assert.True(F<Panel>(form, "plTextRecognitionSetting").Visible);
         form.ShowLabelList(new Dictionary<string, int> { { "默认页面", 0 }, { "详细页", 1 } }, "默认页面");
-        Put(form, "ThemeCombo=详细页");
+        Put(form, "cbxBelongPage=详细页");
         Assert.Equal("详细页", form.SelectedLabel);
     }
 
     [Fact]
     public void CollectingFromTheUrlDisablesXPathTextAndMergeButKeepsTheMode() {
         using MainForm form = Open();
-        Put(form, "AutoUpdateCheck");
-        Assert.DoesNotContain(new[] { "LogNoneRadio", "ShortcutOnRadio", "DefaultThemeRadio" }, n => F<Control>(form, n).Enabled);
-        Put(form, "AutoUpdateCheck=0", "LicenseBox=x");
-        Assert.True(F<Control>(form, "DefaultThemeRadio").Enabled);
+        Put(form, "cbdataFromUrl");
+        Assert.DoesNotContain(new[] { "rdXPath", "rdTextRecognition", "rdMerge" }, n => F<Control>(form, n).Enabled);
+        Put(form, "cbdataFromUrl=0", "txtLabelName=x");
+        Assert.True(F<Control>(form, "rdMerge").Enabled);
         Assert.Equal(DialogResult.OK, Ok(form));
         Has(form.SaveConfig, "GetAXpath=GetInside");
     }
@@ -172,18 +172,18 @@ public class LabelEditorTests
     public void XPathPickerReturnsTheChosenNodeAndAttributeAndKeepsAnXPathLeftAsItWas() {
         using MainForm form = Open();
         form.SetXpathSource(Page);
-        Put(form, "LogNoneRadio");
-        Run.Answering(() => Click(form, "AboutCheckButton"), f => {
+        Put(form, "rdXPath");
+        Run.Answering(() => Click(form, "btnOpenXPathBrowser"), f => {
             Button ok = (Button)f.AcceptButton;
             TreeView tree = F<TreeView>(f, "tree");
             tree.SelectedNode = tree.Nodes[0].Nodes[1].Nodes[0].Nodes[0];
             Put(f, "innerTextRadio");
             ok.PerformClick();
         });
-        Assert.Equal("/html[1]/body[1]/div[1]/h1[1]", Get(form, "AboutNoteBox"));
-        Assert.True(F<RadioButton>(form, "LargeFontRadio").Checked);
-        Put(form, "AboutNoteBox=//div/*", "LicenseBox=x");
-        Run.Answering(() => Click(form, "AboutCheckButton"), f => { Put(f, "hrefRadio"); ((Button)f.AcceptButton).PerformClick(); });
+        Assert.Equal("/html[1]/body[1]/div[1]/h1[1]", Get(form, "txtXPath"));
+        Assert.True(F<RadioButton>(form, "rdbInnerText").Checked);
+        Put(form, "txtXPath=//div/*", "txtLabelName=x");
+        Run.Answering(() => Click(form, "btnOpenXPathBrowser"), f => { Put(f, "hrefRadio"); ((Button)f.AcceptButton).PerformClick(); });
         Assert.Equal(DialogResult.OK, Ok(form));
         Has(form.SaveConfig, "GetAXpath=Xpath", "LabelXpathSet=//div/*", "UseXpathArGuments=Style");
     }
@@ -191,34 +191,34 @@ public class LabelEditorTests
     [Fact]
     public void FixedValueModesTestAndSave() {
         string[][] modes = { // state, test result, settings
-            new[] { "String", "hello$", "CustomModeRadio", "RetryCountBox=hello" },
-            new[] { "Time", DateTime.Now.Year + "$", "NoneModeRadio", "TimeoutBox=yyyy" },
-            new[] { "RadomString", "xxxx$", "ManualModeRadio", "PasswordBox=x", "UserNameBox=4" },
-            new[] { "RadomNum", "[56]$", "AutoModeRadio", "ProxyPortBox=5", "ProxyHostBox=6" },
-            new[] { "RadomLineString", "only$", "UseProxyRadio", "ServerAddressBox=only\r\n" },
-            new[] { "Timestamp", "" + DateTimeOffset.UtcNow.ToUnixTimeSeconds() / 1000, "AboutOptionRadio" } };
+            new[] { "String", "hello$", "rbString", "tbManualString=hello" },
+            new[] { "Time", DateTime.Now.Year + "$", "rbManualStyle2", "tbManualTimeStr=yyyy" },
+            new[] { "RadomString", "xxxx$", "rbRandomString", "tbManualRadomStringLib=x", "tbManualRadomStringNum=4" },
+            new[] { "RadomNum", "[56]$", "rbRamdonNum", "tbManualRadomNumStart=5", "tbManualRadomNumEnd=6" },
+            new[] { "RadomLineString", "only$", "rbRadomStringLine", "tbManualRadomString=only\r\n" },
+            new[] { "Timestamp", "" + DateTimeOffset.UtcNow.ToUnixTimeSeconds() / 1000, "rdTimestamp" } };
         foreach (string[] mode in modes) {
             using MainForm form = Open();
-            Put(form, "LicenseBox=x", "LicenseDeclineRadio");
+            Put(form, "txtLabelName=x", "rbManualGetData");
             Put(form, mode.Skip(2).ToArray());
-            Click(form, "ApplyButton");
-            Assert.Matches("^测试结果:" + mode[1], Get(form, "ServiceStatusLabel"));
+            Click(form, "btnSpiderManualTest");
+            Assert.Matches("^测试结果:" + mode[1], Get(form, "lblSpiderManualResult"));
             Assert.Equal(DialogResult.OK, Ok(form));
             Has(form.SaveConfig, "GetLabelAsSpecialString=False", "CustomValueState=" + mode[0]);
         }
         // each time-format menu item puts the format its caption shows
         using MainForm menus = Open();
-        foreach (string item in new[] { "AboutItem1", "AboutItem2", "AboutItem3", "AboutItem4", "AboutItem5" }) {
+        foreach (string item in new[] { "tsmi1", "tsmi2", "tsmi4", "tsmi3", "tsmi5" }) {
             Click(menus, item);
-            Assert.Equal(F<ToolStripMenuItem>(menus, item).Text, new DateTime(2006, 6, 16, 20, 7, 23).ToString(Get(menus, "TimeoutBox")));
+            Assert.Equal(F<ToolStripMenuItem>(menus, item).Text, new DateTime(2006, 6, 16, 20, 7, 23).ToString(Get(menus, "tbManualTimeStr")));
         }
     }
 
     [Fact]
     public void ChainAddSelectDeleteClearAndMoveKeepTheListAndTheFiltersTheSame() {
         using MainForm form = Open();
-        ListBox list = F<ListBox>(form, "LogListBox");
-        foreach (string item in new[] { "LogSortItem", "LogSearchItem", "MiscFindItem", "MiscSelectAllItem" })
+        ListBox list = F<ListBox>(form, "lbOperates");
+        foreach (string item in new[] { "tsmiAutoTranslate", "tsmiGbkToBig5", "tsmiGetEmail", "tsmiGetTime" })
             Click(form, item);
         Assert.Equal(3, list.SelectedIndex);
         Action<int, string, string> step = (index, button, chain) => {
@@ -227,32 +227,32 @@ public class LabelEditorTests
             Assert.Equal(chain, Chain(form.SaveConfig));
             SameList(form);
         };
-        step(3, "OpenLogButton", "<ToEngFilter /><GbkToBig5Filter /><GetTime /><GetEmail />");
-        step(0, "OpenLogButton", "<ToEngFilter /><GbkToBig5Filter /><GetTime /><GetEmail />");
-        step(0, "ClearLogButton", "<GbkToBig5Filter /><ToEngFilter /><GetTime /><GetEmail />");
-        step(3, "ClearLogButton", "<GbkToBig5Filter /><ToEngFilter /><GetTime /><GetEmail />");
-        step(1, "ExportLogButton", "<GbkToBig5Filter /><GetTime /><GetEmail />");
+        step(3, "btnUp", "<ToEngFilter /><GbkToBig5Filter /><GetTime /><GetEmail />");
+        step(0, "btnUp", "<ToEngFilter /><GbkToBig5Filter /><GetTime /><GetEmail />");
+        step(0, "btnDown", "<GbkToBig5Filter /><ToEngFilter /><GetTime /><GetEmail />");
+        step(3, "btnDown", "<GbkToBig5Filter /><ToEngFilter /><GetTime /><GetEmail />");
+        step(1, "btnDelete", "<GbkToBig5Filter /><GetTime /><GetEmail />");
         step(0, null, "<GetTime /><GetEmail />");
-        step(0, "SendTestButton", "");
+        step(0, "btnEmpty", "");
     }
 
     static readonly string[][] Panels = { // menu item, panel OK, settings
-        new[] { "ReportsPrintItem", "ReportsRunButton", "ReportsHighlight=<i>[参数]</i>", "ReportsAccentHighlight=[参数1]!" },
-        new[] { "LogCopyItem", "FilterRunButton", "FilterHighlight=old", "FilterAccentHighlight=new" },
-        new[] { "LogSaveItem", "ExtrasAddButton", "ExtrasCheckList=0,12" },
-        new[] { "LogSaveItem", "ExtrasAddButton", "ExtrasCheckList=5" },
-        new[] { "ProfileDeleteItem", "NotifyTestButton", "NotifyHighlight=<a", "NotifyAccentHighlight=</a>" },
-        new[] { "ShortcutsMenuItem", "NetworkTestButton", "NetworkPortBox=\\d+", "NetworkHostBox=#" },
-        new[] { "ServiceStatusItem", "BackupBrowseButton", "BackupNameBox=_", "BackupPathBox=8", "BackupAutoCheck", "BackupWeeklyRadio" },
-        new[] { "ServiceStopItem", "RestoreBrowseButton", "RestoreSourceBox=50" },
-        new[] { "ServiceRestartItem", "ImportBrowseButton", "ImportEncodingBox=,", "ImportPathBox=3" },
-        new[] { "ShortcutCopyItem", "SecurityApplyButton", "SecurityHighRadio" },
-        new[] { "ShortcutUndoItem", "UpdatesCheckButton", "ScheduleStartupRadio", "EncodingCombo=gbk" },
-        new[] { "SynonymMenuItem", "PluginsLoadButton", "PluginsCombo=editor_test", "PluginsEnabledCheck" },
-        new[] { "CacheOpenItem", "CacheClearButton", "CacheLocationBox=none" },
-        new[] { "PrivacyExportItem", "PrivacyDeleteButton", "PrivacyEmailBox=<<", "PrivacyNameBox=>>", "PrivacyTrackingCheck" },
-        new[] { "LimitsExportItem", "LimitsApplyButton", "LimitsValueBox={lines}", "LimitsMaxSpin=3", "LimitsEnforceCheck", "LimitsNoteBox=。" },
-        new[] { "MiscCopyItem", "MiscRunButton", "MiscInputBox=return txt + \"!\";" } };
+        new[] { "ifEmptyDoToolStripMenuItem", "btnIfEmptyDo", "txtIfEmptyRegexContent=<i>[参数]</i>", "txtIfEmptyRegexCombine=[参数1]!" },
+        new[] { "tsmiReplace", "btnReplaceOk", "tbReplaceOld=old", "tbRelaceNew=new" },
+        new[] { "tsmiHtmlTrim", "btnRomoveHtmlOk", "clbHtmlLabelTrim=0,12" },
+        new[] { "tsmiHtmlTrim", "btnRomoveHtmlOk", "clbHtmlLabelTrim=5" },
+        new[] { "tsmiGetInside", "btnSubStringOK", "hlSubStartFilter=<a", "hlSubEndFilter=</a>" },
+        new[] { "tsmiPureRegex", "btnPureRegexAdd", "tbPureRegexOld=\\d+", "tbPureRegexNew=#" },
+        new[] { "tsmiPinyin", "BtnToPinyinOk", "txtPinYinSep=_", "tbMaxLengh=8", "cbOnlyGetFirst", "rbAllUpper" },
+        new[] { "tsmiSummary", "btnSummaryOk", "txtSummeryLength=50" },
+        new[] { "tsmiAutoWord", "btnWordSegOk", "txtSplitWordSep=,", "txtSplitWordNum=3" },
+        new[] { "tsmiHttpHeader", "btnHttpHeaderOk", "rdHeaderLastModified" },
+        new[] { "tsmiEncode", "btnTextEncodeOk", "rdToBase64", "cbEncoding=gbk" },
+        new[] { "tsmiSynonym", "btnAddSynonym", "cbSynonym=editor_test", "chkIsReplaceAll" },
+        new[] { "tsmiFillempty", "btnAddFillEmpty", "tbFixData=none" },
+        new[] { "tsmiFillBothEnd", "btnFillBothEnd", "tbStart=<<", "tbEnd=>>", "cbEmptyNotFill" },
+        new[] { "tsmiRandomInsert", "btnOKRandomInsert", "txtRandomInsertSrcFile={lines}", "numRandInsertRowNum=3", "chkRandomInsertNotInHtmlTag", "tbRandomInsertBeHind=。" },
+        new[] { "tsmiRunCSharp", "btnRunCSharp", "tbRunCSharp=return txt + \"!\";" } };
     const string Filters = "<IfEmptyDo regex=\"&lt;i&gt;[参数]&lt;/i&gt;\" result=\"[参数1]!\" /><ReplaceFilter old=\"old\" new=\"new\" /><RemoveHtmlFilter items=\"0,12\" />"
         + "<RemoveHtmlFilter items=\"5\" /><SubstringFilter start=\"&lt;a\" end=\"&lt;/a&gt;\" /><PureRegexFilter old=\"\\d+\" new=\"#\" />"
         + "<ToPinyinFilter sep=\"_\" upperLowerType=\"1\" onlyFirst=\"1\" maxLengh=\"8\" /><ToSummaryFilter length=\"50\" /><ToWordSegFilter sep=\",\" num=\"3\" />"
@@ -273,24 +273,24 @@ public class LabelEditorTests
                 Put(form, panel.Skip(2).Select(x => x.Replace("{lines}", lines)).ToArray());
                 Click(form, panel[1]);
             }
-            foreach (string item in new[] { "LogWrapItem", "LogHideItem", "MiscPasteItem", "MiscRedoItem", "MiscReplaceItem", "ProfileRenameItem", "ShortcutPasteItem" })
+            foreach (string item in new[] { "tsmiBig5ToGbk", "tsmiMarsText", "tsmiTimeChang", "tsmiGetThumPic", "tsmiGetPhone", "tsmiHttp", "tsmiForceFillUrl" })
                 Click(form, item);
             string chain = Filters.Replace("{lines}", lines);
             Assert.Equal(chain, Chain(form.SaveConfig));
             SameList(form);
             // selecting a filter shows its settings: its panel's OK leaves it as it was
-            ListBox list = F<ListBox>(form, "LogListBox");
+            ListBox list = F<ListBox>(form, "lbOperates");
             for (int i = 0; i < Panels.Length; i++) {
                 list.SelectedIndex = i;
                 Click(form, Panels[i][1]);
             }
             Assert.Equal(chain, Chain(form.SaveConfig));
             list.SelectedIndex = 1;
-            Put(form, "FilterAccentHighlight=newer");
-            Click(form, "FilterRunButton");
+            Put(form, "tbRelaceNew=newer");
+            Click(form, "btnReplaceOk");
             chain = chain.Replace("new=\"new\"", "new=\"newer\"");
             SameList(form);
-            Put(form, "LicenseBox=x");
+            Put(form, "txtLabelName=x");
             Assert.Equal(DialogResult.OK, Ok(form));
             Assert.Equal(chain, Chain(new CrawlRule(form.SaveConfig.Serialize())));
         } finally {
@@ -302,17 +302,17 @@ public class LabelEditorTests
     [Fact]
     public void CSharpSyntaxCheckReportsTheErrorLine() {
         using MainForm form = Open();
-        Click(form, "MiscCopyItem");
+        Click(form, "tsmiRunCSharp");
         List<string> texts = new List<string>();
-        Put(form, "MiscInputBox=return txt + 1;");
-        Run.Answering(() => Click(form, "ReportsCloseButton"), f => texts.Add(MessageText(f)));
-        Put(form, "MiscInputBox=string s = txt;\r\nreturn s +;");
-        Assert.Equal(new[] { "编译失败" }, Run.Answering(() => Click(form, "ReportsCloseButton"), f => texts.Add(MessageText(f))));
+        Put(form, "tbRunCSharp=return txt + 1;");
+        Run.Answering(() => Click(form, "btnTestCompile"), f => texts.Add(MessageText(f)));
+        Put(form, "tbRunCSharp=string s = txt;\r\nreturn s +;");
+        Assert.Equal(new[] { "编译失败" }, Run.Answering(() => Click(form, "btnTestCompile"), f => texts.Add(MessageText(f))));
         Assert.Equal("编译通过", texts[0]);
         Assert.Contains("在第 2 行", texts[1]);
         // A warning alone passes.
-        Put(form, "MiscInputBox=int unused = 1;\r\nreturn txt;");
-        Run.Answering(() => Click(form, "ReportsCloseButton"), f => texts.Add(MessageText(f)));
+        Put(form, "tbRunCSharp=int unused = 1;\r\nreturn txt;");
+        Run.Answering(() => Click(form, "btnTestCompile"), f => texts.Add(MessageText(f)));
         Assert.Equal("编译通过", texts[2]);
     }
 
@@ -326,15 +326,15 @@ public class LabelEditorTests
         try {
             using MainForm form = Open();
             foreach (string file in files.Take(2)) {
-                Click(form, "ProfileNewItem");
-                Assert.Single(Run.Answering(() => Click(form, "DisplayFontButton"), ChooseFile(file)));
-                Assert.Equal(Path.GetFileName(file), Get(form, "DisplayScaleBox"));
-                Click(form, "DisplayPreviewButton");
+                Click(form, "oCRToolStripMenuItem");
+                Assert.Single(Run.Answering(() => Click(form, "btnAddOcrConfig"), ChooseFile(file)));
+                Assert.Equal(Path.GetFileName(file), Get(form, "txtOcrName"));
+                Click(form, "btnAddOcr");
             }
             OcrFilter first = (OcrFilter)form.SaveConfig.Filter.Items[0];
             Assert.Equal(new[] { name + "chi.ocr", "chi_sim" }, new[] { first.FileName, first.Project.Language });
-            F<ListBox>(form, "LogListBox").SelectedIndex = 0;
-            Assert.Equal(2, Run.Answering(() => Click(form, "DisplayResetButton"), ChooseFile(files[2])).Count);
+            F<ListBox>(form, "lbOperates").SelectedIndex = 0;
+            Assert.Equal(2, Run.Answering(() => Click(form, "btnOcrExport"), ChooseFile(files[2])).Count);
             Assert.Equal("<OCRProject Language=\"chi_sim\" />", File.ReadAllText(files[2]));
         } finally {
             foreach (string file in files) File.Delete(file);
@@ -346,7 +346,7 @@ public class LabelEditorTests
         string name = "g" + Guid.NewGuid().ToString("N");
         try {
             using (MainForm form = Open()) {
-                Click(form, "SynonymMenuItem");
+                Click(form, "tsmiSynonym");
                 List<string> titles = Run.Answering(() => Link(form, "OpenHelpDialog"), f => {
                     Put(f, "newNameBox=" + name);
                     Click(f, "addButton");
@@ -364,25 +364,25 @@ public class LabelEditorTests
     [Fact]
     public void DownloadOptionsAndContentChecksAreSaved() {
         using MainForm form = Open();
-        Put(form, "AboutListBox=文件下载", "MonitorEnableCheck", "MonitorSoundCheck");
-        Assert.Same(F<TabPage>(form, "MonitorTab"), F<TabControl>(form, "SubTabs").SelectedTab);
-        Assert.False(F<CheckBox>(form, "MonitorEnableCheck").Checked);
-        Put(form, "MonitorSoundCheck=0");
-        Assert.False(F<Control>(form, "MonitorHighlight").Enabled);
-        Put(form, "MonitorEnableCheck", "MonitorAlertCheck", "MonitorAutoStartCheck");
-        Assert.True(F<Control>(form, "MonitorHighlight").Enabled);
+        Put(form, "lsConstant=文件下载", "ckDownloadOtherFile", "ckOnlyFetchValidUrl");
+        Assert.Same(F<TabPage>(form, "tpFileDownOption"), F<TabControl>(form, "tbFilter").SelectedTab);
+        Assert.False(F<CheckBox>(form, "ckDownloadOtherFile").Checked);
+        Put(form, "ckOnlyFetchValidUrl=0");
+        Assert.False(F<Control>(form, "hlFileUrlMust").Enabled);
+        Put(form, "ckDownloadOtherFile", "ckDownloadImage", "ckFillRelativeUrl");
+        Assert.True(F<Control>(form, "hlFileUrlMust").Enabled);
         Link(form, "InsertCounterMarkerText");
         Link(form, "InsertPipeIntoResultText");
         // the placeholder menu as opened from the file-name and the folder buttons
         ContextMenu menu = F<ContextMenu>(form, "TrayContextMenu");
         FieldInfo source = typeof(ContextMenu).GetFields(BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly).First(x => x.FieldType == typeof(Control));
-        source.SetValue(menu, F<Control>(form, "MonitorSelectorOne"));
+        source.SetValue(menu, F<Control>(form, "selectFileName"));
         F<MenuItem>(form, "ContextItem1").PerformClick();
-        source.SetValue(menu, F<Control>(form, "MonitorSelectorTwo"));
+        source.SetValue(menu, F<Control>(form, "selectDir"));
         F<MenuItem>(form, "ContextItem3").PerformClick();
-        Put(form, "AboutListBox=内容过滤");
+        Put(form, "lsConstant=内容过滤");
         Link(form, "InsertPipeIntoTargetText");
-        Put(form, "ExportAccentHighlight=must", "ExportHeadersCheck", "ExportQuotesCheck", "LimitsWarnCheck", "LimitsUnitCombo=小于", "LimitsMinSpin=12", "LicenseBox=x");
+        Put(form, "txtLabelContentMust=must", "ckLabelNotNull", "ckLabelNotRepeat", "chkLengthFilte", "cmbLengthFiltOperator=小于", "numLengthFiltValue=12", "txtLabelName=x");
         Assert.Equal(DialogResult.OK, Ok(form));
         Has(form.SaveConfig, "MonitorEnabled=True", "MonitorAlert=True", "MonitorSound=False", "IsContentKeep=True", "MonitorText=(*)|", "MonitorBarText=[原文件名]",
             "MonitorAccentText=yyyy", "RearCotent=must", "FrontCotent=|", "CutPicWaterMark=True", "DownloadModifiedPicsize=True", "FilterToLabelContentAndTimes=2", "FilterToLabelContentAndTimesNUM=12");
@@ -420,10 +420,10 @@ public class LabelEditorTests
         try {
             List<string> shown = new List<string>();
             string output = Driving(form => {
-                shown.AddRange(new[] { Get(form, "LicenseBox"), F<string>(form, "tagTextCache"), form.SelectedLabel,
-                    string.Join(",", F<ListBox>(form, "ProfileListBox").Items.Cast<object>()), string.Join(",", F<ComboBox>(form, "ThemeCombo").Items.Cast<object>()) });
-                Put(form, "ThemeCombo=详细页", "AcceptTermsCheck");
-                Click(form, "OkButton");
+                shown.AddRange(new[] { Get(form, "txtLabelName"), F<string>(form, "tagTextCache"), form.SelectedLabel,
+                    string.Join(",", F<ListBox>(form, "listBoxLabels").Items.Cast<object>()), string.Join(",", F<ComboBox>(form, "cbxBelongPage").Items.Cast<object>()) });
+                Put(form, "cbxBelongPage=详细页", "ckLabelInCircle");
+                Click(form, "btnOk");
             }, path, "title");
             Assert.Equal(new[] { "title", Page, "默认页面", "[标签:Author],[标签:Body]", "详细页,默认页面" }, shown);
             XmlDocument doc = new XmlDocument();
@@ -431,7 +431,7 @@ public class LabelEditorTests
             CrawlJob task = new CrawlJob(doc.DocumentElement);
             Assert.Equal(new[] { "Body" }, task.Rules.Select(r => r.Name));
             Has(task.GetAllRules().Single(p => p.Value == "详细页" && p.Key.Name == "title").Key, "Show=True", "StartStr=<h1>", "EndStr=</h1>");
-            Assert.Equal("", Driving(form => Click(form, "CancelButton"), path));
+            Assert.Equal("", Driving(form => Click(form, "btnCancel"), path));
         } finally {
             File.Delete(path);
         }
