@@ -1,5 +1,5 @@
 // Stand-in for the Lv helper library's Chinese-text part (Lv.Dic and Lv.Chinese), written from
-// its callers in src (App/Filters/HttpRequestAndTextFilters.cs, GbkToBig5Filter.cs, App/MainForm.2.cs). Its
+// its callers in src (App/Filters/HttpRequestAndTextFilters.cs, GbkToBig5Filter.cs, App/MainForm.LoadSave.cs). Its
 // Chinese.Translater is a plain stand-in for the online translation service: it translates nothing.
 // The tables below were made with Debian's OpenCC data (s2tw/tw2s, one character at a time) and
 // go-pinyin's pinyin data, limited to the 3755 level-1 (common) characters of GB2312.

@@ -1,5 +1,5 @@
 // Stand-in for the Lv helper library's OCR part (Lv.OCR.OCRProject), written from its callers in
-// src (App/MainForm.2.cs, App/MainForm.3.cs: the *.ocr settings files of the OCR filter).
+// src (App/MainForm.LoadSave.cs, App/MainForm.Handlers.cs: the *.ocr settings files of the OCR filter).
 // Recognition runs Debian's tesseract program.
 using System;
 using System.Diagnostics;

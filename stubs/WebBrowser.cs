@@ -1,5 +1,5 @@
 // Stand-in for the Lv helper library's XPath picker window (Lv.WebBrowser), written from its
-// callers in src (App/MainForm.2.cs, App/MainForm.3.cs). The original embedded a browser; none
+// callers in src (App/MainForm.LoadSave.cs, App/MainForm.Handlers.cs). The original embedded a browser; none
 // runs under Mono, so this window shows the page source as a tree of HTML elements instead.
 using System;
 using System.Collections.Generic;
@@ -17,7 +17,7 @@ namespace Lv {
         /// What to take from the node found by the XPath. src uses two sets of names for the same
         /// four choices, paired by the MainForm radio each selects: Style/forText = Href,
         /// Script/forHtml = InnerHtml, InnerText/forValue = InnerText, Regional/forHref = OuterHtml.
-        /// The values are distinct; this window returns the for* names (the ones MainForm.3.cs
+        /// The values are distinct; this window returns the for* names (the ones MainForm.Handlers.cs
         /// switches on) and accepts either set.
         /// </summary>
         public enum EXPathAttribue {

@@ -22,11 +22,11 @@ namespace App
             ckLabelInCircle = new System.Windows.Forms.CheckBox();
             pbHelpLavble = new System.Windows.Forms.PictureBox();
             ckLabelInPages = new System.Windows.Forms.CheckBox();
-            TrayContextMenu = new System.Windows.Forms.ContextMenu();
+            TagContextMenu = new System.Windows.Forms.ContextMenu();
             ContextItem1 = new System.Windows.Forms.MenuItem();
             ContextItem7 = new System.Windows.Forms.MenuItem();
-            ShortcutsLegacyItem1 = new System.Windows.Forms.MenuItem();
-            ShortcutsLegacyItem2 = new System.Windows.Forms.MenuItem();
+            ContextExtensionItem = new System.Windows.Forms.MenuItem();
+            ContextLabelItem = new System.Windows.Forms.MenuItem();
             ContextItem9 = new System.Windows.Forms.MenuItem();
             ContextItem8 = new System.Windows.Forms.MenuItem();
             ContextItem3 = new System.Windows.Forms.MenuItem();
@@ -351,7 +351,7 @@ namespace App
             tpHiden = new System.Windows.Forms.TabPage();
             label3 = new System.Windows.Forms.Label();
             label4 = new System.Windows.Forms.Label();
-            AboutToolTip = new System.Windows.Forms.ToolTip(Components);
+            WarningToolTip = new System.Windows.Forms.ToolTip(Components);
             ThemeToolTip = new System.Windows.Forms.ToolTip(Components);
             label59 = new System.Windows.Forms.Label();
             gbBasic.SuspendLayout();
@@ -559,13 +559,13 @@ namespace App
             ckLabelInPages.Text = "该标签在分页中匹配";
             ckLabelInPages.UseVisualStyleBackColor = true;
             // 
-            // TrayContextMenu
+            // TagContextMenu
             // 
-            TrayContextMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+            TagContextMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 									  ContextItem1,
 									  ContextItem7,
-									  ShortcutsLegacyItem1,
-									  ShortcutsLegacyItem2,
+									  ContextExtensionItem,
+									  ContextLabelItem,
 									  ContextItem9,
 									  ContextItem8,
 									  ContextItem3,
@@ -592,19 +592,19 @@ namespace App
             ContextItem7.Text = "[随机文件名]";
             ContextItem7.Click += new System.EventHandler(InsertContextMenuTag);
             // 
-            // ShortcutsLegacyItem1
+            // ContextExtensionItem
             // 
-            ShortcutsLegacyItem1.Index = 2;
-            ShortcutsLegacyItem1.Tag = "[文件扩展名]";
-            ShortcutsLegacyItem1.Text = "[文件扩展名]";
-            ShortcutsLegacyItem1.Click += new System.EventHandler(InsertContextMenuTag);
+            ContextExtensionItem.Index = 2;
+            ContextExtensionItem.Tag = "[文件扩展名]";
+            ContextExtensionItem.Text = "[文件扩展名]";
+            ContextExtensionItem.Click += new System.EventHandler(InsertContextMenuTag);
             // 
-            // ShortcutsLegacyItem2
+            // ContextLabelItem
             // 
-            ShortcutsLegacyItem2.Index = 3;
-            ShortcutsLegacyItem2.Tag = "[标签:xxx]";
-            ShortcutsLegacyItem2.Text = "[标签:xxx]";
-            ShortcutsLegacyItem2.Click += new System.EventHandler(InsertContextMenuTag);
+            ContextLabelItem.Index = 3;
+            ContextLabelItem.Tag = "[标签:xxx]";
+            ContextLabelItem.Text = "[标签:xxx]";
+            ContextLabelItem.Click += new System.EventHandler(InsertContextMenuTag);
             // 
             // ContextItem9
             // 
@@ -770,7 +770,7 @@ namespace App
             btnDown.TabIndex = 124;
             btnDown.Text = "↓";
             btnDown.UseVisualStyleBackColor = true;
-            btnDown.Click += new System.EventHandler(MoveItemDown);
+            btnDown.Click += new System.EventHandler(MoveFilterDown);
             // 
             // lbOperates
             // 
@@ -906,7 +906,7 @@ namespace App
             llRPVarN.TabIndex = 79;
             llRPVarN.TabStop = true;
             llRPVarN.Text = "[参数N]";
-            llRPVarN.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertSecondBoxText);
+            llRPVarN.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertParamNIntoReplaceNew);
             // 
             // llRPVar2
             // 
@@ -918,7 +918,7 @@ namespace App
             llRPVar2.TabIndex = 78;
             llRPVar2.TabStop = true;
             llRPVar2.Text = "[参数2]";
-            llRPVar2.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertSourceBoxText);
+            llRPVar2.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertParam2IntoReplaceNew);
             // 
             // llRPVar1
             // 
@@ -930,7 +930,7 @@ namespace App
             llRPVar1.TabIndex = 77;
             llRPVar1.TabStop = true;
             llRPVar1.Text = "[参数1]";
-            llRPVar1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertThirdBoxText);
+            llRPVar1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertParam1IntoReplaceNew);
             // 
             // llRPContent
             // 
@@ -942,7 +942,7 @@ namespace App
             llRPContent.TabIndex = 73;
             llRPContent.TabStop = true;
             llRPContent.Text = "[参数]";
-            llRPContent.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertFourthBoxText);
+            llRPContent.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertParamIntoReplaceOld);
             // 
             // llStartStar
             // 
@@ -954,7 +954,7 @@ namespace App
             llStartStar.TabIndex = 72;
             llStartStar.TabStop = true;
             llStartStar.Text = "(*)";
-            llStartStar.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertFifthBoxText);
+            llStartStar.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertWildcardIntoReplaceOld);
             // 
             // label5
             // 
@@ -973,7 +973,7 @@ namespace App
             btnReplaceOk.TabIndex = 3;
             btnReplaceOk.Text = "确定";
             btnReplaceOk.UseVisualStyleBackColor = true;
-            btnReplaceOk.Click += new System.EventHandler(AddRegexExtractFilter);
+            btnReplaceOk.Click += new System.EventHandler(AddReplaceFilter);
             // 
             // tbReplaceOld
             // 
@@ -997,7 +997,7 @@ namespace App
             btnReplaceClear.TabIndex = 3;
             btnReplaceClear.Text = "清空";
             btnReplaceClear.UseVisualStyleBackColor = true;
-            btnReplaceClear.Click += new System.EventHandler(ClearRegexBoxes);
+            btnReplaceClear.Click += new System.EventHandler(ClearReplaceBoxes);
             // 
             // tbRelaceNew
             // 
@@ -1060,7 +1060,7 @@ namespace App
             btnRomoveHtmlOk.TabIndex = 6;
             btnRomoveHtmlOk.Text = "确定";
             btnRomoveHtmlOk.UseVisualStyleBackColor = true;
-            btnRomoveHtmlOk.Click += new System.EventHandler(AddItemSelectFilter);
+            btnRomoveHtmlOk.Click += new System.EventHandler(AddRemoveHtmlFilter);
             // 
             // btnUnSelectAllHtmltag
             // 
@@ -1233,7 +1233,7 @@ namespace App
             BtnToPinyinOk.TabIndex = 139;
             BtnToPinyinOk.Text = "确定";
             BtnToPinyinOk.UseVisualStyleBackColor = true;
-            BtnToPinyinOk.Click += new System.EventHandler(AddCharLengthFilter);
+            BtnToPinyinOk.Click += new System.EventHandler(AddPinyinFilter);
             // 
             // txtPinYinSep
             // 
@@ -1283,7 +1283,7 @@ namespace App
             btnSummaryOk.TabIndex = 140;
             btnSummaryOk.Text = "确定";
             btnSummaryOk.UseVisualStyleBackColor = true;
-            btnSummaryOk.Click += new System.EventHandler(AddSkipFilter);
+            btnSummaryOk.Click += new System.EventHandler(AddSummaryFilter);
             // 
             // label21
             // 
@@ -1349,7 +1349,7 @@ namespace App
             btnWordSegOk.TabIndex = 144;
             btnWordSegOk.Text = "确定";
             btnWordSegOk.UseVisualStyleBackColor = true;
-            btnWordSegOk.Click += new System.EventHandler(AddDisplayCharsFilter);
+            btnWordSegOk.Click += new System.EventHandler(AddWordSegmentFilter);
             // 
             // txtSplitWordNum
             // 
@@ -1476,7 +1476,7 @@ namespace App
             linkLabel2.TabIndex = 123;
             linkLabel2.TabStop = true;
             linkLabel2.Text = "↑";
-            linkLabel2.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertUpArrowIntoTargetText);
+            linkLabel2.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertUpArrowIntoContentForbid);
             // 
             // linkLabel1
             // 
@@ -1487,7 +1487,7 @@ namespace App
             linkLabel1.TabIndex = 123;
             linkLabel1.TabStop = true;
             linkLabel1.Text = "↑";
-            linkLabel1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertUpArrowIntoSourceText);
+            linkLabel1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertUpArrowIntoContentMust);
             // 
             // chkLengthFilte
             // 
@@ -1498,7 +1498,7 @@ namespace App
             chkLengthFilte.TabIndex = 121;
             chkLengthFilte.Text = "当内容长度";
             chkLengthFilte.UseVisualStyleBackColor = true;
-            chkLengthFilte.CheckedChanged += new System.EventHandler(ToggleDependentControls);
+            chkLengthFilte.CheckedChanged += new System.EventHandler(ToggleLengthFilterControls);
             // 
             // ckLabelNotNull
             // 
@@ -1530,7 +1530,7 @@ namespace App
             llContentForbid.TabIndex = 34;
             llContentForbid.TabStop = true;
             llContentForbid.Text = "|";
-            llContentForbid.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertPipeIntoTargetText);
+            llContentForbid.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertPipeIntoContentForbid);
             // 
             // txtLabelContentForbid
             // 
@@ -1559,7 +1559,7 @@ namespace App
             llContentMust.TabIndex = 31;
             llContentMust.TabStop = true;
             llContentMust.Text = "|";
-            llContentMust.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertPipeIntoSourceText);
+            llContentMust.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertPipeIntoContentMust);
             // 
             // txtLabelContentMust
             // 
@@ -1638,7 +1638,7 @@ namespace App
             selectFileName.Name = "selectFileName";
             selectFileName.Size = new System.Drawing.Size(10, 11);
             selectFileName.TabIndex = 75;
-            selectFileName.Click += new System.EventHandler(ShowMenuAtTargetPanel);
+            selectFileName.Click += new System.EventHandler(ShowFileNameMenu);
             // 
             // selectDir
             // 
@@ -1648,7 +1648,7 @@ namespace App
             selectDir.Name = "selectDir";
             selectDir.Size = new System.Drawing.Size(10, 11);
             selectDir.TabIndex = 74;
-            selectDir.Click += new System.EventHandler(ShowMenuAtSourcePanel);
+            selectDir.Click += new System.EventHandler(ShowSaveDirMenu);
             // 
             // ckDownloadOtherFile
             // 
@@ -1659,7 +1659,7 @@ namespace App
             ckDownloadOtherFile.TabIndex = 2;
             ckDownloadOtherFile.Text = "探测文件并下载";
             ckDownloadOtherFile.UseVisualStyleBackColor = true;
-            ckDownloadOtherFile.CheckedChanged += new System.EventHandler(ToggleOptionAEnablesInput);
+            ckDownloadOtherFile.CheckedChanged += new System.EventHandler(ToggleDownloadOtherFile);
             // 
             // llFileNameOr
             // 
@@ -1672,7 +1672,7 @@ namespace App
             llFileNameOr.TabIndex = 67;
             llFileNameOr.TabStop = true;
             llFileNameOr.Text = "|";
-            llFileNameOr.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertPipeIntoResultText);
+            llFileNameOr.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertPipeIntoFileUrl);
             // 
             // ckDownloadImage
             // 
@@ -1695,7 +1695,7 @@ namespace App
             llFileNameMust.TabIndex = 66;
             llFileNameMust.TabStop = true;
             llFileNameMust.Text = "(*)";
-            llFileNameMust.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertCounterMarkerText);
+            llFileNameMust.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertWildcardIntoFileUrl);
             // 
             // hlFileUrlMust
             // 
@@ -1747,7 +1747,7 @@ namespace App
             ckOnlyFetchValidUrl.TabIndex = 3;
             ckOnlyFetchValidUrl.Text = "探测文件真实地址但不下载";
             ckOnlyFetchValidUrl.UseVisualStyleBackColor = true;
-            ckOnlyFetchValidUrl.CheckedChanged += new System.EventHandler(ToggleOptionBEnablesInput);
+            ckOnlyFetchValidUrl.CheckedChanged += new System.EventHandler(ToggleOnlyFetchValidUrl);
             // 
             // label24
             // 
@@ -1828,7 +1828,7 @@ namespace App
             btnPureRegexAdd.TabIndex = 8;
             btnPureRegexAdd.Text = "确定";
             btnPureRegexAdd.UseVisualStyleBackColor = true;
-            btnPureRegexAdd.Click += new System.EventHandler(AddRegexWrapFilter);
+            btnPureRegexAdd.Click += new System.EventHandler(AddRegexReplaceFilter);
             // 
             // label13
             // 
@@ -1898,7 +1898,7 @@ namespace App
             btnHttpHeaderOk.TabIndex = 9;
             btnHttpHeaderOk.Text = "确定";
             btnHttpHeaderOk.UseVisualStyleBackColor = true;
-            btnHttpHeaderOk.Click += new System.EventHandler(AddHeadDataFilter);
+            btnHttpHeaderOk.Click += new System.EventHandler(AddHttpHeaderFilter);
             // 
             // rdHeaderHtml
             // 
@@ -2220,7 +2220,7 @@ namespace App
             btnSubStringOK.TabIndex = 92;
             btnSubStringOK.Text = "确定";
             btnSubStringOK.UseVisualStyleBackColor = true;
-            btnSubStringOK.Click += new System.EventHandler(AddReplaceFilter);
+            btnSubStringOK.Click += new System.EventHandler(AddSubstringFilter);
             // 
             // hlSubStartFilter
             // 
@@ -2260,7 +2260,7 @@ namespace App
             llbSubEndFilter.TabIndex = 90;
             llbSubEndFilter.TabStop = true;
             llbSubEndFilter.Text = "(*)";
-            llbSubEndFilter.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertWildcardIntoAsn);
+            llbSubEndFilter.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertWildcardIntoSubstringEnd);
             // 
             // label40
             // 
@@ -2288,7 +2288,7 @@ namespace App
             llbSubStartFilter.TabIndex = 91;
             llbSubStartFilter.TabStop = true;
             llbSubStartFilter.Text = "(*)";
-            llbSubStartFilter.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertWildcardIntoAsm);
+            llbSubStartFilter.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertWildcardIntoSubstringStart);
             // 
             // tpSynonym
             // 
@@ -2325,7 +2325,7 @@ namespace App
             llbEditSynonym.TabIndex = 5;
             llbEditSynonym.TabStop = true;
             llbEditSynonym.Text = "编辑同义词";
-            llbEditSynonym.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(OpenHelpDialog);
+            llbEditSynonym.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(OpenSynonymEditor);
             // 
             // label42
             // 
@@ -2362,7 +2362,7 @@ namespace App
             btnAddSynonym.TabIndex = 1;
             btnAddSynonym.Text = "确定";
             btnAddSynonym.UseVisualStyleBackColor = true;
-            btnAddSynonym.Click += new System.EventHandler(AddConvertFilter);
+            btnAddSynonym.Click += new System.EventHandler(AddSynonymFilter);
             // 
             // label6
             // 
@@ -2393,7 +2393,7 @@ namespace App
             btnAddFillEmpty.TabIndex = 2;
             btnAddFillEmpty.Text = "确定";
             btnAddFillEmpty.UseVisualStyleBackColor = true;
-            btnAddFillEmpty.Click += new System.EventHandler(AddUrlFilter);
+            btnAddFillEmpty.Click += new System.EventHandler(AddFillEmptyFilter);
             // 
             // label43
             // 
@@ -2436,7 +2436,7 @@ namespace App
             btnFillBothEnd.TabIndex = 5;
             btnFillBothEnd.Text = "确定";
             btnFillBothEnd.UseVisualStyleBackColor = true;
-            btnFillBothEnd.Click += new System.EventHandler(AddTextRangeFilter);
+            btnFillBothEnd.Click += new System.EventHandler(AddFillBothEndFilter);
             // 
             // cbEmptyNotFill
             // 
@@ -2691,7 +2691,7 @@ namespace App
             btnRunCSharp.TabIndex = 1;
             btnRunCSharp.Text = "确认";
             btnRunCSharp.UseVisualStyleBackColor = true;
-            btnRunCSharp.Click += new System.EventHandler(AddContentFilter);
+            btnRunCSharp.Click += new System.EventHandler(AddRunCSharpFilter);
             // 
             // tbRunCSharp
             // 
@@ -2734,7 +2734,7 @@ namespace App
             linkLabel5.TabIndex = 107;
             linkLabel5.TabStop = true;
             linkLabel5.Text = "(?<content>[\\s\\S]*?)";
-            linkLabel5.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(AppendLinkTextToAvg);
+            linkLabel5.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(AppendLinkTextToIfEmptyRegex);
             // 
             // btnIfEmptyDo
             // 
@@ -2744,7 +2744,7 @@ namespace App
             btnIfEmptyDo.TabIndex = 2;
             btnIfEmptyDo.Text = "确认";
             btnIfEmptyDo.UseVisualStyleBackColor = true;
-            btnIfEmptyDo.Click += new System.EventHandler(SaveFilter);
+            btnIfEmptyDo.Click += new System.EventHandler(AddIfEmptyDoFilter);
             // 
             // label56
             // 
@@ -2768,7 +2768,7 @@ namespace App
             txtIfEmptyRegexContent.TabIndex = 65;
             txtIfEmptyRegexContent.Text = "";
             txtIfEmptyRegexContent.TransferedStrs = "";
-            txtIfEmptyRegexContent.TextChanged += new System.EventHandler(ResizeRegexBoxAvg);
+            txtIfEmptyRegexContent.TextChanged += new System.EventHandler(ResizeIfEmptyRegexBox);
             // 
             // linkLabel8
             // 
@@ -2780,7 +2780,7 @@ namespace App
             linkLabel8.TabIndex = 73;
             linkLabel8.TabStop = true;
             linkLabel8.Text = "[参数N]";
-            linkLabel8.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(AppendLinkTextToAvn);
+            linkLabel8.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(AppendLinkTextToIfEmptyResult);
             // 
             // label57
             // 
@@ -2801,7 +2801,7 @@ namespace App
             linkLabel3.TabIndex = 69;
             linkLabel3.TabStop = true;
             linkLabel3.Text = "(*)";
-            linkLabel3.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(AppendLinkTextToAvg);
+            linkLabel3.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(AppendLinkTextToIfEmptyRegex);
             // 
             // linkLabel7
             // 
@@ -2813,7 +2813,7 @@ namespace App
             linkLabel7.TabIndex = 72;
             linkLabel7.TabStop = true;
             linkLabel7.Text = "[参数2]";
-            linkLabel7.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(AppendLinkTextToAvn);
+            linkLabel7.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(AppendLinkTextToIfEmptyResult);
             // 
             // linkLabel4
             // 
@@ -2825,7 +2825,7 @@ namespace App
             linkLabel4.TabIndex = 67;
             linkLabel4.TabStop = true;
             linkLabel4.Text = "[参数]";
-            linkLabel4.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(AppendLinkTextToAvg);
+            linkLabel4.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(AppendLinkTextToIfEmptyRegex);
             // 
             // label58
             // 
@@ -2860,7 +2860,7 @@ namespace App
             linkLabel6.TabIndex = 71;
             linkLabel6.TabStop = true;
             linkLabel6.Text = "[参数1]";
-            linkLabel6.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(AppendLinkTextToAvn);
+            linkLabel6.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(AppendLinkTextToIfEmptyResult);
             // 
             // btnAdd
             // 
@@ -3251,7 +3251,7 @@ namespace App
             LblEndStar.TabIndex = 84;
             LblEndStar.TabStop = true;
             LblEndStar.Text = "(*)";
-            LblEndStar.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertWildcardIntoAmtBox);
+            LblEndStar.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertWildcardIntoEndString);
             // 
             // txtStartStr
             // 
@@ -3285,7 +3285,7 @@ namespace App
             LblStartStar.TabIndex = 83;
             LblStartStar.TabStop = true;
             LblStartStar.Text = "(*)";
-            LblStartStar.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertWildcardIntoFirstBox);
+            LblStartStar.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertWildcardIntoStartString);
             // 
             // txtEndStr
             // 
@@ -3348,7 +3348,7 @@ namespace App
             llYourContentRegex.TabIndex = 107;
             llYourContentRegex.TabStop = true;
             llYourContentRegex.Text = "(?<content>?)";
-            llYourContentRegex.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertRegexGroupIntoAlp);
+            llYourContentRegex.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertContentGroupIntoRegex);
             // 
             // pbHelpRegex
             // 
@@ -3377,7 +3377,7 @@ namespace App
             txtRegexContent.TabIndex = 65;
             txtRegexContent.Text = "";
             txtRegexContent.TransferedStrs = "";
-            txtRegexContent.TextChanged += new System.EventHandler(ResizeRegexBoxFirst);
+            txtRegexContent.TextChanged += new System.EventHandler(ResizeRegexBox);
             // 
             // label33
             // 
@@ -3455,7 +3455,7 @@ namespace App
             llRegexStar.TabIndex = 69;
             llRegexStar.TabStop = true;
             llRegexStar.Text = "(*)";
-            llRegexStar.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertWildcardIntoAlp);
+            llRegexStar.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(InsertWildcardIntoRegex);
             // 
             // txtRegexCombine
             // 
@@ -3603,7 +3603,7 @@ namespace App
             listBoxLabels.Name = "listBoxLabels";
             listBoxLabels.Size = new System.Drawing.Size(110, 52);
             listBoxLabels.TabIndex = 132;
-            listBoxLabels.SelectedIndexChanged += new System.EventHandler(InsertSelectedItemIntoAnm);
+            listBoxLabels.SelectedIndexChanged += new System.EventHandler(InsertSelectedLabelIntoMerge);
             // 
             // label41
             // 
@@ -3724,7 +3724,7 @@ namespace App
             rbTrContent.TabIndex = 0;
             rbTrContent.Text = "提取内容";
             rbTrContent.UseVisualStyleBackColor = true;
-            rbTrContent.CheckedChanged += new System.EventHandler(ToggleHelpPanelVisibility);
+            rbTrContent.CheckedChanged += new System.EventHandler(ToggleTextRecognitionSettings);
             // 
             // rbTrTitle
             // 
@@ -3860,7 +3860,7 @@ namespace App
             select3.Name = "select3";
             select3.Size = new System.Drawing.Size(10, 11);
             select3.TabIndex = 139;
-            select3.Click += new System.EventHandler(ShowAnnMenu);
+            select3.Click += new System.EventHandler(ShowTimeFormatMenu);
             // 
             // cmsTimeFormat
             // 
@@ -4124,10 +4124,10 @@ namespace App
             label4.TabIndex = 80;
             label4.Text = "原字符库";
             // 
-            // AboutToolTip
+            // WarningToolTip
             // 
-            AboutToolTip.ToolTipIcon = System.Windows.Forms.ToolTipIcon.Warning;
-            AboutToolTip.ToolTipTitle = "提示";
+            WarningToolTip.ToolTipIcon = System.Windows.Forms.ToolTipIcon.Warning;
+            WarningToolTip.ToolTipTitle = "提示";
             // 
             // ThemeToolTip
             // 

@@ -40,7 +40,7 @@ namespace App
         /// Control.ContextMenuStrip, so the two kinds cannot be swapped without changing how they
         /// are hooked up.
         /// </summary>
-        private ContextMenu TrayContextMenu;
+        private ContextMenu TagContextMenu;
         private MenuItem ContextItem1;
         private MenuItem ContextItem2;
         private MenuItem ContextItem3;
@@ -142,7 +142,7 @@ namespace App
         private Button btnOpenXPathBrowser;
         private ListBox lsConstant;
         private CheckBox cbdataFromUrl;
-        private ToolTip AboutToolTip;
+        private ToolTip WarningToolTip;
         private TextBox txtLabelName;
         private RadioButton rbSpiderGetData;
         private RadioButton rbManualGetData;
@@ -162,8 +162,8 @@ namespace App
         private TabPage tpMerge;
         private Label label11;
         private ToolStripMenuItem tsmiPureRegex;
-        private MenuItem ShortcutsLegacyItem1;
-        private MenuItem ShortcutsLegacyItem2;
+        private MenuItem ContextExtensionItem;
+        private MenuItem ContextLabelItem;
         private Lv.UI.Help pbHelpDataOperate;
         private ToolStripMenuItem tsmiHttpHeader;
         private ToolStripMenuItem tsmiForceFillUrl;
@@ -392,7 +392,7 @@ namespace App
         /// Initialized inline, so it is never null unless reassigned. A List keeps insertion order
         /// and accepts duplicates, so any deduplication has to happen where items are added.
         /// </summary>
-        private List<String> PendingItems = new List<string>();
+        private List<String> OtherLabelNames = new List<string>();
         /// <summary>
         /// A public field, so other code can read it, mutate it or replace it, including with null.
         /// Code here should not cache references taken from it across calls.

@@ -347,7 +347,7 @@ public class LabelEditorTests
         try {
             using (MainForm form = Open()) {
                 Click(form, "tsmiSynonym");
-                List<string> titles = Run.Answering(() => Link(form, "OpenHelpDialog"), f => {
+                List<string> titles = Run.Answering(() => Link(form, "OpenSynonymEditor"), f => {
                     Put(f, "newNameBox=" + name);
                     Click(f, "addButton");
                     Put(f, "wordsBox=美丽,漂亮");
@@ -371,17 +371,17 @@ public class LabelEditorTests
         Assert.False(F<Control>(form, "hlFileUrlMust").Enabled);
         Put(form, "ckDownloadOtherFile", "ckDownloadImage", "ckFillRelativeUrl");
         Assert.True(F<Control>(form, "hlFileUrlMust").Enabled);
-        Link(form, "InsertCounterMarkerText");
-        Link(form, "InsertPipeIntoResultText");
+        Link(form, "InsertWildcardIntoFileUrl");
+        Link(form, "InsertPipeIntoFileUrl");
         // the placeholder menu as opened from the file-name and the folder buttons
-        ContextMenu menu = F<ContextMenu>(form, "TrayContextMenu");
+        ContextMenu menu = F<ContextMenu>(form, "TagContextMenu");
         FieldInfo source = typeof(ContextMenu).GetFields(BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly).First(x => x.FieldType == typeof(Control));
         source.SetValue(menu, F<Control>(form, "selectFileName"));
         F<MenuItem>(form, "ContextItem1").PerformClick();
         source.SetValue(menu, F<Control>(form, "selectDir"));
         F<MenuItem>(form, "ContextItem3").PerformClick();
         Put(form, "lsConstant=内容过滤");
-        Link(form, "InsertPipeIntoTargetText");
+        Link(form, "InsertPipeIntoContentForbid");
         Put(form, "txtLabelContentMust=must", "ckLabelNotNull", "ckLabelNotRepeat", "chkLengthFilte", "cmbLengthFiltOperator=小于", "numLengthFiltValue=12", "txtLabelName=x");
         Assert.Equal(DialogResult.OK, Ok(form));
         Has(form.SaveConfig, "MonitorEnabled=True", "MonitorAlert=True", "MonitorSound=False", "IsContentKeep=True", "MonitorText=(*)|", "MonitorBarText=[原文件名]",

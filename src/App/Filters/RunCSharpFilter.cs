@@ -23,7 +23,7 @@ namespace App.Filters
         public string Code = "return txt;";
 
         /// <summary>
-        /// The class source, which the label editor's syntax check (MainForm.4.cs CompileCode)
+        /// The class source, which the label editor's syntax check (MainForm.RunCSharp.cs CompileCode)
         /// compiles too, so that a body that passes there compiles here.
         /// </summary>
         public const string SourceTemplate =

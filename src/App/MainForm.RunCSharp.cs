@@ -12,32 +12,32 @@ namespace App
 		// 全局定时器
 		private static System.Threading.Timer refreshTimer = null;
 
-        void SaveFilter( object sender, EventArgs e )
+        void AddIfEmptyDoFilter( object sender, EventArgs e )
         {
-            App.Filters.IfEmptyDoFilter tz;
+            App.Filters.IfEmptyDoFilter filter;
             if ( currentFilter != null )
             {
-                tz = currentFilter as App.Filters.IfEmptyDoFilter;
-                tz.Pattern = txtIfEmptyRegexContent.Text;
-                tz.Result = txtIfEmptyRegexCombine.Text;
+                filter = currentFilter as App.Filters.IfEmptyDoFilter;
+                filter.Pattern = txtIfEmptyRegexContent.Text;
+                filter.Result = txtIfEmptyRegexCombine.Text;
             }
             else
             {
-                tz = new App.Filters.IfEmptyDoFilter();
-                tz.Pattern = txtIfEmptyRegexContent.Text;
-                tz.Result = txtIfEmptyRegexCombine.Text;
-                SaveConfig.Filter.Items.Add( tz );
-                lbOperates.Items.Add( tz );
+                filter = new App.Filters.IfEmptyDoFilter();
+                filter.Pattern = txtIfEmptyRegexContent.Text;
+                filter.Result = txtIfEmptyRegexCombine.Text;
+                SaveConfig.Filter.Items.Add( filter );
+                lbOperates.Items.Add( filter );
             }
             ReturnToFilterList( );
         }
 
 
 
-		void OpenHelpDialog(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+		void OpenSynonymEditor(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
-			HelpDialog helpForm = new HelpDialog();
-			helpForm.ShowDialog();
+			SynonymEditorDialog synonymEditor = new SynonymEditorDialog();
+			synonymEditor.ShowDialog();
 		}
 
 		void ShowParameterHelp(object sender, EventArgs e)

@@ -15,7 +15,7 @@ namespace App
 {
     public partial class MainForm : Form
     {
-        private void MoveItemDown(object obj, EventArgs ea)
+        private void MoveFilterDown(object obj, EventArgs ea)
         {
             if (lbOperates.SelectedItems.Count < 1)
                 return;
@@ -61,25 +61,25 @@ namespace App
                 tbManulOrSpider.SelectedTab = tpManual;
         }
 
-        private void InsertPipeIntoSourceText(object sender, LinkLabelLinkClickedEventArgs e)
+        private void InsertPipeIntoContentMust(object sender, LinkLabelLinkClickedEventArgs e)
         {
             txtLabelContentMust = Lv.UI.Text.ReplaceSelected(txtLabelContentMust, "|");
             txtLabelContentMust.Focus();
         }
 
-        private void InsertPipeIntoTargetText(object sender, LinkLabelLinkClickedEventArgs e)
+        private void InsertPipeIntoContentForbid(object sender, LinkLabelLinkClickedEventArgs e)
         {
             txtLabelContentForbid = Lv.UI.Text.ReplaceSelected(txtLabelContentForbid, "|");
             txtLabelContentForbid.Focus();
         }
 
-        private void InsertCounterMarkerText(object sender, LinkLabelLinkClickedEventArgs e)
+        private void InsertWildcardIntoFileUrl(object sender, LinkLabelLinkClickedEventArgs e)
         {
             hlFileUrlMust = Lv.UI.Text.ReplaceSelected(hlFileUrlMust, "(*)");
             hlFileUrlMust.Focus();
         }
 
-        private void InsertPipeIntoResultText(object sender, LinkLabelLinkClickedEventArgs e)
+        private void InsertPipeIntoFileUrl(object sender, LinkLabelLinkClickedEventArgs e)
         {
             hlFileUrlMust = Lv.UI.Text.ReplaceSelected(hlFileUrlMust, "|");
             hlFileUrlMust.Focus();
@@ -97,13 +97,13 @@ namespace App
             txtRegexContent.Focus();
         }
 
-        private void InsertWildcardIntoFirstBox(object sender, LinkLabelLinkClickedEventArgs e)
+        private void InsertWildcardIntoStartString(object sender, LinkLabelLinkClickedEventArgs e)
         {
             txtStartStr = Lv.UI.Text.ReplaceSelected(txtStartStr, "(*)");
             txtStartStr.Focus();
         }
 
-        private void InsertWildcardIntoAmtBox(object sender, LinkLabelLinkClickedEventArgs e)
+        private void InsertWildcardIntoEndString(object sender, LinkLabelLinkClickedEventArgs e)
         {
             txtEndStr = Lv.UI.Text.ReplaceSelected(txtEndStr, "(*)");
             txtEndStr.Focus();
@@ -115,27 +115,27 @@ namespace App
             txtRegexContent.Focus();
         }
 
-        private void AppendLinkTextToAvg(object sender, LinkLabelLinkClickedEventArgs e)
+        private void AppendLinkTextToIfEmptyRegex(object sender, LinkLabelLinkClickedEventArgs e)
         {
             var lb = sender as LinkLabel;
             txtIfEmptyRegexContent = Lv.UI.Text.ReplaceSelected(txtIfEmptyRegexContent, lb.Text);
             txtIfEmptyRegexContent.Focus();
         }
 
-        private void AppendLinkTextToAvn(object sender, LinkLabelLinkClickedEventArgs e)
+        private void AppendLinkTextToIfEmptyResult(object sender, LinkLabelLinkClickedEventArgs e)
         {
             var lb = sender as LinkLabel;
             txtIfEmptyRegexCombine = Lv.UI.Text.ReplaceSelected(txtIfEmptyRegexCombine, lb.Text);
             txtIfEmptyRegexCombine.Focus();
         }
 
-        private void InsertWildcardIntoAlp(object sender, LinkLabelLinkClickedEventArgs e)
+        private void InsertWildcardIntoRegex(object sender, LinkLabelLinkClickedEventArgs e)
         {
             txtRegexContent = Lv.UI.Text.ReplaceSelected(txtRegexContent, "(*)");
             txtRegexContent.Focus();
         }
 
-        private void InsertRegexGroupIntoAlp(object sender, LinkLabelLinkClickedEventArgs e)
+        private void InsertContentGroupIntoRegex(object sender, LinkLabelLinkClickedEventArgs e)
         {
             txtRegexContent = Lv.UI.Text.ReplaceSelected(txtRegexContent, "(?<content>[\\s\\S]*?)");
             txtRegexContent.Focus();
@@ -194,7 +194,7 @@ namespace App
             }
         }
 
-        private void ToggleOptionAEnablesInput(object sender, EventArgs e)
+        private void ToggleDownloadOtherFile(object sender, EventArgs e)
         {
             if (ckDownloadOtherFile.Checked)
             {
@@ -207,7 +207,7 @@ namespace App
             }
         }
 
-        private void ToggleOptionBEnablesInput(object sender, EventArgs e)
+        private void ToggleOnlyFetchValidUrl(object sender, EventArgs e)
         {
             if (ckOnlyFetchValidUrl.Checked)
             {
@@ -280,31 +280,31 @@ namespace App
             }
         }
 
-        private void InsertSourceBoxText(object ob, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+        private void InsertParam2IntoReplaceNew(object ob, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
             tbRelaceNew = Lv.UI.Text.ReplaceSelected(tbRelaceNew, llRPVar2.Text);
             tbRelaceNew.Focus();
         }
 
-        private void InsertSecondBoxText(object ob, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+        private void InsertParamNIntoReplaceNew(object ob, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
             tbRelaceNew = Lv.UI.Text.ReplaceSelected(tbRelaceNew, llRPVarN.Text);
             tbRelaceNew.Focus();
         }
 
-        private void InsertThirdBoxText(object ob, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+        private void InsertParam1IntoReplaceNew(object ob, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
             tbRelaceNew = Lv.UI.Text.ReplaceSelected(tbRelaceNew, llRPVar1.Text);
             tbRelaceNew.Focus();
         }
 
-        private void InsertFourthBoxText(object ob, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+        private void InsertParamIntoReplaceOld(object ob, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
             tbReplaceOld = Lv.UI.Text.ReplaceSelected(tbReplaceOld, llRPContent.Text);
             tbReplaceOld.Focus();
         }
 
-        private void InsertFifthBoxText(object ob, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+        private void InsertWildcardIntoReplaceOld(object ob, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
             tbReplaceOld = Lv.UI.Text.ReplaceSelected(tbReplaceOld, llStartStar.Text);
             tbReplaceOld.Focus();
@@ -361,18 +361,18 @@ namespace App
             rdXPath.Enabled = rdTextRecognition.Enabled = rdMerge.Enabled = !cbdataFromUrl.Checked;
         }
 
-        private void ShowMenuAtSourcePanel(object sender, EventArgs e)
+        private void ShowSaveDirMenu(object sender, EventArgs e)
         {
             ContextItem1.Visible = false;
             ContextItem7.Visible = false;
-            TrayContextMenu.Show(selectDir, new Point(2, 2));
+            TagContextMenu.Show(selectDir, new Point(2, 2));
         }
 
-        private void ShowMenuAtTargetPanel(object sender, EventArgs e)
+        private void ShowFileNameMenu(object sender, EventArgs e)
         {
             ContextItem1.Visible = true;
             ContextItem7.Visible = true;
-            TrayContextMenu.Show(selectFileName, new Point(2, 2));
+            TagContextMenu.Show(selectFileName, new Point(2, 2));
         }
 
         private void CheckAllListItems(object sender, EventArgs e)
@@ -426,7 +426,7 @@ namespace App
             ReturnToFilterList();
         }
 
-        private void AddHeadDataFilter(object sender, EventArgs e)
+        private void AddHttpHeaderFilter(object sender, EventArgs e)
         {
             HttpHeaderFilter.EHeadData ehd;
             if (rdHeaderAll.Checked) ehd = HttpHeaderFilter.EHeadData.Header;
@@ -450,7 +450,7 @@ namespace App
             ReturnToFilterList();
         }
 
-        private void AddItemSelectFilter(object sender, EventArgs e)
+        private void AddRemoveHtmlFilter(object sender, EventArgs e)
         {
             if (clbHtmlLabelTrim.CheckedItems.Count == 0)
             {
@@ -482,7 +482,7 @@ namespace App
             ReturnToFilterList();
         }
 
-        private void AddCharLengthFilter(object sender, EventArgs e)
+        private void AddPinyinFilter(object sender, EventArgs e)
         {
             int num;
             if (!int.TryParse(tbMaxLengh.Text, out num))
@@ -534,7 +534,7 @@ namespace App
             ReturnToFilterList();
         }
 
-        private void AddSkipFilter(object sender, EventArgs ev)
+        private void AddSummaryFilter(object sender, EventArgs ev)
         {
             int num;
             if (!int.TryParse(txtSummeryLength.Text, out num))
@@ -559,7 +559,7 @@ namespace App
             ReturnToFilterList();
         }
 
-        private void AddDisplayCharsFilter(object sender, EventArgs ev)
+        private void AddWordSegmentFilter(object sender, EventArgs ev)
         {
             if (string.IsNullOrEmpty(txtSplitWordSep.Text))
             {
@@ -593,7 +593,7 @@ namespace App
             ReturnToFilterList();
         }
 
-        private void AddRegexExtractFilter(object sender, EventArgs e)
+        private void AddReplaceFilter(object sender, EventArgs e)
         {
             if (string.IsNullOrEmpty(tbReplaceOld.Text))
             {
@@ -618,7 +618,7 @@ namespace App
             ReturnToFilterList();
         }
 
-        private void AddRegexWrapFilter(object sender, EventArgs e)
+        private void AddRegexReplaceFilter(object sender, EventArgs e)
         {
             if (string.IsNullOrEmpty(tbPureRegexOld.Text) && string.IsNullOrEmpty(tbPureRegexNew.Text))
             {
@@ -657,13 +657,13 @@ namespace App
             currentFilter = null;
         }
 
-        private void ClearRegexBoxes(object sender, EventArgs e)
+        private void ClearReplaceBoxes(object sender, EventArgs e)
         {
             tbRelaceNew.Text = "";
             tbReplaceOld.Text = "";
         }
 
-        private void ShowAnnMenu(object sender, EventArgs e)
+        private void ShowTimeFormatMenu(object sender, EventArgs e)
         {
             cmsTimeFormat.Show(select3, new Point(2, 2));
         }
@@ -712,19 +712,19 @@ namespace App
             ReturnToFilterList();
         }
 
-        private void InsertWildcardIntoAsn(object sender, LinkLabelLinkClickedEventArgs e)
+        private void InsertWildcardIntoSubstringEnd(object sender, LinkLabelLinkClickedEventArgs e)
         {
             hlSubEndFilter = Lv.UI.Text.ReplaceSelected(hlSubEndFilter, "(*)");
             hlSubEndFilter.Focus();
         }
 
-        private void InsertWildcardIntoAsm(object sender, LinkLabelLinkClickedEventArgs e)
+        private void InsertWildcardIntoSubstringStart(object sender, LinkLabelLinkClickedEventArgs e)
         {
             hlSubStartFilter = Lv.UI.Text.ReplaceSelected(hlSubStartFilter, "(*)");
             hlSubStartFilter.Focus();
         }
 
-        private void AddReplaceFilter(object sender, EventArgs e)
+        private void AddSubstringFilter(object sender, EventArgs e)
         {
             SubstringFilter fa;
             if (currentFilter != null)
@@ -744,7 +744,7 @@ namespace App
             ReturnToFilterList();
         }
 
-        private void AddConvertFilter(object sender, EventArgs e)
+        private void AddSynonymFilter(object sender, EventArgs e)
         {
             if (cbSynonym.SelectedIndex == -1)
             {
@@ -791,7 +791,7 @@ namespace App
             }
         }
 
-        private void InsertSelectedItemIntoAnm(object sender, EventArgs ea)
+        private void InsertSelectedLabelIntoMerge(object sender, EventArgs ea)
         {
             if (listBoxLabels.SelectedIndex > -1)
             {
@@ -799,7 +799,7 @@ namespace App
             }
         }
 
-        private void ResizeRegexBoxFirst(object sender, EventArgs e)
+        private void ResizeRegexBox(object sender, EventArgs e)
         {
             if (Regex.IsMatch(txtRegexContent.Text, @"\(\?<content>[\S\s]*?\)"))
             {
@@ -811,7 +811,7 @@ namespace App
             }
         }
 
-        private void ResizeRegexBoxAvg(object sender, EventArgs e)
+        private void ResizeIfEmptyRegexBox(object sender, EventArgs e)
         {
             if (Regex.IsMatch(txtIfEmptyRegexContent.Text, @"\(\?<content>[\S\s]*?\)"))
             {
@@ -835,7 +835,7 @@ namespace App
             help.Show();
         }
 
-        private void AddUrlFilter(object sender, EventArgs ea)
+        private void AddFillEmptyFilter(object sender, EventArgs ea)
         {
             if (string.IsNullOrEmpty(tbFixData.Text))
             {
@@ -859,7 +859,7 @@ namespace App
         }
 
 
-        private void AddTextRangeFilter(object sender, EventArgs ea)
+        private void AddFillBothEndFilter(object sender, EventArgs ea)
         {
             if (string.IsNullOrEmpty(tbStart.Text) && string.IsNullOrEmpty(tbEnd.Text))
             {
@@ -933,29 +933,29 @@ namespace App
             ReturnToFilterList();
         }
 
-        private void InsertUpArrowIntoSourceText(object sender, LinkLabelLinkClickedEventArgs e)
+        private void InsertUpArrowIntoContentMust(object sender, LinkLabelLinkClickedEventArgs e)
         {
             txtLabelContentMust = Lv.UI.Text.ReplaceSelected(txtLabelContentMust, "↑");
             txtLabelContentMust.Focus();
         }
 
-        private void InsertUpArrowIntoTargetText(object sender, LinkLabelLinkClickedEventArgs e)
+        private void InsertUpArrowIntoContentForbid(object sender, LinkLabelLinkClickedEventArgs e)
         {
             txtLabelContentForbid = Lv.UI.Text.ReplaceSelected(txtLabelContentForbid, "↑");
             txtLabelContentForbid.Focus();
         }
 
-        private void ToggleDependentControls(object sender, EventArgs e)
+        private void ToggleLengthFilterControls(object sender, EventArgs e)
         {
             cmbLengthFiltOperator.Enabled = numLengthFiltValue.Enabled = chkLengthFilte.Checked;
         }
 
-        private void ToggleHelpPanelVisibility(object sender, EventArgs ea)
+        private void ToggleTextRecognitionSettings(object sender, EventArgs ea)
         {
             plTextRecognitionSetting.Visible = rbTrContent.Checked;
         }
 
-        private void AddContentFilter(object sender, EventArgs e)
+        private void AddRunCSharpFilter(object sender, EventArgs e)
         {
             if (string.IsNullOrEmpty(tbRunCSharp.Text))
             {

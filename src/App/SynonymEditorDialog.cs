@@ -11,7 +11,7 @@ namespace App
     /// 编辑同义词：同义词分组的编辑窗口。每个分组是数据目录中的一个 UTF-8 文本文件
     /// （分组名.txt），每行一组同义词，词语之间用逗号或空格分隔。
     /// </summary>
-    public class HelpDialog : Form
+    public class SynonymEditorDialog : Form
     {
         readonly ListBox groupList = new ListBox();
         readonly TextBox wordsBox = new TextBox();
@@ -24,7 +24,7 @@ namespace App
         /// <summary>The group whose text is in wordsBox, null when none.</summary>
         string shownGroup;
 
-        public HelpDialog()
+        public SynonymEditorDialog()
         {
             Text = "编辑同义词";
             StartPosition = FormStartPosition.CenterParent;

@@ -14,32 +14,30 @@ namespace App
 
  
  
-        public MainForm(List<string> nemsSet)
-            : this(nemsSet, new CrawlRule())
+        public MainForm(List<string> otherLabelNames)
+            : this(otherLabelNames, new CrawlRule())
         {
         }
         public void DisableFields()
         {
-            var _labelNameBox = txtLabelName;
-            var _showSplashCheck = ckLabelInPages;
-            var oldEnable = cbdataFromUrl.Enabled = false;   
-            _showSplashCheck.Enabled = oldEnable;
-            _labelNameBox.Enabled = oldEnable;
+            cbdataFromUrl.Enabled = false;
+            ckLabelInPages.Enabled = false;
+            txtLabelName.Enabled = false;
             rbManualGetData.Visible = false;
             gbRegexRegion.Enabled = false;
         }
         IFilter currentFilter = null;
         string tagTextCache = "";
         string lastXml = "";
-        public MainForm(List<string> nemsSet, CrawlRule labelSet)
+        public MainForm(List<string> otherLabelNames, CrawlRule rule)
         {
             InitializeComponent();
-            PendingItems = nemsSet;
-            SaveConfig = new CrawlRule(labelSet.Serialize());
+            OtherLabelNames = otherLabelNames;
+            SaveConfig = new CrawlRule(rule.Serialize());
             tbFilter.ItemSize = new System.Drawing.Size(0, 1);
             tbFilter.SizeMode = TabSizeMode.Fixed;
             tbFilter.SelectedTab = tpNoUI;
-            foreach (var labelName in nemsSet)
+            foreach (var labelName in otherLabelNames)
             {
                 listBoxLabels.Items.Add(string.Format("[标签:{0}]", labelName));
             }
@@ -50,15 +48,15 @@ namespace App
             LoadSettings(SaveConfig);
         }
 
-        public void ShowLabelList(Dictionary<string, int> tagsNameImgSetsDict, string tagKeys)
+        public void ShowLabelList(Dictionary<string, int> pageLevels, string selectedPage)
         {
             panelMultPage.Visible = true;
             cbxBelongPage.Items.Clear();
-            foreach (var key in tagsNameImgSetsDict.Keys)
+            foreach (var key in pageLevels.Keys)
             {
                 cbxBelongPage.Items.Add(key);
             }
-            cbxBelongPage.Text = tagKeys;
+            cbxBelongPage.Text = selectedPage;
         }
 
         public string SelectedLabel
@@ -71,21 +69,21 @@ namespace App
         /// <summary>
         /// 初始化拷贝数据
         /// </summary>
-        /// <param name="copyLabelData"></param>
-        void LoadSettings(CrawlRule copyLabelData)
+        /// <param name="rule"></param>
+        void LoadSettings(CrawlRule rule)
         {
-            txtLabelName.Text = copyLabelData.Name;
-            ckLabelInCircle.Checked = copyLabelData.Show;
-            ckLabelInPages.Checked= copyLabelData.GetLabel;
-            rbSpiderGetData.Checked = copyLabelData.GetLabelAsSpecialString ;
-            rbManualGetData.Checked = !copyLabelData.GetLabelAsSpecialString;  
-            rdInside.Checked=copyLabelData.GetAXpath==CrawlRule.EGetDataType.GetInside;
-            rdRegex.Checked=copyLabelData.GetAXpath==CrawlRule.EGetDataType.Regex;
-            rdMerge.Checked =copyLabelData.GetAXpath == CrawlRule.EGetDataType.Merge;
-            rdXPath.Checked=copyLabelData.GetAXpath==CrawlRule.EGetDataType.Xpath;
-            rdTextRecognition.Checked = copyLabelData.GetAXpath == CrawlRule.EGetDataType.TextRecognition;
-            chkTextRecognitionNewsTrueBbsFalse.Checked = copyLabelData.TextRecognitionAutomaticallyAdjustionCheck;//自动矫正角度
-            if (copyLabelData.TextRecognitionReturnResultType == Lv.Chinese.TextRecognition.CodeReturnType.IdentifyResult)
+            txtLabelName.Text = rule.Name;
+            ckLabelInCircle.Checked = rule.Show;
+            ckLabelInPages.Checked= rule.GetLabel;
+            rbSpiderGetData.Checked = rule.GetLabelAsSpecialString ;
+            rbManualGetData.Checked = !rule.GetLabelAsSpecialString;  
+            rdInside.Checked=rule.GetAXpath==CrawlRule.EGetDataType.GetInside;
+            rdRegex.Checked=rule.GetAXpath==CrawlRule.EGetDataType.Regex;
+            rdMerge.Checked =rule.GetAXpath == CrawlRule.EGetDataType.Merge;
+            rdXPath.Checked=rule.GetAXpath==CrawlRule.EGetDataType.Xpath;
+            rdTextRecognition.Checked = rule.GetAXpath == CrawlRule.EGetDataType.TextRecognition;
+            chkTextRecognitionNewsTrueBbsFalse.Checked = rule.TextRecognitionAutomaticallyAdjustionCheck;//自动矫正角度
+            if (rule.TextRecognitionReturnResultType == Lv.Chinese.TextRecognition.CodeReturnType.IdentifyResult)
             {
                 rdbRawbody.Checked = true;//TXT格式
             }
@@ -94,107 +92,107 @@ namespace App
 
 
             }
-            ((Control)txtEndStr).Text = copyLabelData.EndStr;
+            ((Control)txtEndStr).Text = rule.EndStr;
             txtEndStr.GotTextChanged();
-            ((Control)txtStartStr).Text = copyLabelData.StartStr;
+            ((Control)txtStartStr).Text = rule.StartStr;
             txtStartStr.GotTextChanged();
-            ((Control)txtRegexContent).Text = copyLabelData.Filter_Regex;
+            ((Control)txtRegexContent).Text = rule.Filter_Regex;
             txtRegexContent.GotTextChanged();
-            ((Control)txtRegexCombine).Text = copyLabelData.RegexResult;
+            ((Control)txtRegexCombine).Text = rule.RegexResult;
             txtRegexCombine.GotTextChanged();
-            if (copyLabelData .FilterToLabelContentAndTimes == 0) {
+            if (rule .FilterToLabelContentAndTimes == 0) {
                 chkLengthFilte.Checked = false;
                 cmbLengthFiltOperator.SelectedIndex = 0;
             }
             else
             {
                 chkLengthFilte.Checked = true;
-                cmbLengthFiltOperator.SelectedIndex = copyLabelData.FilterToLabelContentAndTimes-1;
-                numLengthFiltValue.Value= copyLabelData.FilterToLabelContentAndTimesNUM;
+                cmbLengthFiltOperator.SelectedIndex = rule.FilterToLabelContentAndTimes-1;
+                numLengthFiltValue.Value= rule.FilterToLabelContentAndTimesNUM;
             }
-            txtXPath.Text= copyLabelData.LabelXpathSet;
+            txtXPath.Text= rule.LabelXpathSet;
             //哪儿的XPATH
-            if (copyLabelData.UseXpathArGuments == Lv.WebBrowser.EXPathAttribue.Style)
+            if (rule.UseXpathArGuments == Lv.WebBrowser.EXPathAttribue.Style)
             {
                 rdbHref.Checked = true;//样式
             }
-            else if (copyLabelData.UseXpathArGuments == Lv.WebBrowser.EXPathAttribue.Script)
+            else if (rule.UseXpathArGuments == Lv.WebBrowser.EXPathAttribue.Script)
             {
                 rdbInnerHtml.Checked = true;//脚本
             }
-            else if (copyLabelData.UseXpathArGuments == Lv.WebBrowser.EXPathAttribue.InnerText)
+            else if (rule.UseXpathArGuments == Lv.WebBrowser.EXPathAttribue.InnerText)
             {
                 rdbInnerText.Checked = true;//内容
             }
             else {
                 rdbOuterHtml.Checked = true;//区域
             }
-            cbdataFromUrl.Checked = copyLabelData.GetLabelAsGiven;
-            foreach (IFilter filter in copyLabelData.Filter.Items)
+            cbdataFromUrl.Checked = rule.GetLabelAsGiven;
+            foreach (IFilter filter in rule.Filter.Items)
             {
                 lbOperates.Items.Add(filter);
             }
-            ((Control)txtLabelContentForbid).Text = copyLabelData.FrontCotent;
+            ((Control)txtLabelContentForbid).Text = rule.FrontCotent;
             txtLabelContentForbid.GotTextChanged();
-            ((Control)txtLabelContentMust).Text = copyLabelData.RearCotent;
+            ((Control)txtLabelContentMust).Text = rule.RearCotent;
             txtLabelContentMust.GotTextChanged();
-            ckLabelNotNull.Checked = copyLabelData.CutPicWaterMark;
-            ckLabelNotRepeat.Checked = copyLabelData.DownloadModifiedPicsize;
-            ckFillRelativeUrl.Checked = copyLabelData.IsContentKeep;
-            ckDownloadOtherFile.Checked = copyLabelData.MonitorEnabled;
-            ckDownloadImage.Checked = copyLabelData.MonitorAlert;
-            ckOnlyFetchValidUrl.Checked = copyLabelData.MonitorSound;
-            ((Control)hlFileUrlMust).Text = copyLabelData.MonitorText;
+            ckLabelNotNull.Checked = rule.CutPicWaterMark;
+            ckLabelNotRepeat.Checked = rule.DownloadModifiedPicsize;
+            ckFillRelativeUrl.Checked = rule.IsContentKeep;
+            ckDownloadOtherFile.Checked = rule.MonitorEnabled;
+            ckDownloadImage.Checked = rule.MonitorAlert;
+            ckOnlyFetchValidUrl.Checked = rule.MonitorSound;
+            ((Control)hlFileUrlMust).Text = rule.MonitorText;
             hlFileUrlMust.GotTextChanged();
-            ((Control)hlFileSaveFormat).Text = copyLabelData.MonitorBarText;
+            ((Control)hlFileSaveFormat).Text = rule.MonitorBarText;
             hlFileSaveFormat.GotTextChanged();
-            ((Control)hlFileSaveDir).Text = copyLabelData.MonitorAccentText;
+            ((Control)hlFileSaveDir).Text = rule.MonitorAccentText;
             hlFileSaveDir.GotTextChanged();
-            ((Control)hlMerge).Text = copyLabelData.MergeContent;
+            ((Control)hlMerge).Text = rule.MergeContent;
             hlMerge.GotTextChanged();
             
 
-            if (copyLabelData.CustomValueState == CrawlRule.EManualType.String)
+            if (rule.CustomValueState == CrawlRule.EManualType.String)
             {
                 rbString.Checked = true;
-                tbManualString.Text = copyLabelData.CustomValueStr;
+                tbManualString.Text = rule.CustomValueStr;
             }
-            else if (copyLabelData.CustomValueState == CrawlRule.EManualType.Time)
+            else if (rule.CustomValueState == CrawlRule.EManualType.Time)
             {
                 rbManualStyle2.Checked = true;
-                tbManualTimeStr.Text = copyLabelData.SetDateTimeContent;
+                tbManualTimeStr.Text = rule.SetDateTimeContent;
             }
-            else if (copyLabelData.CustomValueState == CrawlRule.EManualType.RadomString) {
+            else if (rule.CustomValueState == CrawlRule.EManualType.RadomString) {
                 rbRandomString.Checked = true;
-                tbManualRadomStringLib.Text = copyLabelData.RandomChars;
-                tbManualRadomStringNum.Text = copyLabelData.RandomLength.ToString();
+                tbManualRadomStringLib.Text = rule.RandomChars;
+                tbManualRadomStringNum.Text = rule.RandomLength.ToString();
             }
-            else if (copyLabelData.CustomValueState == CrawlRule.EManualType.RadomNum)
+            else if (rule.CustomValueState == CrawlRule.EManualType.RadomNum)
             {
                 rbRamdonNum.Checked = true;
-                tbManualRadomNumStart.Text = copyLabelData.CustomAheadValueNum.ToString();
-                tbManualRadomNumEnd.Text = copyLabelData.CustomAfterValueNum.ToString();
+                tbManualRadomNumStart.Text = rule.CustomAheadValueNum.ToString();
+                tbManualRadomNumEnd.Text = rule.CustomAfterValueNum.ToString();
             }
-            else if (copyLabelData.CustomValueState == CrawlRule.EManualType.RadomLineString)
+            else if (rule.CustomValueState == CrawlRule.EManualType.RadomLineString)
             {
 
                 rbRadomStringLine.Checked =true;
-                tbManualRadomString.Text= copyLabelData.RandomLines;
+                tbManualRadomString.Text= rule.RandomLines;
             }
-            else if (copyLabelData.CustomValueState == CrawlRule.EManualType.Timestamp)
+            else if (rule.CustomValueState == CrawlRule.EManualType.Timestamp)
             {
                 rdTimestamp.Checked = true;
             }
 
-            if (copyLabelData .TextRecognitionReadTextType==CrawlRule.ETextRecognitionType.Title)
+            if (rule .TextRecognitionReadTextType==CrawlRule.ETextRecognitionType.Title)
             {
                 rbTrTitle.Checked = true;
             }
-            else if (copyLabelData.TextRecognitionReadTextType== CrawlRule.ETextRecognitionType.Content)
+            else if (rule.TextRecognitionReadTextType== CrawlRule.ETextRecognitionType.Content)
             {
                 rbTrContent.Checked = true;
             }
-            else if (copyLabelData.TextRecognitionReadTextType == CrawlRule.ETextRecognitionType.Time)
+            else if (rule.TextRecognitionReadTextType == CrawlRule.ETextRecognitionType.Time)
             {
                 rbTrTime.Checked = true;
             }
@@ -203,12 +201,12 @@ namespace App
         /// <summary>
         /// 显示警告消息框
         /// </summary>
-        /// <param name="payText"></param>
-        /// <param name="toolText"></param>
-        void ShowInputTip(Control payText, string toolText)
+        /// <param name="control"></param>
+        /// <param name="tip"></param>
+        void ShowInputTip(Control control, string tip)
         {
-            AboutToolTip.Show(toolText, payText, 0, payText.Height + 2, 5000);
-            payText.Focus();
+            WarningToolTip.Show(tip, control, 0, control.Height + 2, 5000);
+            control.Focus();
         }
         /// <summary>
         /// 保存
@@ -227,8 +225,8 @@ namespace App
                         ShowInputTip(txtLabelName, "");
                         return;
                     }
-                    PendingItems = PendingItems.ConvertAll(d => d.ToLower());
-                    if (PendingItems.Contains(txtLabelName.Text.Trim().ToLower()))
+                    OtherLabelNames = OtherLabelNames.ConvertAll(d => d.ToLower());
+                    if (OtherLabelNames.Contains(txtLabelName.Text.Trim().ToLower()))
                     {
                         ShowInputTip(txtLabelName, "");
 
@@ -239,12 +237,12 @@ namespace App
                         ShowInputTip(txtLabelName, "");
                         return;
                     }
-                    var lls = new string[] { "id", "pageurl", "已采", "已发", "from", "to", "update", "insert", "where" };
-                    foreach (var ll in lls)
+                    var reservedNames = new string[] { "id", "pageurl", "已采", "已发", "from", "to", "update", "insert", "where" };
+                    foreach (var reservedName in reservedNames)
                     {
-                        if (txtLabelName.Text.Equals(ll, StringComparison.OrdinalIgnoreCase))
+                        if (txtLabelName.Text.Equals(reservedName, StringComparison.OrdinalIgnoreCase))
                         {
-                            ShowInputTip(txtLabelName, "标签名称 " + ll + " 不合法");
+                            ShowInputTip(txtLabelName, "标签名称 " + reservedName + " 不合法");
                             return;
                         }
 
@@ -471,18 +469,18 @@ namespace App
         {
             Close();
         }
-        void ApplyFilterSettings(string nameString, IFilter iFilterSet)
+        void ApplyFilterSettings(string filterName, IFilter filter)
         {
-            switch (nameString)
+            switch (filterName)
             {
                 case "IfEmptyDo":
                     {
                         tbFilter.SelectedTab = tpIfEmptyDo;
-                        if (iFilterSet != null)
+                        if (filter != null)
                         {
-                            var seForm = iFilterSet as IfEmptyDoFilter;
-                            ((Control)txtIfEmptyRegexContent).Text = seForm.Pattern;
-                            ((Control)txtIfEmptyRegexCombine).Text = seForm.Result;
+                            var typedFilter = filter as IfEmptyDoFilter;
+                            ((Control)txtIfEmptyRegexContent).Text = typedFilter.Pattern;
+                            ((Control)txtIfEmptyRegexCombine).Text = typedFilter.Result;
                         }
                         else
                         {
@@ -494,11 +492,11 @@ namespace App
                 case "SubstringFilter":
                     {
                         tbFilter.SelectedTab = tpSubstring;
-                        if (iFilterSet != null)
+                        if (filter != null)
                         {
-                            var seForm = iFilterSet as SubstringFilter;
-                            ((Control)hlSubStartFilter).Text = seForm.StartText;
-                            ((Control)hlSubEndFilter).Text = seForm.EndText;
+                            var typedFilter = filter as SubstringFilter;
+                            ((Control)hlSubStartFilter).Text = typedFilter.StartText;
+                            ((Control)hlSubEndFilter).Text = typedFilter.EndText;
                         }
                         else
                         {
@@ -510,11 +508,11 @@ namespace App
                 case "OcrFilter":
                     {
                         tbFilter.SelectedTab = tpOcr;
-                        if (iFilterSet != null)
+                        if (filter != null)
                         {
-                            var seForm = iFilterSet as OcrFilter;
-                            txtOcrName.Text = seForm.FileName;
-                            lastXml = seForm.Project.ToXmlString();
+                            var typedFilter = filter as OcrFilter;
+                            txtOcrName.Text = typedFilter.FileName;
+                            lastXml = typedFilter.Project.ToXmlString();
                         }
                         else
                         {
@@ -525,11 +523,11 @@ namespace App
                 case "ReplaceFilter":
                     {
                         tbFilter.SelectedTab = tpReplace;
-                        if (iFilterSet != null)
+                        if (filter != null)
                         {
-                            var seForm = iFilterSet as ReplaceFilter;
-                            ((Control)tbReplaceOld).Text = seForm.OldText;
-                            ((Control)tbRelaceNew).Text = seForm.NewText;
+                            var typedFilter = filter as ReplaceFilter;
+                            ((Control)tbReplaceOld).Text = typedFilter.OldText;
+                            ((Control)tbRelaceNew).Text = typedFilter.NewText;
                         }
                         else
                         {
@@ -541,12 +539,12 @@ namespace App
                 case "RemoveHtmlFilter":
                     {
                         tbFilter.SelectedTab = tpRemoveHtml;
-                        if (iFilterSet != null)
+                        if (filter != null)
                         {
-                            var seForm = iFilterSet as RemoveHtmlFilter;
+                            var typedFilter = filter as RemoveHtmlFilter;
                             for (int removeIndex = 0; removeIndex < clbHtmlLabelTrim.Items.Count; removeIndex++)
                             {
-                                clbHtmlLabelTrim.SetItemChecked(removeIndex, seForm.Items.Contains(removeIndex));
+                                clbHtmlLabelTrim.SetItemChecked(removeIndex, typedFilter.Items.Contains(removeIndex));
                             }
                         }
                         else
@@ -562,11 +560,11 @@ namespace App
                 case "ToSummaryFilter":
                     {
                         tbFilter.SelectedTab = tpSummary;
-                        if (iFilterSet != null)
+                        if (filter != null)
                         {
-                            var seForm = iFilterSet as SummaryFilter;
+                            var typedFilter = filter as SummaryFilter;
 
-                            txtSummeryLength.Text = seForm.MaxLength.ToString();
+                            txtSummeryLength.Text = typedFilter.MaxLength.ToString();
                         }
                         else
                         {
@@ -577,11 +575,11 @@ namespace App
                 case "ToWordSegFilter":
                     {
                         tbFilter.SelectedTab = tpWordSeg;
-                        if (iFilterSet != null)
+                        if (filter != null)
                         {
-                            var seForm = iFilterSet as WordSegmentFilter;
-                            txtSplitWordSep.Text = seForm.Separator;
-                            txtSplitWordNum.Text = seForm.MaxNum.ToString();
+                            var typedFilter = filter as WordSegmentFilter;
+                            txtSplitWordSep.Text = typedFilter.Separator;
+                            txtSplitWordNum.Text = typedFilter.MaxNum.ToString();
                         }
                         else
                         {
@@ -593,17 +591,17 @@ namespace App
                 case "ToPinyinFilter":
                     {
                         tbFilter.SelectedTab = tpPinyin;
-                        if (iFilterSet != null)
+                        if (filter != null)
                         {
-                            var seForm = iFilterSet as PinyinFilter;
-                            txtPinYinSep.Text = seForm.Separator;
-                            tbMaxLengh.Text = seForm.MaxLength.ToString();
-                            cbOnlyGetFirst.Checked = seForm.OnlyFirst;
-                            if (seForm.UpperLowerType == 0)
+                            var typedFilter = filter as PinyinFilter;
+                            txtPinYinSep.Text = typedFilter.Separator;
+                            tbMaxLengh.Text = typedFilter.MaxLength.ToString();
+                            cbOnlyGetFirst.Checked = typedFilter.OnlyFirst;
+                            if (typedFilter.UpperLowerType == 0)
                             {
                                 rbFristUpper.Checked = true;
                             }
-                            else if (seForm.UpperLowerType == 1)
+                            else if (typedFilter.UpperLowerType == 1)
                             {
                                 rbAllUpper.Checked = true;
                             }
@@ -623,11 +621,11 @@ namespace App
                 case "PureRegexFilter":
                     {
                         tbFilter.SelectedTab = tpPureRegex;
-                        if (iFilterSet != null)
+                        if (filter != null)
                         {
-                            var seForm = iFilterSet as RegexReplaceFilter;
-                            tbPureRegexOld.Text = seForm.OldPattern;
-                            tbPureRegexNew.Text = seForm.NewValue;
+                            var typedFilter = filter as RegexReplaceFilter;
+                            tbPureRegexOld.Text = typedFilter.OldPattern;
+                            tbPureRegexNew.Text = typedFilter.NewValue;
                         }
                         else
                         {
@@ -638,10 +636,10 @@ namespace App
                 case "HttpHeader":
                     {
                         tbFilter.SelectedTab = tpHttpHeader;
-                        if (iFilterSet != null)
+                        if (filter != null)
                         {
-                            var seForm = iFilterSet as HttpHeaderFilter;
-                            switch (seForm.SelectedField)
+                            var typedFilter = filter as HttpHeaderFilter;
+                            switch (typedFilter.SelectedField)
                             {
                                 case HttpHeaderFilter.EHeadData.Header:
                                     rdHeaderAll.Checked = true;
@@ -669,10 +667,10 @@ namespace App
                 case "TextEncode":
                     {
                         tbFilter.SelectedTab = tpTextEncode;
-                        if (iFilterSet != null)
+                        if (filter != null)
                         {
-                            var seForm = iFilterSet as TextEncodeFilter;
-                            switch (seForm.CodeType)
+                            var typedFilter = filter as TextEncodeFilter;
+                            switch (typedFilter.CodeType)
                             {
                                 case Encode_Decode_Type.URLEncode:
                                     rdURLEncode.Checked = true;
@@ -699,7 +697,7 @@ namespace App
                                     rdFromJsString.Checked = true;
                                     break;
                             }
-                            cbEncoding.Text = seForm.CharsetName;
+                            cbEncoding.Text = typedFilter.CharsetName;
                         }
                         else
                         {
@@ -753,12 +751,12 @@ namespace App
                     {
                         tbFilter.SelectedTab = tpSynonym;
                         gbOperates.Text = "对当前内容进行同义词替换";
-                        if (iFilterSet != null)
+                        if (filter != null)
                         {
-                            var seForm = iFilterSet as SynonymReplaceFilter;
+                            var typedFilter = filter as SynonymReplaceFilter;
 
-                            cbSynonym.Text = seForm.SynonymKey;
-                            chkIsReplaceAll .Checked =!seForm.OnlyReplaceFirst;
+                            cbSynonym.Text = typedFilter.SynonymKey;
+                            chkIsReplaceAll .Checked =!typedFilter.OnlyReplaceFirst;
 
                         }
                         return;
@@ -774,11 +772,11 @@ namespace App
                     {
                         tbFilter.SelectedTab = tpFillEmpty;
                         gbOperates.Text = "对当前内容进行缺省值设置";
-                        if (iFilterSet != null)
+                        if (filter != null)
                         {
-                            FillEmptyFilter  seForm = iFilterSet as FillEmptyFilter ;
+                            FillEmptyFilter  typedFilter = filter as FillEmptyFilter ;
 
-                            tbFixData.Text = seForm.DefaultValue;
+                            tbFixData.Text = typedFilter.DefaultValue;
 
                         }
                         return;
@@ -787,13 +785,13 @@ namespace App
                     {
                         tbFilter.SelectedTab = tpFillBothEnd;
                         gbOperates.Text = "对当前内容进行前后字符串添加";
-                        if (iFilterSet != null)
+                        if (filter != null)
                         {
-                            FillBothEndFilter seForm = iFilterSet as FillBothEndFilter;
+                            FillBothEndFilter typedFilter = filter as FillBothEndFilter;
 
-                            tbStart.Text = seForm.Prefix;
-                            tbEnd.Text = seForm.Suffix;
-                            cbEmptyNotFill.Checked  =seForm.SkipEmpty;
+                            tbStart.Text = typedFilter.Prefix;
+                            tbEnd.Text = typedFilter.Suffix;
+                            cbEmptyNotFill.Checked  =typedFilter.SkipEmpty;
 
                         }
                         return;
@@ -802,15 +800,15 @@ namespace App
                     {
                         tbFilter.SelectedTab = tpRandomInsert;
                         gbOperates.Text = "随机插入字符";
-                        if (iFilterSet != null)
+                        if (filter != null)
                         {
-                            var seForm = iFilterSet as FileLineFilter;
+                            var typedFilter = filter as FileLineFilter;
 
-                            txtRandomInsertSrcFile.Text = seForm.FilePath;
-                            numRandInsertRowNum.Value = seForm.LineCount;
-                            chkRandomInsertAllowNextTo.Checked = seForm.Together;
-                            chkRandomInsertNotInHtmlTag.Checked = seForm.NotInTag;
-                            this.tbRandomInsertBeHind.Text = seForm.AfterText;
+                            txtRandomInsertSrcFile.Text = typedFilter.FilePath;
+                            numRandInsertRowNum.Value = typedFilter.LineCount;
+                            chkRandomInsertAllowNextTo.Checked = typedFilter.Together;
+                            chkRandomInsertNotInHtmlTag.Checked = typedFilter.NotInTag;
+                            this.tbRandomInsertBeHind.Text = typedFilter.AfterText;
 
                         }
                         return;
@@ -819,11 +817,11 @@ namespace App
                     {
                         tbFilter.SelectedTab = tpRunCSharp;
                         gbOperates.Text = "运行C#代码";
-                        if (iFilterSet != null)
+                        if (filter != null)
                         {
-                             RunCSharpFilter seForm = iFilterSet as RunCSharpFilter;
+                             RunCSharpFilter typedFilter = filter as RunCSharpFilter;
 
-                           tbRunCSharp.Text = seForm.Code;
+                           tbRunCSharp.Text = typedFilter.Code;
                         }
                         return;
                     }
@@ -859,9 +857,9 @@ namespace App
         }
         void OpenFilterDefaults(object sender, EventArgs e)
         {
-            ToolStripMenuItem tmp = sender as ToolStripMenuItem;
-            string nameString = tmp.Tag as string;
-            ApplyFilterSettings(nameString, null);
+            ToolStripMenuItem menuItem = sender as ToolStripMenuItem;
+            string filterName = menuItem.Tag as string;
+            ApplyFilterSettings(filterName, null);
             currentFilter = null;
             lbOperates.SelectedIndex = -1;
         }
@@ -968,9 +966,9 @@ namespace App
         {
             if (lbOperates.SelectedIndex > -1)
             {
-                IFilter iFilterSet = lbOperates.SelectedItem as IFilter;
-                ApplyFilterSettings(iFilterSet.Name, iFilterSet);
-                currentFilter = iFilterSet;
+                IFilter filter = lbOperates.SelectedItem as IFilter;
+                ApplyFilterSettings(filter.Name, filter);
+                currentFilter = filter;
                 lbOperates.Focus();
                 lsConstant.ClearSelected();
             }
@@ -1022,13 +1020,13 @@ namespace App
             {
                 try
                 {
-                    object tmp = lbOperates.SelectedItem;
-                    int tmpi = lbOperates.SelectedIndex - 1;
-                    if (tmpi == -1) return;
-                    lbOperates.Items.RemoveAt(tmpi + 1);
-                    lbOperates.Items.Insert(tmpi, tmp);
-                    lbOperates.SetSelected(tmpi, true);
-                    SaveConfig.Filter.Items.Reverse(tmpi, 2);
+                    object selectedItem = lbOperates.SelectedItem;
+                    int newIndex = lbOperates.SelectedIndex - 1;
+                    if (newIndex == -1) return;
+                    lbOperates.Items.RemoveAt(newIndex + 1);
+                    lbOperates.Items.Insert(newIndex, selectedItem);
+                    lbOperates.SetSelected(newIndex, true);
+                    SaveConfig.Filter.Items.Reverse(newIndex, 2);
                 }
                 catch (Exception ee)
                 {
