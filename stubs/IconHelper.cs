@@ -20,7 +20,7 @@ namespace FolderIcons {
         }
 
         /// <summary>16x16 icon for a file extension such as ".txt", without a shortcut arrow.</summary>
-        public static Icon cv(string ext, EnumIconSize size, bool linkOverlay) {
+        public static Icon GetFileIcon(string ext, EnumIconSize size, bool linkOverlay) {
             string name = (ext ?? "").TrimStart('.').ToUpperInvariant();
             using (var bmp = new Bitmap(16, 16, PixelFormat.Format32bppArgb))
             using (Graphics g = Graphics.FromImage(bmp)) {
@@ -48,7 +48,7 @@ namespace FolderIcons {
         }
 
         /// <summary>16x16 folder icon; the open folder shows a tilted front flap.</summary>
-        public static Icon cw(EnumIconSize size, EnumFolderType type) {
+        public static Icon GetFolderIcon(EnumIconSize size, EnumFolderType type) {
             using (var bmp = new Bitmap(16, 16, PixelFormat.Format32bppArgb))
             using (Graphics g = Graphics.FromImage(bmp))
             using (var back = new SolidBrush(Color.FromArgb(222, 170, 50)))

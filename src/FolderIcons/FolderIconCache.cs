@@ -13,24 +13,24 @@ namespace FolderIcons
         const string OpenFolderKey = "OpenFolderKey";
         const string ClosedFolderKey = "ClosedFolderKey";
 
-        private static System.Windows.Forms.ImageList il;
+        private static System.Windows.Forms.ImageList imageList;
         /// <summary>
         /// The list is created on the first call and then shared by every caller. Images are 16x16
         /// with 32-bit colour.
         /// </summary>
         public static ImageList GetImageList()
         {
-            if (il == null)
+            if (imageList == null)
             {
-                il = new ImageList();
-                il.TransparentColor = Color.Black;
+                imageList = new ImageList();
+                imageList.TransparentColor = Color.Black;
                 // This overrides the line above, so Transparent is the value that takes effect.
-                il.TransparentColor = Color.Transparent;
-                il.ColorDepth = ColorDepth.Depth32Bit;
-                il.ImageSize = new Size(16, 16);
+                imageList.TransparentColor = Color.Transparent;
+                imageList.ColorDepth = ColorDepth.Depth32Bit;
+                imageList.ImageSize = new Size(16, 16);
             }
 
-            return il;
+            return imageList;
         }
 		/// <summary>
         /// 根据文件扩展名获取图标
@@ -42,13 +42,13 @@ namespace FolderIcons
             // Keys are lowercased, so ".TXT" and ".txt" share one entry. A null extension throws.
             ext = ext.ToLower();
             // An icon is fetched only once per extension; later calls reuse its index.
-            if (!il.Images.ContainsKey(ext))
+            if (!imageList.Images.ContainsKey(ext))
             {
-                Icon smallIcon =IconHelper.cv(ext, IconHelper.EnumIconSize.Small, false);               
-                il.Images.Add(ext, smallIcon);
+                Icon smallIcon =IconHelper.GetFileIcon(ext, IconHelper.EnumIconSize.Small, false);               
+                imageList.Images.Add(ext, smallIcon);
             }
 
-            return il.Images.IndexOfKey(ext);
+            return imageList.Images.IndexOfKey(ext);
         }
 
         public static int GetFolderIconIndex(bool open)
@@ -65,13 +65,13 @@ namespace FolderIcons
             }
 
             // The two fixed keys mean each folder state is fetched only once.
-            if (!il.Images.ContainsKey(key))
+            if (!imageList.Images.ContainsKey(key))
             {
-                Icon smallIcon = IconHelper.cw(IconHelper.EnumIconSize.Small, open ? IconHelper.EnumFolderType.Open : IconHelper.EnumFolderType.Closed);
-                il.Images.Add(key, smallIcon);
+                Icon smallIcon = IconHelper.GetFolderIcon(IconHelper.EnumIconSize.Small, open ? IconHelper.EnumFolderType.Open : IconHelper.EnumFolderType.Closed);
+                imageList.Images.Add(key, smallIcon);
                 
             }
-            return il.Images.IndexOfKey(key);
+            return imageList.Images.IndexOfKey(key);
 
         }
 

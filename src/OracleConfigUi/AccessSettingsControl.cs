@@ -138,8 +138,7 @@ namespace OracleConfigUi
             string path = "";
             OpenFileDialog ofd = new OpenFileDialog();
             ofd.Filter = ".mdb数据库文件（ACCESS）|*.mdb";
-            DialogResult dr = ofd.ShowDialog();
-            if (dr == DialogResult.OK)
+            if (ofd.ShowDialog() == DialogResult.OK)
             {
                 path = ofd.FileName;
                 // An empty FileName leaves the current path unchanged.
@@ -153,12 +152,12 @@ namespace OracleConfigUi
             {
                 // IntPtr.Size is 8 only in a 64-bit process, and the Jet 4.0 provider is 32-bit
                 // only, so 64-bit runs use the ACE 12.0 provider.
-                string ProviderName=IntPtr.Size==8?"Microsoft.ACE.OLEDB.12.0":"Microsoft.Jet.OLEDB.4.0";
+                string providerName=IntPtr.Size==8?"Microsoft.ACE.OLEDB.12.0":"Microsoft.Jet.OLEDB.4.0";
                 // The plain Password is always empty. The file's database password goes under Jet
                 // OLEDB:Database Password. The builder quotes field text that holds a semicolon or
                 // a quote, so it stays one value.
                 DbConnectionStringBuilder builder = new DbConnectionStringBuilder();
-                builder["Provider"] = ProviderName;
+                builder["Provider"] = providerName;
                 builder["Password"] = "";
                 builder["User ID"] = this.txtAccessUser.Text;
                 builder["Data Source"] = this.txtAccessDatabase.Text;
@@ -173,12 +172,12 @@ namespace OracleConfigUi
             xmldoc.AppendChild(dec);
             // The element belongs to a new XmlDocument. A caller must import it before appending
             // it into another document.
-            XmlElement books = xmldoc.CreateElement("Access");
-            xmldoc.AppendChild(books);
-            books.SetAttribute("Database",this.txtAccessDatabase.Text);
-            books.SetAttribute("User",this.txtAccessUser.Text);
-            books.SetAttribute("Password",this.txtAccessPassword.Text);
-            return books;
+            XmlElement root = xmldoc.CreateElement("Access");
+            xmldoc.AppendChild(root);
+            root.SetAttribute("Database",this.txtAccessDatabase.Text);
+            root.SetAttribute("User",this.txtAccessUser.Text);
+            root.SetAttribute("Password",this.txtAccessPassword.Text);
+            return root;
 
         }
         public void LoadXmlElement(XmlElement element)

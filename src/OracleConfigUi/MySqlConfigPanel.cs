@@ -49,14 +49,14 @@ namespace OracleConfigUi
         private bool testConnect = false;
 
 		/// <summary>
-		/// Set to true only by button1_Click, after a connection to the chosen database opens, and
+		/// Set to true only by btnTestMysqlLinkToDatabase_Click, after a connection to the chosen database opens, and
 		/// cleared by an edit of the connection settings. ValidateInput refuses to pass until it
 		/// is true.
 		/// </summary>
 		public bool connectionVerified = false;
 		public MySqlConfigPanel()
 		{
-			InitCpn();
+			InitializeComponent();
 			// Selects the first encoding, "gb2312", so the combo never starts empty. ValidateInput
 			// rejects a SelectedIndex of -1.
 			EncodingCombo.SelectedIndex = 0;
@@ -84,7 +84,7 @@ namespace OracleConfigUi
         /// DbNamePanel sits over the same area as the database combo and its label, and it starts
         /// hidden. DirectInputCheck decides which of the two is visible.
         /// </summary>
-        private void InitCpn()
+        private void InitializeComponent()
         {
             this.btnCreateNewMysql = new System.Windows.Forms.Button();
             this.label26 = new System.Windows.Forms.Label();
@@ -159,8 +159,8 @@ namespace OracleConfigUi
             this.btnTestMysqlLinkToDatabase.TabIndex = 60;
             this.btnTestMysqlLinkToDatabase.Text = "测试连接数据库";
             this.btnTestMysqlLinkToDatabase.UseVisualStyleBackColor = true;
-            // The "test connect to database" button is handled by button1_Click.
-            this.btnTestMysqlLinkToDatabase.Click += new System.EventHandler(this.button1_Click);
+            // The "test connect to database" button is handled by btnTestMysqlLinkToDatabase_Click.
+            this.btnTestMysqlLinkToDatabase.Click += new System.EventHandler(this.btnTestMysqlLinkToDatabase_Click);
             // 
             // cbxMysqldatabaseList
             // 
@@ -371,7 +371,7 @@ namespace OracleConfigUi
                 mysqlcn.Open();
                 if (mysqlcn.Connection.State == ConnectionState.Open)
                 {
-                    DataTable dt = new DataTable();
+                    DataTable dt;
                     // SHOW DATABASES returns only the databases this user is allowed to see.
                     dt = mysqlcn.GetDataTable("SHOW DATABASES");//得到所有的可访问的数据库
                     // An empty result leaves the old list and testConnect unchanged, and no
@@ -413,7 +413,7 @@ namespace OracleConfigUi
         }
 
         /// <summary>
-        /// Switches between the two ways of naming the database. ValidateInput, button1_Click,
+        /// Switches between the two ways of naming the database. ValidateInput, btnTestMysqlLinkToDatabase_Click,
         /// LinkStr and ToXmlElement read DbNameBox when this is checked and the selected list item
         /// otherwise.
         /// </summary>
@@ -479,7 +479,7 @@ namespace OracleConfigUi
         /// Tests a connection to the chosen database itself. On success it sets connectionVerified,
         /// which ValidateInput requires.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void btnTestMysqlLinkToDatabase_Click(object sender, EventArgs e)
         {
             if (HostBox.Text.Length == 0 || UserBox.Text.Length == 0)
             {
@@ -592,9 +592,9 @@ namespace OracleConfigUi
 
         private void btnCreateNewMysql_Click(object sender, EventArgs e)
         {
-            // GetConntectString runs before the testConnect check. When host and user are filled,
+            // GetConnectString runs before the testConnect check. When host and user are filled,
             // it disables the list button, and every exit path below re-enables it.
-            string linkStr = GetConntectString();
+            string linkStr = GetConnectString();
             if (!testConnect)
             {
                 MessageBox.Show("请先获取数据库列表,获取成功后再使用此功能", "注意", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -602,11 +602,11 @@ namespace OracleConfigUi
                 return;
             }
 			
-            NewDatabaseForm cmd = new NewDatabaseForm();
-            cmd.StartPosition = FormStartPosition.CenterParent;
-            if (cmd.ShowDialog() == DialogResult.OK)
+            NewDatabaseForm newDatabaseForm = new NewDatabaseForm();
+            newDatabaseForm.StartPosition = FormStartPosition.CenterParent;
+            if (newDatabaseForm.ShowDialog() == DialogResult.OK)
             {
-                string newdb = cmd.DatabaseName;
+                string newdb = newDatabaseForm.DatabaseName;
                 IDatabaseConnection mySqlcon = null;
                 try
                 {
@@ -654,7 +654,7 @@ namespace OracleConfigUi
         /// list button and sets a wait cursor, which the caller must restore. It targets
         /// information_schema because the database to be created does not exist yet.
         /// </summary>
-        private string GetConntectString()
+        private string GetConnectString()
         {
             if (HostBox.Text.Length == 0 || UserBox.Text.Length == 0)
             {

@@ -29,7 +29,7 @@ namespace OracleConfigUi
         /// Set only by a successful test in btnTest_Click; editing fields afterwards does not clear
         /// it.
         /// </summary>
-        private bool isOpen = false;
+        private bool connectionVerified = false;
 		private void InitializeComponent()
 		{
 			this.btnTest = new System.Windows.Forms.Button();
@@ -237,7 +237,7 @@ namespace OracleConfigUi
 
             // Even with all fields filled, the input is rejected until the connection test has
             // succeeded.
-            if (!isOpen)
+            if (!connectionVerified)
 			{
 				succ=false;
 				MessageBox.Show("请先确认数据库是否连接成功！","错误",MessageBoxButtons.OK,MessageBoxIcon.Error);
@@ -314,20 +314,20 @@ namespace OracleConfigUi
                     // after.
                     if (conn.Connection.State == System.Data.ConnectionState.Open)
                     {
-                        isOpen = true;
+                        connectionVerified = true;
                         MessageBox.Show("连接数据库 " + DatabaseTextBox.Text + " 成功！", "成功", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         conn.Close();
                     }
                     else
                     {
-                        isOpen = false;
+                        connectionVerified = false;
                         MessageBox.Show("数据库连接未能打开，请检查配置", "错误", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                 }
                 catch (Exception ex)
                 {
                     // A thrown error voids a previous test's success.
-                    isOpen = false;
+                    connectionVerified = false;
                     MessageBox.Show(ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
