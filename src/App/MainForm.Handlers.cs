@@ -399,26 +399,26 @@ namespace App
 
         private void AddEncodingFilter(object sender, EventArgs e)
         {
-            Encode_Decode_Type bt;
-            if (rdURLEncode.Checked) bt = Encode_Decode_Type.URLEncode;
-            else if (rdURLDecode.Checked) bt = Encode_Decode_Type.URLDecode;
-            else if (rdHtmlEncode.Checked) bt = Encode_Decode_Type.HTMLEncode;
-            else if (rdHtmlDecode.Checked) bt = Encode_Decode_Type.HTMLDecode;
-            else if (rdToBase64.Checked) bt = Encode_Decode_Type.ToBase64;
-            else if (rdFromBase64.Checked) bt = Encode_Decode_Type.FromBase64;
-            else if (rdToJsString.Checked) bt = Encode_Decode_Type.JSEncode;
-            else bt = Encode_Decode_Type.JSDecode;
+            Encode_Decode_Type codeType;
+            if (rdURLEncode.Checked) codeType = Encode_Decode_Type.URLEncode;
+            else if (rdURLDecode.Checked) codeType = Encode_Decode_Type.URLDecode;
+            else if (rdHtmlEncode.Checked) codeType = Encode_Decode_Type.HTMLEncode;
+            else if (rdHtmlDecode.Checked) codeType = Encode_Decode_Type.HTMLDecode;
+            else if (rdToBase64.Checked) codeType = Encode_Decode_Type.ToBase64;
+            else if (rdFromBase64.Checked) codeType = Encode_Decode_Type.FromBase64;
+            else if (rdToJsString.Checked) codeType = Encode_Decode_Type.JSEncode;
+            else codeType = Encode_Decode_Type.JSDecode;
             TextEncodeFilter fa;
             if (currentFilter != null)
             {
                 fa = currentFilter as TextEncodeFilter;
-                fa.CodeType = bt;
+                fa.CodeType = codeType;
                 fa.CharsetName = cbEncoding.Text;
             }
             else
             {
                 fa = new TextEncodeFilter();
-                fa.CodeType = bt;
+                fa.CodeType = codeType;
                 fa.CharsetName = cbEncoding.Text;
                 SaveConfig.Filter.Items.Add(fa);
                 lbOperates.Items.Add(fa);
@@ -428,22 +428,22 @@ namespace App
 
         private void AddHttpHeaderFilter(object sender, EventArgs e)
         {
-            HttpHeaderFilter.EHeadData ehd;
-            if (rdHeaderAll.Checked) ehd = HttpHeaderFilter.EHeadData.Header;
-            else if (rdHeaderLocation.Checked) ehd = HttpHeaderFilter.EHeadData.Location;
-            else if (rdHeaderLastModified.Checked) ehd = HttpHeaderFilter.EHeadData.LastModified;
-            else if (rdHeaderHtml.Checked) ehd = HttpHeaderFilter.EHeadData.Html;
-            else ehd = HttpHeaderFilter.EHeadData.PageUrl;
+            HttpHeaderFilter.EHeadData headerData;
+            if (rdHeaderAll.Checked) headerData = HttpHeaderFilter.EHeadData.Header;
+            else if (rdHeaderLocation.Checked) headerData = HttpHeaderFilter.EHeadData.Location;
+            else if (rdHeaderLastModified.Checked) headerData = HttpHeaderFilter.EHeadData.LastModified;
+            else if (rdHeaderHtml.Checked) headerData = HttpHeaderFilter.EHeadData.Html;
+            else headerData = HttpHeaderFilter.EHeadData.PageUrl;
             HttpHeaderFilter fa;
             if (currentFilter != null)
             {
                 fa = currentFilter as HttpHeaderFilter;
-                fa.SelectedField = ehd;
+                fa.SelectedField = headerData;
             }
             else
             {
                 fa = new HttpHeaderFilter();
-                fa.SelectedField = ehd;
+                fa.SelectedField = headerData;
                 SaveConfig.Filter.Items.Add(fa);
                 lbOperates.Items.Add(fa);
             }
@@ -668,9 +668,9 @@ namespace App
             cmsTimeFormat.Show(select3, new Point(2, 2));
         }
 
-        public void SetXpathSource(string s)
+        public void SetXpathSource(string html)
         {
-            tagTextCache = s;
+            tagTextCache = html;
         }
 
 

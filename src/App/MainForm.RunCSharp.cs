@@ -62,8 +62,7 @@ namespace App
 			cp.ReferencedAssemblies.Add("System.Web.dll");
 			cp.ReferencedAssemblies.Add("System.Deployment.dll");
 
-			string source = App.Filters.RunCSharpFilter.SourceTemplate;
-			string src = source.Replace("{classname}", className).Replace("{methodbody}", tbRunCSharp.Text);
+			string src = App.Filters.RunCSharpFilter.SourceTemplate.Replace("{classname}", className).Replace("{methodbody}", tbRunCSharp.Text);
 			System.CodeDom.Compiler.CompilerResults cr = System.CodeDom.Compiler.CodeDomProvider.CreateProvider("CSharp").CompileAssemblyFromSource(cp, src);
 			if (cr.Errors.HasErrors)
 			{
@@ -74,9 +73,9 @@ namespace App
 				{
 					if (err.IsWarning) continue;
 					line = err.Line;
-					if (line >= 17)
+					if (line >= App.Filters.RunCSharpFilter.BodyFirstLine)
 					{
-						line -= 17;
+						line -= App.Filters.RunCSharpFilter.BodyFirstLine;
 					}
 					column = err.Column;
 					errBuilder.AppendFormat("位置：在第 {1} 行，第 {2} 列，错误信息：{0}" + Environment.NewLine, err.ErrorText, (line + 1).ToString(), column.ToString());

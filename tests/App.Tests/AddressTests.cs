@@ -9,7 +9,7 @@ using Xunit;
 namespace App.Tests
 {
     /// <summary>
-    /// Start addresses (jobs 9-11): StartAddressForm from the program's start and driven by its
+    /// Start addresses: StartAddressForm from the program's start and driven by its
     /// handlers, the edit constructor, and UrlExpander.
     /// </summary>
     public class AddressTests

@@ -33,7 +33,7 @@ namespace App.Tests
     }
 
     /// <summary>
-    /// Jobs 11, 16 and 17: expanding start entries, collecting pages by a task, downloading files.
+    /// Expanding start entries, collecting pages by a task, downloading files.
     /// </summary>
     public class CollectingTests : IDisposable
     {

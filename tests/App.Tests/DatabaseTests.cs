@@ -12,7 +12,7 @@ using Xunit;
 namespace App.Tests
 {
     /// <summary>
-    /// Jobs 12-14: the database settings panels, in the window of `App.exe database KIND SETTINGS_XML`.
+    /// The database settings panels, in the window of `App.exe database KIND SETTINGS_XML`.
     /// MySQL runs against the MariaDB server on 127.0.0.1:3306 (user app/app).
     /// </summary>
     public class DatabaseTests

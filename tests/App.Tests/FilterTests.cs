@@ -14,7 +14,7 @@ using Xunit;
 namespace App.Tests
 {
     /// <summary>
-    /// Jobs 6 and 16: every filter type of a label's chain is saved in the label's XML, read back,
+    /// Every filter type of a label's chain is saved in the label's XML, read back,
     /// and computes its result in Process.
     /// </summary>
     public class FilterTests

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace App.Tests;
 
-// The label editor (App.MainForm), jobs 1-8, driven through its own controls.
+// The label editor (App.MainForm), driven through its own controls.
 public class LabelEditorTests
 {
     const string Page = "<html><head><title>T</title></head><body><div id='main'><h1>Hello title</h1><p>Some content</p></div></body></html>";

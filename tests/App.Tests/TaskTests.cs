@@ -7,7 +7,7 @@ using Xunit;
 namespace App.Tests
 {
     /// <summary>
-    /// Job 15: a task with its labels, filters and sub-pages, as SuperJob XML, and the task-tree calls.
+    /// A task with its labels, filters and sub-pages, as SuperJob XML, and the task-tree calls.
     /// </summary>
     public class TaskTests
     {

@@ -55,7 +55,7 @@ public class {classname}
 
         const string ClassName = "csTest";
         /// <summary>The line of SourceTemplate where {methodbody} starts.</summary>
-        const int BodyFirstLine = 17;
+        internal const int BodyFirstLine = 17;
 
         class Compiled
         {
